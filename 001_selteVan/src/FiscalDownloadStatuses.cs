@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using static selteVan.FiscalCommon;
 using System.Net.NetworkInformation;
 using Microsoft.Extensions.Logging;
-using static selteVan.FiscalTxtRecords;
-using static selteVan.SolrerexTask;
 using System.Net.Http.Json;
 using System.Net.Http.Headers;
 using System.Text.Json;

@@ -10,7 +10,6 @@ using System.Net.Http.Headers;
 using System.Text.Json;
 
 using static selteVan.FiscalCommon;
-using static selteVan.FiscalTxtRecords;
 
 namespace selteVan
 {
