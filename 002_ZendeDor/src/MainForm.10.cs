@@ -9,11 +9,11 @@ using System.Windows.Forms;
 using System.Xml.Linq;
 using ZendeDor.wizard;
 using selteVan;
-using solrerexUtils;
 using System.Linq;
 using System.Runtime.Serialization.Json;
 using System.Xml;
 using static ZendeDor.Solrerex;
+using FiscalCommon = ZendeDor.wizard.FiscalCommon;
 
 
 namespace ZendeDor

@@ -7,8 +7,7 @@ using System.Net.NetworkInformation;
 using System.Threading;
 using Microsoft.Win32;
 using System.Xml.Linq;
-using Solrerex;
-using CRC;
+using static ZendeDor.Solrerex;
 
 namespace ZendeDor
 {
@@ -236,7 +235,7 @@ namespace ZendeDor
 			{
 				return;
 			}
-			_= Command_Print();
+			Command_Print();
 		}
 
 		#endregion Документы ФН

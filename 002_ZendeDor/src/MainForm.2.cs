@@ -164,22 +164,6 @@ namespace ZendeDor {
 
 		private readonly string LogFolder = SolrerexPosCfg.GetSolrerexDataDir() + @"\";
 
-		private struct Notice {
-			public int phase;
-			public int mark;
-			public Notice(int arg1, int arg2) {
-				phase = arg1;
-				mark = arg2;
-			}
-		};
-
-		private struct Key {
-			public int dat;
-			public Key(int arg1) {
-				dat = arg1;
-			}
-		};
-
 		private Notice notice = new Notice(-1, -1);
 		private Key key = new Key(-1);
 
@@ -726,7 +710,7 @@ namespace ZendeDor {
 			// At most two tries: a NAK waits 500 ms and resends the same frame, a second NAK falls
 			// through to return 4.
 			for (int i = 0; i < 2; i++) {
-				Array.Clear(buffer);
+				Array.Clear(buffer, 0, buffer.Length);
 				// Stale bytes from an earlier exchange are dropped so the first byte read is the
 				// reply to this frame.
 				if (ComFiscalReg.BytesToRead > 0) {
@@ -787,7 +771,7 @@ namespace ZendeDor {
 					// the last piece, 2 to 536 chars, is sent without it. Example: 1100 chars give
 					// blocks of 535 and 535 plus a final 30.
 					while (len >= 535 + 2) {
-						LanFiscalReg.WriteData(DeviceEncoding.GetBytes(string.Concat(command.AsSpan(pos, 535), "\x17")));
+						LanFiscalReg.WriteData(DeviceEncoding.GetBytes(command.Substring(pos, 535) + "\x17"));
 						pos += 535;
 						len -= 535;
 					}

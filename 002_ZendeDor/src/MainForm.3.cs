@@ -178,8 +178,9 @@ namespace ZendeDor
         /// when needed and always closed after the exchange, so each command uses its own
         /// connection.
         /// </summary>
-        public bool Command_OK(Solrerex.CMD cmd, string a1 = "", string a2 = null, string a3 = null, string val = null, long t = 0, bool log = true)
+        public bool Command_OK(Solrerex.CMD cmd, string a1 = "", string a2 = null, string a3 = null, string data = null, long delay = 0, bool logger = true)
         {
+            string val = data; long t = delay; bool log = logger;
             string CMD = cmd == Solrerex.CMD.FREE ? a1 : COMMAND.Cmd(cmd, a1, a2, a3, val);
 
             if (t == 0)

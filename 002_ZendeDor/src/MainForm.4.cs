@@ -11,8 +11,7 @@ using System.Windows.Forms;
 using System.IO;
 using System.Xml.Linq;
 using ZendeDor.wizard;
-using ZendeDor.src;
-using Solrerex;
+using static ZendeDor.Solrerex;
 using System.IO.Ports;
 
 namespace ZendeDor
@@ -23,15 +22,6 @@ namespace ZendeDor
     /// </summary>
     public partial class MainForm : Form
     {
-        private struct FW_Status{
-            public bool Success;
-            public char Status;
-            public int  Lengh;
-            public string Mark;
-            public string CRC;
-            public string rmsg;
-        }
-
         private FW_Status Check_FW_Status(bool trace=true)
         {
             var st = new FW_Status(){Success=false, Status='0', Lengh=0, Mark="", CRC="", rmsg=""};

@@ -6,8 +6,7 @@ using System.Threading;
 using System.Net.Sockets;
 using System.Xml.Linq;
 using System.IO;
-using Solrerex;
-using CRC;
+using static ZendeDor.Solrerex;
 using System.Net.Mail;
 
 namespace ZendeDor

@@ -7,7 +7,7 @@ using System.Net.Sockets;
 using System.IO;
 using System.IO.Ports;
 using selteVan;
-using Solrerex;
+using static ZendeDor.Solrerex;
 
 namespace ZendeDor
 {

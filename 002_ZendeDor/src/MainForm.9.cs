@@ -4,8 +4,7 @@ using System.IO;
 using System.IO.Ports;
 using System.Windows.Forms;
 using System.Xml.Linq;
-using ZendeDor.selteVan;
-using ZendeDor.selteVan.solrerexPosBase;
+using selteVan;
 using static ZendeDor.CRC32;
 namespace ZendeDor {
     public partial class MainForm : Form {

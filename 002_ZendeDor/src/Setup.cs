@@ -110,7 +110,7 @@ namespace ZendeDor
             /// Without a key list, only the option flags are read. Attributes that are missing or
             /// not numbers keep the old value.
             /// </summary>
-            public void XmlToValues(XDocument ans , Key[] keys = null )
+            public void XmlToValues(XDocument ans , Key[] keys = null, bool trace = false)
             {
                 if( null == keys )
                     keys = Setup.opt_keys;

@@ -109,7 +109,7 @@ namespace ZendeDor
             {CMD.GET_LICENSE  , new SUB("GETLIC"                  , ""       , 1000)}
         };
 
-        public string Cmd(CMD command, string a1, string a2 = null, string a3 = null, string v1 = null)
+        public string Cmd(CMD command, string a1 = null, string a2 = null, string a3 = null, string v1 = null)
         {
             string name = CMDLIST[command].name;
             string attribute = CMDLIST[command].attribute;
@@ -166,5 +166,18 @@ namespace ZendeDor
             MAKE_REPORT, MAKE_FISCAL, FLASH_MODE, OPTION, REG, PRINT, FEED, CUT, READ,
             DEVICE_JOB, SET, SET_FACTORY, ADD_CASH, FREE, GET_LICENSE
         };
+
+        /// <summary>
+        /// Results of MainForm.COM_CommandExecute.
+        /// </summary>
+        public static class ComCodes
+        {
+            public const byte RES_SUCCESS = 0;
+            public const byte RES_WRITE_ERROR = 1;
+            public const byte RES_TIMEOUT = 2;
+            public const byte RES_READ_ERROR = 3;
+            public const byte RES_NAK = 4;
+            public const byte RES_HZ = 5;
+        }
     }
 }

@@ -9,6 +9,7 @@ using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Xml;
+using FiscalCommon = ZendeDor.wizard.FiscalCommon;
 
 namespace ZendeDor
 {

@@ -4,14 +4,12 @@ using System.Diagnostics;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Net.Mail;
-using solrerexWeb;
 using selteVan;
 using ZendeDor.wizard;
-using ZendeDor.html;
-using ZendeDor.itemAPI;
 using System.Net.Sockets;
 using System.IO;
 using System.Drawing;
+using FiscalCommon = ZendeDor.wizard.FiscalCommon;
 
 namespace ZendeDor
 {

@@ -1,0 +1,8 @@
+namespace ZendeDor
+{
+    public enum ThemeType
+    {
+        Gray,
+        Blue
+    }
+}
