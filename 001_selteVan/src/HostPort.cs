@@ -51,9 +51,12 @@ namespace selteVan
             return int.TryParse(txtPort_?.Trim(), out port_) && MIN_PORT <= port_ && port_ <= MAX_PORT;
         }
 
+        /// <summary>
+        /// Empty for an empty address.
+        /// </summary>
         public override string ToString()
         {
-            return this.host + ":" + this.port;
+            return this.isEmpty() ? "" : this.host + ":" + this.port;
         }
     }
 }
