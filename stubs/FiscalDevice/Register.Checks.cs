@@ -176,6 +176,7 @@ namespace FiscalDevice
                 case "CANCEL":
                     Require(current != null, ERR_STATE);
                     current = null;
+                    markForItem.Clear();
                     return Ok();
                 default:
                     throw new FnError(ERR_PARAM);
@@ -229,13 +230,9 @@ namespace FiscalDevice
             Require(name.Length > 0 && name.Length <= 128, ERR_PARAM);
             long amount = Number(Attr(c, "Total"), (long)Math.Round(qty * price, MidpointRounding.AwayFromZero));
             var item = new Item { Name = name, Qty = qty, Price = price, Amount = amount, Tax = Attr(c, "Tax") ?? "6" };
-            // a marking code checked before joins the item
-            if (markChecked && markCode != null)
-            {
-                item.Marks.Add(markCode);
-                markCode = null;
-                markChecked = false;
-            }
+            // marking codes given with DO MARK='SET' join the next item
+            item.Marks.AddRange(markForItem);
+            markForItem.Clear();
             current.Items.Add(item);
             return Ok("ITEMS", current.Items.Count, "TOTAL", current.Due);
         }

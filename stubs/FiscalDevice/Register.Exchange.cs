@@ -167,11 +167,14 @@ namespace FiscalDevice
                     Require(markChecked && markCode != null, ERR_STATE);
                     if (!markKept.Contains(markCode))
                         markKept.Add(markCode);
+                    markCode = null;
+                    markChecked = false;
                     return Ok("KEEP", markKept.Count);
                 case "SET":
-                    Require(current != null && current.Kind != "TXT" && current.Items.Count > 0, ERR_STATE);
+                    // the kept code goes with the item added next
+                    Require(current != null && current.Kind != "TXT", ERR_STATE);
                     Require(!string.IsNullOrEmpty(code) && markKept.Contains(code), ERR_NO_DATA);
-                    current.Items.Last().Marks.Add(code);
+                    markForItem.Add(code);
                     markKept.Remove(code);
                     return Ok("KEEP", markKept.Count);
                 case "TRY":

@@ -123,6 +123,7 @@ namespace FiscalDevice
         private byte[] markRequest;
         private bool markChecked;
         private readonly List<string> markKept = new List<string>();
+        private readonly List<string> markForItem = new List<string>();
 
         // OKP keys
         private DateTime? keysUpdated;

@@ -85,6 +85,11 @@ namespace FiscalDevice
                 {
                     return Error(ERR_PARAM);
                 }
+                catch (Exception e)
+                {
+                    Console.WriteLine("register: " + e);
+                    return Error(ERR_PARAM);
+                }
             }
         }
 
