@@ -1,5 +1,5 @@
 // Stands in for the message formats between the fiscal register and the OFD, OISM and OKP servers
-// (session header, documents, notices, marking code checks, key updates and their tickets), plus
+// (OFD transport header, documents, notices, marking code checks, key updates and their tickets), plus
 // the sums the register computes (fiscal sign, CRC16, CRC32) and its text encoding.
 using System;
 using System.Collections.Generic;
@@ -151,7 +151,7 @@ namespace FiscalDevice
 
         #region OFD
         /// <summary>
-        /// Session header (signature, versions, FN number, body length at 24, flags, CRC) + body.
+        /// OFD transport header (signature, versions, FN number, body length at 24, flags, CRC) + body.
         /// </summary>
         public static byte[] OfdPacket(byte[] fn16, byte[] body)
         {
@@ -186,7 +186,7 @@ namespace FiscalDevice
 
         /// <summary>
         /// The OFD's ticket for a document: same FN, the document number and sign, CRC of the body.
-        /// Null when the request is not a session message.
+        /// Null when the request is not an OFD message.
         /// </summary>
         public static byte[] OfdTicket(byte[] request)
         {

@@ -61,7 +61,7 @@ namespace FiscalDevice
                 case "N":
                     Notice firstNotice = notices.FirstOrDefault(n => !n.Sent);
                     return Ok("NOTICE", noticeMessage == null ? 0 : noticeOut != null && noticeOut.Sent ? 2 : 1,
-                        "PENDING", notices.Count(n => !n.Sent), "CURRENT", noticesInSession, "FIRST", firstNotice?.Number ?? 0,
+                        "PENDING", notices.Count(n => !n.Sent), "CURRENT", noticesMade, "FIRST", firstNotice?.Number ?? 0,
                         "DT", firstNotice?.Date.ToString("yyyy-MM-dd HH:mm"), "STORAGE", Math.Min(100, notices.Count(n => !n.Sent)));
                 case "K":
                     int days = keysUpdated == null ? 999 : (int)(Now - keysUpdated.Value).TotalDays;
@@ -312,7 +312,7 @@ namespace FiscalDevice
                     docs.Clear();
                     notices.Clear();
                     shiftOpen = false;
-                    shiftNumber = shiftReceipts = noticesInSession = 0;
+                    shiftNumber = shiftReceipts = noticesMade = 0;
                     shiftTotals.Clear();
                     fnTotals.Clear();
                     grandTotal = cashInDrawer = 0;

@@ -82,7 +82,7 @@ namespace FiscalDevice
             var n = new Notice { Number = notices.Count + 1, Date = doc.Date };
             n.Body = Messages.NoticeMessage(fnNumber, n.Number, doc.Number, marks);
             notices.Add(n);
-            noticesInSession++;
+            noticesMade++;
         }
 
         private XElement NoticeAnswer(Notice n)

@@ -116,7 +116,7 @@ namespace FiscalDevice
         private readonly List<Notice> notices = new List<Notice>();
         private Notice noticeOut;
         private byte[] noticeMessage;
-        private int noticesInSession;
+        private int noticesMade;
 
         // marking codes: the code under check, its request, checked codes kept for receipts
         private string markCode;
