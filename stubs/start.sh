@@ -34,7 +34,10 @@ until grep -q "register ready" "$here/bin/register.log"; do
 	sleep 0.1
 done
 
-cfg=/usr/share/.solrerex.id.data/SolrerexPOS.cfg
+data=/usr/share/.solrerex.id.data
+mkdir -p "$data"
+[ -f "$data/ZendeDor.xml" ] || cp "$here/ZendeDor.xml" "$data/ZendeDor.xml"
+cfg=$data/SolrerexPOS.cfg
 pos="$root/002_ZendeDor/bin/$conf/net48/SolrerexPOS.exe"
 if [ -f "$cfg" ] && [ -f "$pos" ]; then
 	mono "$pos" > "$here/bin/solrerexpos.log" 2>&1 &

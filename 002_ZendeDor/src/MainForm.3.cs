@@ -348,11 +348,11 @@ namespace ZendeDor
         
         /// <summary>
         /// Any exception while reading the values restores the default settings and returns reg as
-        /// null. XDocument.Load throws for a missing file, and that is not caught here.
+        /// null. A missing file is written with the default settings first.
         /// </summary>
         private void LoadTunings(out XElement reg)
         {
-            if ((init_program = XDocument.Load(InitFileName)) == null)
+            if (!File.Exists(InitFileName) || (init_program = XDocument.Load(InitFileName)) == null)
                 DefaultTunings();
             try
             {
