@@ -69,7 +69,7 @@ namespace ZendeDor.Tests
     /// Runs forms as the program runs them, on an STA thread of their own, and reaches their
     /// private members.
     /// </summary>
-    public static class Ui
+    public static partial class Ui
     {
         public static void RunSta(Action action)
         {
