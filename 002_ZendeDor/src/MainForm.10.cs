@@ -191,7 +191,7 @@ namespace ZendeDor
 
         private bool Command_Text_Begin()
         {
-            return Command_OK(CMD.DO_CHECK, "TXT");
+            return Command_OK(CMD.DO_CHECK, "TXT", checkBox_IncludeHeader.Checked ? Att("HEADER", "1", false) : null);
         }
 
         private bool Command_Text_End()

@@ -110,6 +110,21 @@ namespace FiscalDevice
             }
             return image.Take(size).ToArray();
         }
+
+        /// <summary>
+        /// The version a firmware image carries in its trailer: "1.x.y" in the seven bytes that
+        /// end eight bytes before its end; null when they do not read so.
+        /// </summary>
+        public static string TrailerVersion(byte[] image)
+        {
+            if (image.Length < 12)
+                return null;
+            string[] parts = Encoding.ASCII.GetString(image, image.Length - 12, 7).Split('.');
+            int n;
+            if (parts.Length != 3 || !parts.All(p => int.TryParse(p, NumberStyles.None, CultureInfo.InvariantCulture, out n)) || int.Parse(parts[0]) != 1)
+                return null;
+            return string.Join(".", parts.Select(p => int.Parse(p, CultureInfo.InvariantCulture)));
+        }
         #endregion
 
         #region fields of the messages

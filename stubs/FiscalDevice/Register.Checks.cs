@@ -142,7 +142,11 @@ namespace FiscalDevice
                 case "TXT":
                     Require(current == null, ERR_STATE);
                     current = new OpenDoc { Kind = "TXT" };
-                    return Ok();
+                    // HEADER='n' starts the text with the lines of header n
+                    List<KeyValuePair<string, string>> head;
+                    if (headers.TryGetValue((int)Number(Attr(c, "HEADER"), 0), out head))
+                        current.Lines.AddRange(head.Select(l => l.Value));
+                    return Ok("LINES", current.Lines.Count);
                 case "TOTAL":
                     Require(current != null && current.Kind != "TXT", ERR_STATE);
                     return Ok("ITEMS", current.Items.Count, "TOTAL", current.Due, "PAID", current.PaidSum);

@@ -49,7 +49,9 @@ namespace FiscalDevice
         #region version, clock, cashier
         private XElement GetVer(XElement c)
         {
-            return Ok("VER", opt.Version, "SERIAL", serial, "MAC", Mac, "CRC32", Messages.Crc32(firmware).ToString("X8"),
+            // VER='X' gives the CRC of the firmware, VER='?' that of the built-in image (zero while none)
+            byte[] crcOf = FirstValue(c) == "X" ? firmware : builtIn;
+            return Ok("VER", opt.Version, "SERIAL", serial, "MAC", Mac, "CRC32", Messages.Crc32(crcOf).ToString("X8"),
                 "SIZE", firmware.Length, "FN", fnNumber);
         }
 
@@ -355,8 +357,11 @@ namespace FiscalDevice
                 case 5: // cash drawer
                     drawerOpened++;
                     return Ok("DRAWER", drawerOpened);
-                case 6: // apply the firmware written by FLASH
-                    Require(flashImage == null, ERR_STATE);
+                case 6: // install the firmware written and checked by FLASH
+                    Require(flashState == 3, ERR_STATE);
+                    firmware = newFirmware;
+                    flashState = 7;
+                    opt.Version = Messages.TrailerVersion(firmware) ?? opt.Version;
                     return Ok("CRC32", Messages.Crc32(firmware).ToString("X8"));
                 default:
                     throw new FnError(ERR_PARAM);
@@ -364,30 +369,54 @@ namespace FiscalDevice
         }
 
         /// <summary>
-        /// MODE 1 erases an image of LENGTH bytes, 2 writes LENGTH bytes of hex at OFFSET, 3 checks
-        /// and makes the written image the firmware.
+        /// MODE 1 erases an area of LENGTH bytes (OFFSET 123 the firmware image, 124 the built-in
+        /// image; CRC32 the sum the image must have), 2 writes LENGTH bytes of hex at OFFSET, 3 checks
+        /// the written image (the built-in one is taken at once, the firmware waits for DEVICE JOB 6),
+        /// 4 tells the state of the firmware image: FLASH 0x00 none, 0x01 written, 0x03 checked,
+        /// 0x07 installed; MARK DEADBEEF once checked.
         /// </summary>
         private XElement Flash(XElement c)
         {
             switch (Number(FirstValue(c)))
             {
                 case 1:
-                    long len = Number(Attr(c, "LENGTH"));
-                    Require(len > 0 && len <= 4194304, ERR_PARAM);
+                    long len = Number(Attr(c, "LENGTH")), area = Number(Attr(c, "OFFSET"));
+                    Require(len > 0 && len <= 4194304 && (area == 123 || area == 124), ERR_PARAM);
                     flashImage = Enumerable.Repeat((byte)0xFF, (int)len).ToArray();
+                    flashWritten = new bool[len];
+                    flashArea = area;
+                    flashCrc = Attr(c, "CRC32");
+                    if (area == 123)
+                    {
+                        newFirmware = flashImage;
+                        flashState = 0;
+                    }
                     return Ok("LENGTH", len);
                 case 2:
-                    Require(flashImage != null, ERR_STATE);
+                    Require(flashWritten != null, ERR_STATE);
                     long off = Number(Attr(c, "OFFSET"), 0), n = Number(Attr(c, "LENGTH"));
                     byte[] data = Messages.FromHex(c.Value.Trim());
                     Require(data != null && data.Length == n && off >= 0 && off + n <= flashImage.Length, ERR_PARAM);
                     Array.Copy(data, 0, flashImage, off, n);
+                    for (long i = off; i < off + n; i++)
+                        flashWritten[i] = true;
+                    flashState = flashArea == 123 ? 1 : flashState;
                     return Ok("OFFSET", off, "LENGTH", n);
                 case 3:
-                    Require(flashImage != null, ERR_STATE);
-                    firmware = flashImage;
-                    flashImage = null;
-                    return Ok("CRC32", Messages.Crc32(firmware).ToString("X8"), "SIZE", firmware.Length);
+                    // every byte written, and the sum given at the erase when there was one
+                    Require(flashWritten != null && flashWritten.All(w => w), ERR_STATE);
+                    string crc = Messages.Crc32(flashImage).ToString("X8");
+                    Require(string.IsNullOrEmpty(flashCrc) || string.Equals(flashCrc, crc, StringComparison.OrdinalIgnoreCase), ERR_PARAM);
+                    flashWritten = null;
+                    if (flashArea == 124)
+                        builtIn = flashImage;
+                    else
+                        flashState = 3;
+                    return Ok("CRC32", crc, "SIZE", flashImage.Length);
+                case 4:
+                    byte[] image = newFirmware ?? new byte[0];
+                    return Ok("FLASH", "0x0" + flashState, "LENGTH", image.Length,
+                        "MARK", flashState >= 3 ? "DEADBEEF" : "FFFFFFFF", "CRC32", Messages.Crc32(image).ToString("X8"));
                 default:
                     throw new FnError(ERR_PARAM);
             }

@@ -129,9 +129,16 @@ namespace FiscalDevice
         private DateTime? keysUpdated;
         private byte[] okpRequest;
 
-        // firmware and the image being written by FLASH
+        // firmware, the built-in image, the firmware image loaded by FLASH and the image being
+        // written (its area, bytes written, the sum asked for; the state of the loaded firmware)
         private byte[] firmware;
+        private byte[] builtIn = new byte[0];
+        private byte[] newFirmware;
         private byte[] flashImage;
+        private bool[] flashWritten;
+        private long flashArea;
+        private string flashCrc;
+        private int flashState;
         private byte[] xmlArea = new byte[0];
         public const uint FIRMWARE_BASE = 0x08080000, XML_BASE = 0x20000000;
 

@@ -1,0 +1,78 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace ZendeDor.Tests
+{
+    public static partial class Ui
+    {
+        /// <summary>
+        /// MainForm on the register stand-in over LAN with its log on; every dialog is answered by
+        /// answer(form, text).
+        /// </summary>
+        public static void WithLanForm(RegisterStandIn register, Func<MainForm, string, DialogResult> answer, Action<MainForm, List<string>> test)
+        {
+            RunSta(() =>
+            {
+                WriteTunings(register);
+                MainForm form = null;
+                List<string> dialogs = AnswerDialogs(text => answer(form, text));
+                form = new MainForm();
+                form.Show();
+                Application.DoEvents();
+                Get<RadioButton>(form, "MainConnectionLan_radio").Checked = true;
+                Get<CheckBox>(form, "BottomLog_check").Checked = true;
+                // file dialogs open in an empty folder (Mono's dialog stalls on a busy one)
+                string empty = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "zd-empty")).FullName;
+                Get<FileDialog>(form, "openFileDialog1").InitialDirectory = Get<FileDialog>(form, "saveFileDialog_Notice").InitialDirectory = empty;
+                try { test(form, dialogs); }
+                finally { form.Close(); form.Dispose(); }
+            });
+        }
+
+        /// <summary>
+        /// Clicks a button as the user does: its page is brought to the front first.
+        /// </summary>
+        public static void Click(MainForm form, string button)
+        {
+            var b = Get<Button>(form, button);
+            for (Control c = b; c != null; c = c.Parent)
+                if (c is TabPage page)
+                    ((TabControl)page.Parent).SelectedTab = page;
+            Application.DoEvents();
+            Assert.True(b.Enabled, button + " is disabled");
+            b.PerformClick();
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Sends commands the way MainForm's own command line does; each must succeed.
+        /// </summary>
+        public static void Send(MainForm form, params string[] commands)
+        {
+            foreach (string command in commands)
+                Assert.True(form.Command_OK(Solrerex.CMD.FREE, command), Log(form));
+        }
+
+        /// <summary>
+        /// Picks a file in the open file dialog as the user does: types its path, presses the button.
+        /// </summary>
+        public static DialogResult ChooseFile(string path)
+        {
+            Form dialog = Application.OpenForms.Cast<Form>().Last(f => f.Modal);
+            var controls = new List<Control> { dialog };
+            for (int i = 0; i < controls.Count; i++)
+                controls.AddRange(controls[i].Controls.Cast<Control>());
+            controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+            ((Button)dialog.AcceptButton).PerformClick();
+            return DialogResult.OK;
+        }
+
+        public static string Log(MainForm form) => Get<RichTextBox>(form, "richTextBox_Log").Text;
+
+        public static string Text(MainForm form, string control) => Get<Control>(form, control).Text;
+    }
+}
