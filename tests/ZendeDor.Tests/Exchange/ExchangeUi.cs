@@ -23,6 +23,13 @@ namespace ZendeDor.Tests
                 form = new MainForm();
                 form.Show();
                 Application.DoEvents();
+                // the settings file is shared: the addresses are set again on the form
+                Get<TextBox>(form, "MainConnectionLanIP_text").Text = "127.0.0.1";
+                Get<TextBox>(form, "MainConnectionLanPort_text").Text = register.LanPort.ToString();
+                Get<TextBox>(form, "textBox_IP_OFD").Text = Get<TextBox>(form, "textBox_AddressOISM").Text = Get<TextBox>(form, "textBox_AddressOKP").Text = "127.0.0.1";
+                Get<NumericUpDown>(form, "numericUpDown_Port_OFD").Value = register.OfdPort;
+                Get<NumericUpDown>(form, "numericUpDown_PortOISM").Value = register.OismPort;
+                Get<NumericUpDown>(form, "numericUpDown_PortOKP").Value = register.OkpPort;
                 Get<RadioButton>(form, "MainConnectionLan_radio").Checked = true;
                 Get<CheckBox>(form, "BottomLog_check").Checked = true;
                 // file dialogs open in an empty folder (Mono's dialog stalls on a busy one)

@@ -108,8 +108,11 @@ namespace ZendeDor.Tests
         {
             var texts = new List<string>();
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            Thread owner = Thread.CurrentThread;
             timer.Tick += (s, e) =>
             {
+                // Mono moves the timers of an ended thread to the next one that runs forms
+                if (owner != Thread.CurrentThread) { timer.Dispose(); return; }
                 foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
                 {
                     if (!form.Modal || form.IsDisposed) continue;
