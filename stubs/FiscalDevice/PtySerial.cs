@@ -1,7 +1,8 @@
 // Stands in for the fiscal register's serial line: a pseudo-terminal whose slave is linked as
 // /dev/ttyUSB<n>, so SerialPort.GetPortNames() lists it. Frames in: STX, 2-byte length (low
 // byte first), payload, ETX, XOR of all bytes before it. Answer out: XML, ETX, XOR of XML+ETX.
-// A frame with a wrong XOR gets NAK. Any baud rate is answered.
+// A frame with a wrong XOR gets NAK. Only frames sent at the register's line speed (its COM
+// setting, SET COM) are answered; at any other speed they are noise to it.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -27,6 +28,7 @@ namespace FiscalDevice
         [DllImport("libc", SetLastError = true)] private static extern int tcsetattr(int fd, int action, byte[] termios);
         [DllImport("libc", SetLastError = true)] private static extern void cfmakeraw(byte[] termios);
         [DllImport("libc", SetLastError = true)] private static extern int tcflush(int fd, int queue);
+        [DllImport("libc", SetLastError = true)] private static extern uint cfgetospeed(byte[] termios);
         [DllImport("libc", SetLastError = true)] private static extern int symlink(string target, string link);
         [DllImport("libc", SetLastError = true)] private static extern int unlink(string path);
 
@@ -121,6 +123,8 @@ namespace FiscalDevice
                 Send(new[] { NAK });
                 return;
             }
+            if (LineSpeed() != register.ComBaudRate)
+                return;
             string command = Messages.Text.GetString(frame, 3, frame.Length - 5);
             string answer = register.Execute(command);
             Console.WriteLine($"COM < {command}\nCOM > {answer}");
@@ -132,6 +136,26 @@ namespace FiscalDevice
             // answers the program did not wait for are dropped before the new one
             tcflush(slave, TCIFLUSH);
             Send(reply.ToArray());
+        }
+
+        /// <summary>
+        /// The speed the program set on the line (termios of the pseudo-terminal), in baud.
+        /// </summary>
+        private int LineSpeed()
+        {
+            byte[] termios = new byte[256];
+            if (tcgetattr(slave, termios) != 0)
+                return 0;
+            // Linux speed codes: B9600 13, B19200 14, B38400 15, B57600 0x1001, B115200 0x1002
+            switch (cfgetospeed(termios))
+            {
+                case 13: return 9600;
+                case 14: return 19200;
+                case 15: return 38400;
+                case 0x1001: return 57600;
+                case 0x1002: return 115200;
+                default: return 0;
+            }
         }
 
         private void Send(byte[] data)

@@ -253,6 +253,7 @@ namespace FiscalDevice
             ok.SetAttributeValue("DATE", reg.Doc.Date.ToString("yyyy-MM-dd"));
             ok.SetAttributeValue("TIME", reg.Doc.Date.ToString("HH:mm"));
             ok.SetAttributeValue("CASHIER", cashier);
+            ok.SetAttributeValue("CASHIER_INN", cashierInn);
             foreach (var kv in reg.Tags)
                 ok.Add(new XElement(kv.Key, kv.Value));
             return ok;
