@@ -388,7 +388,7 @@ namespace ZendeDor
                 TestFirmwareUpload_button.Enabled = TestFirmwareFile_text.Text.Length == 6;
                 string ser_num = GetStrXML(23, "");
                 bool have_ser = !string.IsNullOrEmpty(ser_num);
-                MainDateTimeSerial_number.Enabled = MainDateTimeSerial_model.Enabled = MainDateTimeSerial_button.Enabled = false;
+                MainDateTimeSerial_number.Enabled = MainDateTimeSerial_model.Enabled = MainDateTimeSerial_button.Enabled = have_ser;
                 if (have_ser)
                 {
                     // The stored serial is a 3-character model followed by a 9-digit number, as

@@ -96,7 +96,7 @@ namespace FiscalDevice
         public static string MacFromSerial(string serial)
         {
             byte[] h = Sha("MAC|" + serial);
-            return $"30-00-08-{h[0]:X2}-{h[1]:X2}-{h[2]:X2}";
+            return $"00-22-{h[3]:X2}-{h[0]:X2}-{h[1]:X2}-{h[2]:X2}";
         }
 
         public static byte[] InitialFirmware(string version, int size)

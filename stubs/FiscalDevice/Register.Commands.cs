@@ -44,6 +44,7 @@ namespace FiscalDevice
             On("GETLIC", c => throw new FnError(ERR_NO_DATA, "no licence records kept"));
             AddCheckHandlers();
             AddExchangeHandlers();
+            AddDeviceHandlers();
         }
 
         #region version, clock, cashier
@@ -290,7 +291,7 @@ namespace FiscalDevice
 
         private static string DocXml(Doc doc)
         {
-            var x = new XElement("FD", new XAttribute("TYPE", doc.Type));
+            var x = new XElement("FD", new XAttribute("FORM", doc.Type), new XAttribute("TYPE", doc.Type));
             foreach (var t in doc.Tags)
                 x.Add(new XElement(t.Key, t.Value));
             return Write(x);

@@ -181,7 +181,8 @@ namespace ZendeDor.wizard
             var Height = BitConverter.ToUInt16(bmpFile, 22);
             var cl1 = BitConverter.ToUInt32(bmpFile, RGB1) & 0x00ffffff;
             var cl2 = BitConverter.ToUInt32(bmpFile, RGB2) & 0x00ffffff;
-            if (1 != noBpp || 2 != BiplanesData)
+            // 0 colours in the header means all 2 of a 1-bit palette (the BMP that Mono's GDI+ writes)
+            if (1 != noBpp || (2 != BiplanesData && 0 != BiplanesData))
             {
                 return false;
             }
