@@ -204,6 +204,8 @@ namespace FiscalDevice
             shiftReceipts++;
             Doc doc = AddDoc(r.Kind == "CORR" ? 31 : 3, due, "T1054", r.Type.ToString(), "T1055", r.Tax, "T1020", due.ToString(),
                 "T1031", pay[0].ToString(), "T1081", pay[1].ToString(), "T1021", cashier);
+            foreach (var t in DataTags(r))
+                doc.Tags.Insert(doc.Tags.Count - 1, t);
             foreach (Item i in r.Items)
                 doc.Lines.Insert(1, $"{i.Name} {i.Qty.ToString(CultureInfo.InvariantCulture)} x {i.Price} = {i.Amount}");
             doc.Lines.AddRange(r.Lines);

@@ -44,6 +44,7 @@ namespace FiscalDevice
             On("GETLIC", c => throw new FnError(ERR_NO_DATA, "no licence records kept"));
             AddCheckHandlers();
             AddExchangeHandlers();
+            AddReceiptHandlers();
         }
 
         #region version, clock, cashier
