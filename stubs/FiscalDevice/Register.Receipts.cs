@@ -33,6 +33,10 @@ namespace FiscalDevice
             On("DO:MARK", c =>
             {
                 string op = FirstValue(c).ToUpperInvariant();
+                // autonomous and no-check registrations (DINE, OPT, VEND) keep a code not checked online
+                Registration r = registrations.LastOrDefault();
+                if (op == "SAVE" && markCode != null && r != null && ((Number(r.Attrs["MODE"]) & 0xC2) != 0 || (Number(r.Attrs["ExtMODE"]) & 0x80) != 0))
+                    markChecked = true;
                 XElement ok = mark(c);
                 // bits 0/1: checked by the FN and its result; bits 2/3: checked by the OISM and its result
                 if (op == "GET" || op == "TRY")

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using ZendeDor.wizard;
@@ -39,6 +40,31 @@ namespace ZendeDor.Tests
 
         public static string Log(MainForm form) => Get<RichTextBox>(form, "richTextBox_Log").Text;
 
-        public static void Lan(MainForm form) => Get<RadioButton>(form, "MainConnectionLan_radio").Checked = true;
+        /// <summary>
+        /// As WithMainForm, with the dialogs answered by answer(text).
+        /// </summary>
+        public static void WithMainForm(RegisterStandIn register, Func<string, DialogResult> answer, Action<MainForm, List<string>> test)
+        {
+            RunSta(() =>
+            {
+                WriteTunings(register);
+                List<string> dialogs = AnswerDialogs(answer);
+                var form = new MainForm();
+                form.Show();
+                Application.DoEvents();
+                try { test(form, dialogs); }
+                finally { form.Close(); form.Dispose(); }
+            });
+        }
+
+        /// <summary>
+        /// The LAN connection to the register (its address is set again: ZendeDor.xml is shared).
+        /// </summary>
+        public static void Lan(MainForm form, RegisterStandIn register)
+        {
+            Get<TextBox>(form, "MainConnectionLanIP_text").Text = "127.0.0.1";
+            Get<TextBox>(form, "MainConnectionLanPort_text").Text = register.LanPort.ToString();
+            Get<RadioButton>(form, "MainConnectionLan_radio").Checked = true;
+        }
     }
 }

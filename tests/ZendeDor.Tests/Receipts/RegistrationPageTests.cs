@@ -16,7 +16,7 @@ namespace ZendeDor.Tests
         {
             Ui.WithMainForm(register, (form, dialogs) =>
             {
-                Ui.Lan(form);
+                Ui.Lan(form, register);
                 var grid = Ui.Get<DataGridView>(form, "Reg_data");
                 var count = Ui.Get<NumericUpDown>(form, "RegData_numeric");
                 Ui.Click(form, "Button_GetRegData_Click");

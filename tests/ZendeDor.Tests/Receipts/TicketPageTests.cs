@@ -28,7 +28,7 @@ namespace ZendeDor.Tests
         {
             C<Button>(form, "button_CheckOpen").Text = "ЧЕК";
             Ui.Click(form, "Button_CheckOpen_Click");
-            Assert.Equal("НАЧАТЬ", C<Button>(form, "button_CheckOpen").Text);
+            Assert.True("НАЧАТЬ" == C<Button>(form, "button_CheckOpen").Text, Ui.Log(form));
             Ui.Click(form, "Button_CheckOpen_Click");
         }
 
@@ -45,7 +45,7 @@ namespace ZendeDor.Tests
             register.Ask("<DO CHECK='CANCEL'/>");
             Ui.WithMainForm(register, (form, dialogs) =>
             {
-                Ui.Lan(form);
+                Ui.Lan(form, register);
                 C<TabControl>(form, "tabControl_Main").SelectedTab = C<TabPage>(form, "Ticket_page");
                 C<CheckBox>(form, "checkBox_Ticket_User").Checked = true;
                 var user = C<Ticket_UserForm>(form, "User_Data");
@@ -114,7 +114,7 @@ namespace ZendeDor.Tests
             register.Ask("<DO CHECK='CANCEL'/>");
             Ui.WithMainForm(register, (form, dialogs) =>
             {
-                Ui.Lan(form);
+                Ui.Lan(form, register);
                 C<TabControl>(form, "tabControl_Main").SelectedTab = C<TabPage>(form, "Ticket_page");
                 TicketRadio(form, 1, 0);
                 Open(form);
@@ -156,7 +156,7 @@ namespace ZendeDor.Tests
             register.Ask("<DO CHECK='CANCEL'/>");
             Ui.WithMainForm(register, (form, dialogs) =>
             {
-                Ui.Lan(form);
+                Ui.Lan(form, register);
                 C<TabControl>(form, "tabControl_Main").SelectedTab = C<TabPage>(form, "Ticket_page");
                 TicketRadio(form, 1, 0);
                 Open(form);
@@ -205,7 +205,7 @@ namespace ZendeDor.Tests
             register.Ask("<DO CHECK='CANCEL'/>");
             Ui.WithMainForm(register, (form, dialogs) =>
             {
-                Ui.Lan(form);
+                Ui.Lan(form, register);
                 C<TabControl>(form, "tabControl_Main").SelectedTab = C<TabPage>(form, "Ticket_page");
                 var mark = C<ComboBox>(form, "comboBox_Mark");
                 var response = Ui.Get<RichTextBox>(C<ResponseForm>(form, "Response_Form"), "richTextBox_Response");
@@ -254,12 +254,53 @@ namespace ZendeDor.Tests
         }
 
         [Fact]
+        public void MarkedItem_InNoCheckAndAutonomousModes_AsksOrSaysBeforeSkippingOism()
+        {
+            register.Ask("<DO CHECK='CANCEL'/>");
+            register.Ask("<DO SHIFT='CLOSE'/>");
+            register.Ask("<REG BASE='3' DINE='1'/>");
+            register.Ask("<DO SHIFT='OPEN'/>");
+            try
+            {
+                Ui.WithMainForm(register, text => DialogResult.Cancel, (form, dialogs) =>
+                {
+                    Ui.Lan(form, register);
+                    var response = Ui.Get<RichTextBox>(C<ResponseForm>(form, "Response_Form"), "richTextBox_Response");
+                    Ui.Click(form, "Button_GetRegData_Click");
+                    C<CheckBox>(form, "checkBox_ShowResult").Checked = false;
+                    TicketRadio(form, 1, 0);
+                    Open(form);
+                    foreach (int code in new[] { 0, 2 })
+                    {
+                        // the second code in autonomous mode
+                        C<CheckBox>(form, "checkBox_Autonom").Checked = code == 2;
+                        C<CheckBox>(form, "checkBox_ItemOptions").Checked = true;
+                        C<ComboBox>(form, "comboBox_Mark").SelectedIndex = code;
+                        Ui.Call(form, "ComboBox_Mark_TextClick", C<ComboBox>(form, "comboBox_Mark"), EventArgs.Empty);
+                        Item(form, "Пиво", 120, 1);
+                        Ui.Click(form, "Button_AddItem_Click");
+                        Assert.Contains(code == 0 ? "В настройках установлен режим без проверки КМ" : "Автономный режим ККТ. Пропускаем проверку в ОИСМ...", response.Text);
+                    }
+                    Assert.Equal(new[] { "Результаты проверки КМ" }, dialogs);
+                    Assert.Equal("2", C<TextBox>(form, "textBox_ItemCnt_Check").Text);
+                });
+            }
+            finally
+            {
+                register.Ask("<DO CHECK='CANCEL'/>");
+                register.Ask("<DO SHIFT='CLOSE'/>");
+                register.Ask("<REG BASE='3'/>");
+                register.Ask("<DO SHIFT='OPEN'/>");
+            }
+        }
+
+        [Fact]
         public void RunSales_AndAutomaticReceipts_CloseChecks_ThenNoCheckOnClosedShift()
         {
             register.Ask("<DO CHECK='CANCEL'/>");
             Ui.WithMainForm(register, (form, dialogs) =>
             {
-                Ui.Lan(form);
+                Ui.Lan(form, register);
                 C<TabControl>(form, "tabControl_Main").SelectedTab = C<TabPage>(form, "Ticket_page");
                 TicketRadio(form, 1, 0);
                 int receipts = int.Parse(register.Ask("<GET INFO='0'/>").Attribute("RECEIPTS").Value);
