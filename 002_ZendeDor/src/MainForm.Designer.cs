@@ -6057,7 +6057,7 @@ namespace ZendeDor
             this.richTextBox_Log.Font = new System.Drawing.Font("Courier New", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
             this.richTextBox_Log.Name = "richTextBox_Log";
             this.richTextBox_Log.ReadOnly = true;
-            this.richTextBox_Log.Size = new System.Drawing.Size(1100, 150);
+            this.richTextBox_Log.Size = new System.Drawing.Size(1100, 100);
             this.richTextBox_Log.TabIndex = 1;
             this.richTextBox_Log.Text = "";
             this.richTextBox_Log.WordWrap = false;
@@ -6077,7 +6077,7 @@ namespace ZendeDor
             this.Bottom_panel.Controls.Add(this.BottomToWizard_button);
             this.Bottom_panel.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.Bottom_panel.Name = "Bottom_panel";
-            this.Bottom_panel.Size = new System.Drawing.Size(1100, 34);
+            this.Bottom_panel.Size = new System.Drawing.Size(1100, 62);
             this.Bottom_panel.TabIndex = 2;
             // 
             // BottomLog_check
@@ -6125,7 +6125,7 @@ namespace ZendeDor
             // 
             // BottomPowerFlagGet_button
             // 
-            this.BottomPowerFlagGet_button.Location = new System.Drawing.Point(347, 3);
+            this.BottomPowerFlagGet_button.Location = new System.Drawing.Point(3, 33);
             this.BottomPowerFlagGet_button.Name = "BottomPowerFlagGet_button";
             this.BottomPowerFlagGet_button.Size = new System.Drawing.Size(75, 25);
             this.BottomPowerFlagGet_button.TabIndex = 4;
@@ -6135,7 +6135,7 @@ namespace ZendeDor
             // 
             // BottomPowerFlagSet_button
             // 
-            this.BottomPowerFlagSet_button.Location = new System.Drawing.Point(428, 3);
+            this.BottomPowerFlagSet_button.Location = new System.Drawing.Point(84, 33);
             this.BottomPowerFlagSet_button.Name = "BottomPowerFlagSet_button";
             this.BottomPowerFlagSet_button.Size = new System.Drawing.Size(76, 25);
             this.BottomPowerFlagSet_button.TabIndex = 5;
@@ -6145,7 +6145,7 @@ namespace ZendeDor
             // 
             // BottomPrinter_button
             // 
-            this.BottomPrinter_button.Location = new System.Drawing.Point(510, 3);
+            this.BottomPrinter_button.Location = new System.Drawing.Point(166, 33);
             this.BottomPrinter_button.Name = "BottomPrinter_button";
             this.BottomPrinter_button.Size = new System.Drawing.Size(75, 25);
             this.BottomPrinter_button.TabIndex = 6;
@@ -6155,7 +6155,7 @@ namespace ZendeDor
             // 
             // BottomPrint_button
             // 
-            this.BottomPrint_button.Location = new System.Drawing.Point(591, 3);
+            this.BottomPrint_button.Location = new System.Drawing.Point(247, 33);
             this.BottomPrint_button.Name = "BottomPrint_button";
             this.BottomPrint_button.Size = new System.Drawing.Size(90, 25);
             this.BottomPrint_button.TabIndex = 7;
@@ -6165,7 +6165,7 @@ namespace ZendeDor
             // 
             // BottomRestart_button
             // 
-            this.BottomRestart_button.Location = new System.Drawing.Point(687, 3);
+            this.BottomRestart_button.Location = new System.Drawing.Point(343, 33);
             this.BottomRestart_button.Name = "BottomRestart_button";
             this.BottomRestart_button.Size = new System.Drawing.Size(90, 25);
             this.BottomRestart_button.TabIndex = 8;
@@ -6175,7 +6175,7 @@ namespace ZendeDor
             // 
             // BottomToWizard_button
             // 
-            this.BottomToWizard_button.Location = new System.Drawing.Point(783, 3);
+            this.BottomToWizard_button.Location = new System.Drawing.Point(439, 33);
             this.BottomToWizard_button.Name = "BottomToWizard_button";
             this.BottomToWizard_button.Size = new System.Drawing.Size(90, 25);
             this.BottomToWizard_button.TabIndex = 9;
