@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Runtime.Serialization.Json;
 using System.Text;
 using selteVan;
 using Xunit;
@@ -85,20 +84,9 @@ namespace ZendeDor.Tests
             cfg.httpClientCfg.postApi = "";
             Assert.Equal(0, SolrerexPosCfg.Compare(cfg, copy));
 
-            // TODO: когда ZendeDor соберётся, писать и читать через SolrerexFormCtrl.SerializeSolrerexPosCfg / ReadSolrerexPosCfg
-            string json;
-            using (var stream = new MemoryStream())
-            {
-                new DataContractJsonSerializer(typeof(SolrerexPosCfg)).WriteObject(stream, cfg);
-                json = Encoding.UTF8.GetString(stream.ToArray()).Replace("\\/", "/");
-            }
+            string json = SolrerexFormCtrl.SerializeSolrerexPosCfg(cfg);
             Assert.Contains("\"postApiDownloadFW\":\"/api/fw\"", json);
-            SolrerexPosCfg readCfg;
-            using (var stream = new MemoryStream(Encoding.UTF8.GetBytes(json)))
-            {
-                readCfg = (SolrerexPosCfg)new DataContractJsonSerializer(typeof(SolrerexPosCfg)).ReadObject(stream);
-                readCfg.validateCfg();
-            }
+            SolrerexPosCfg readCfg = SolrerexFormCtrl.ReadSolrerexPosCfg(new MemoryStream(Encoding.UTF8.GetBytes(json)));
             Assert.Equal(0, SolrerexPosCfg.Compare(cfg, readCfg));
             Assert.Equal(new[] { "32040=30-00-08-11-22-33", "32041=30-00-08-44-55-66" }, Pairs(readCfg));
         }
