@@ -17,7 +17,16 @@ namespace ZendeDor.Tests
         readonly RegisterStandIn register;
         public MainFormDeviceTests(RegisterStandIn register_) { register = register_; }
 
-        const string Registration = "<REG BASE='0' T1062='0,1'><T1037>0000000001012345</T1037><T1018>7701234567</T1018><T1048>ООО Ромашка</T1048></REG>";
+        /// <summary>
+        /// A first registration; the number ends in the CRC of its first ten digits, the INN and
+        /// the register's serial number.
+        /// </summary>
+        static string Registration()
+        {
+            string rn = "0000000001", inn = "7701234567";
+            rn += MainForm.CRC16_CCITT(System.Text.Encoding.ASCII.GetBytes(rn + inn.PadLeft(12, '0') + "001021000012345".PadLeft(20, '0'))).ToString("000000");
+            return $"<REG BASE='0' T1062='0,1'><T1037>{rn}</T1037><T1018>{inn}</T1018><T1048>ООО Ромашка</T1048></REG>";
+        }
 
         static void Send(MainForm form, params string[] commands)
         {
@@ -33,9 +42,9 @@ namespace ZendeDor.Tests
         {
             Ui.Get<RadioButton>(form, "MainConnectionLan_radio").Checked = true;
             Send(form, "<MAKE FISCAL='RESET'/>", "<SET FACTORY=''/>");
-            if (registered) Send(form, Registration);
-            if (sale) Send(form, "<DO SHIFT='OPEN'/>", "<DO CHECK='OPEN' TYPE='1' TAX='0'/>",
-                "<ADD ITEM='2' Price='7500' Tax='6'><Name>Хлеб</Name></ADD>", "<DO CHECK='PAY' PA='10000' PB='5000'/>");
+            if (registered) Send(form, Registration());
+            if (sale) Send(form, "<DO SHIFT='OPEN'/>", "<DO CHECK='OPEN' TYPE='1' TAX='0'/>", "<DO CHECK='BEGIN'/>",
+                "<ADD ITEM='2' Price='7500' Tax='6'><Name>Хлеб</Name></ADD>", "<DO CHECK='PAY' PA='10000' PB='5000'/>", "<DO CHECK='END'/>");
         }
 
         static string Cell(DataGridView grid, int row, int col = 0) => grid.Rows[row].Cells[col].Value?.ToString();
