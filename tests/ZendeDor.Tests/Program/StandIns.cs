@@ -60,8 +60,9 @@ namespace ZendeDor.Tests
 
         public void Dispose()
         {
-            if (!process.HasExited) process.Kill();
-            process.WaitForExit(5000);
+            // SIGTERM lets the stand-in remove its tty link
+            if (!process.HasExited) Process.Start("kill", process.Id.ToString()).WaitForExit();
+            if (!process.WaitForExit(5000)) process.Kill();
         }
     }
 
@@ -71,10 +72,17 @@ namespace ZendeDor.Tests
     /// </summary>
     public static partial class Ui
     {
+        [ThreadStatic] static List<System.Windows.Forms.Timer> timers;
+
         public static void RunSta(Action action)
         {
             Exception error = null;
-            var thread = new Thread(() => { try { action(); } catch (Exception ex) { error = ex; } });
+            var thread = new Thread(() =>
+            {
+                try { action(); }
+                catch (Exception ex) { error = ex; }
+                finally { timers?.ForEach(t => t.Dispose()); timers = null; }
+            });
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
             if (!thread.Join(120000)) throw new TimeoutException("the form did not close");
@@ -108,6 +116,7 @@ namespace ZendeDor.Tests
         {
             var texts = new List<string>();
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            (timers = timers ?? new List<System.Windows.Forms.Timer>()).Add(timer);
             timer.Tick += (s, e) =>
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
