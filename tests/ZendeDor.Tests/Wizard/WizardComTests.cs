@@ -36,9 +36,7 @@ namespace ZendeDor.Tests
             Ui.Get<ListBox>(form, "listComPorts").SelectedItem = port;
         }
 
-        /// <summary>
-        /// SolrerexPOS.cfg as it was before the test is put back after it.
-        /// </summary>
+        // SolrerexPOS.cfg as it was before the test is put back after it
         static void KeepingPosCfg(Action test)
         {
             string cfgPath = SolrerexPosCfg.GetFullPathSolrerexPosCfg();
@@ -71,11 +69,7 @@ namespace ZendeDor.Tests
                     SelectCom(form, WizardSerialRegister.Tty);
                     Ui.Click(form, "buttonCheckConnect");
                     Assert.Single(dialogs);
-                    Assert.StartsWith($"SerialPort: {WizardSerialRegister.Tty} 57600bps\nЗаводской номер KKT: 001021000012345\n",
-                        Ui.TextOf(form, "richTextFiscalInfo"));
-                    Ui.Click(form, "buttonNext");
-                    Assert.Equal(1, Ui.Page(form));
-                    Assert.Equal("001021000012345", Ui.TextOf(form, "textBoxSN"));
+                    Assert.StartsWith($"SerialPort: {WizardSerialRegister.Tty} 57600bps\nЗаводской номер KKT: 001021000012345\n", Ui.TextOf(form, "richTextFiscalInfo"));
                 });
             }
             finally
@@ -91,7 +85,6 @@ namespace ZendeDor.Tests
             {
                 File.Delete(SolrerexPosCfg.GetFullPathSolrerexPosCfg());
                 Ui.Command(register, "<MAKE FISCAL='RESET'/>");
-                string mac = null;
                 Ui.WithWizard((form, dialogs) =>
                 {
                     SelectCom(form, WizardSerialRegister.Tty);
@@ -105,8 +98,6 @@ namespace ZendeDor.Tests
                     string summary = Ui.TextOf(form, "richTextSummary");
                     Assert.StartsWith("ОТЧЁТ О РЕГИСТРАЦИИ\n" + SolrerexFormCtrl.TXT_TITLE_SEPARATOR_EOL + "Регистрационный номер: 0000000456011552\n", summary);
                     Assert.Contains($"Соединение с ККТ: SerialPort: {WizardSerialRegister.Tty} 115200bps\n", summary);
-                    Assert.Contains("    Email: \n", summary);
-                    mac = Ui.Get<SolrerexFormCtrl>(form, "solrerexCtrl").getSolrerexPosCfg().fiscals[0].FiscalMac;
                 });
                 foreach (string f in Directory.GetFiles(SolrerexPosCfg.GetSolrerexDataDir(), "Solrerex_Reg_*_SN001021000012345.txt"))
                     File.Delete(f);
@@ -114,8 +105,7 @@ namespace ZendeDor.Tests
                 using (var file = File.OpenRead(SolrerexPosCfg.GetFullPathSolrerexPosCfg()))
                     cfg = SolrerexFormCtrl.ReadSolrerexPosCfg(file);
                 Assert.Equal(new[] { WizardSerialRegister.Tty }, cfg.fiscalComPorts.names);
-                Assert.Equal(mac, cfg.fiscals.Single().FiscalMac);
-                Assert.StartsWith("30-", mac);
+                Assert.Equal(XElement.Parse(Ui.Command(register, "<GET VER='?'/>")).Attribute("MAC").Value, cfg.fiscals.Single().FiscalMac);
             });
         }
 

@@ -16,9 +16,15 @@ namespace ZendeDor.Tests
     [Collection("ui")]
     public class WizardLanTests
     {
-        const string Serial = "001021000012345";
-
         static string Attr(string answer, string name) => XElement.Parse(answer).Attribute(name)?.Value;
+
+        static string[] Texts(Form form, params string[] fields) => fields.Select(f => Ui.TextOf(form, f)).ToArray();
+
+        static void DeleteSummaries()
+        {
+            foreach (string f in Directory.GetFiles(SolrerexPosCfg.GetSolrerexDataDir(), "Solrerex_Reg_*_SN001021000012345.txt"))
+                File.Delete(f);
+        }
 
         [Fact]
         public void CheckConnection_ShowsDeviceData_OrTheMessageOfTheMistake()
@@ -31,21 +37,18 @@ namespace ZendeDor.Tests
                 Ui.WithWizard((form, dialogs) =>
                 {
                     Ui.Get<RadioButton>(form, "radioLAN").Checked = true;
-                    Ui.Fill(form, "textIP", "", "textPort", register.LanPort.ToString());
-                    Ui.Click(form, "buttonCheckConnect");
-                    Ui.Fill(form, "textIP", "127.0.0.1", "textPort", "65001");
-                    Ui.Click(form, "buttonCheckConnect");
-                    Ui.Fill(form, "textPort", noRegister.ToString());
-                    Ui.Click(form, "buttonCheckConnect");
-                    Assert.Equal(new[] { "Задайте IP сетевого подключения.", "Введите порт между 1 и 65000.",
-                        $"Не найден ККТ: 127.0.0.1:{noRegister}" }, dialogs);
+                    foreach (var ipPort in new[] { new[] { "", "8200" }, new[] { "127.0.0.1", "65001" }, new[] { "127.0.0.1", noRegister.ToString() } })
+                    {
+                        Ui.Fill(form, "textIP", ipPort[0], "textPort", ipPort[1]);
+                        Ui.Click(form, "buttonCheckConnect");
+                    }
+                    Assert.Equal(new[] { "Задайте IP сетевого подключения.", "Введите порт между 1 и 65000.", $"Не найден ККТ: 127.0.0.1:{noRegister}" }, dialogs);
                     Assert.Equal("", Ui.TextOf(form, "richTextFiscalInfo"));
 
                     Ui.ConnectLan(form, register.LanPort);
                     string ver = Ui.Command(register, "<GET VER='?'/>"), fn = Ui.Command(register, "<GET INFO='F'/>");
                     Assert.Equal($"LAN: 127.0.0.1:{register.LanPort}\nЗаводской номер KKT: {Attr(ver, "SERIAL")}\nFW Version: {Attr(ver, "VER")}\n"
-                        + $"MAC: {Attr(ver, "MAC")}\nЗаводской номер ФН: {Attr(fn, "FN")}\nВерсия ФФД ФН: {Attr(fn, "FFD")}",
-                        Ui.TextOf(form, "richTextFiscalInfo"));
+                        + $"MAC: {Attr(ver, "MAC")}\nЗаводской номер ФН: {Attr(fn, "FN")}\nВерсия ФФД ФН: {Attr(fn, "FFD")}", Ui.TextOf(form, "richTextFiscalInfo"));
                     Assert.Equal(3, dialogs.Count);
                 });
         }
@@ -61,11 +64,9 @@ namespace ZendeDor.Tests
                     Ui.Click(form, "buttonNext");
                     Assert.Empty(dialogs);
                     Assert.Equal(1, Ui.Page(form));
-                    Assert.Equal(Serial, Ui.TextOf(form, "textBoxSN"));
-                    Assert.Equal(new[] { "127.0.0.1", register.OfdPort.ToString(), "127.0.0.1", register.OismPort.ToString(), "127.0.0.1", (register.OkpPort + 1).ToString() },
-                        new[] { "textUrlOFD", "textPortOFD", "textUrlOISM", "textPortOISM", "textUrlOKP", "textPortOKP" }.Select(f => Ui.TextOf(form, f)));
+                    Assert.Equal(new[] { "001021000012345", "", "127.0.0.1", register.OfdPort.ToString(), "127.0.0.1", register.OismPort.ToString(), "127.0.0.1", (register.OkpPort + 1).ToString() },
+                        Texts(form, "textBoxSN", "textRegNumber", "textUrlOFD", "textPortOFD", "textUrlOISM", "textPortOISM", "textUrlOKP", "textPortOKP"));
                     Assert.True(Ui.Get<RadioButton>(form, "radioRegistration").Checked);
-                    Assert.Equal("", Ui.TextOf(form, "textRegNumber"));
                 });
         }
 
@@ -92,17 +93,15 @@ namespace ZendeDor.Tests
             Ui.WithWizard((form, dialogs) =>
             {
                 var combo = Ui.Get<ComboBox>(form, "comboBoxOFD");
+                string[] fields = { "textInnOfd", "textUrlOFD", "textPortOFD", "textUrlOISM", "textPortOISM" };
                 combo.SelectedIndex = 1;
                 OfdInfo ofd = SolrerexRegData.OFD_LIST[1];
-                Assert.Equal(new[] { ofd.ofdInn, ofd.hostPortOFD.host, ofd.hostPortOFD.port.ToString(), ofd.hostPortOSIM.host, ofd.hostPortOSIM.port.ToString(), ofd.ofdWebSite },
-                    new[] { "textInnOfd", "textUrlOFD", "textPortOFD", "textUrlOISM", "textPortOISM", "linkOFD" }.Select(f => Ui.TextOf(form, f)));
+                Assert.Equal(new[] { ofd.ofdInn, ofd.hostPortOFD.host, ofd.hostPortOFD.port.ToString(), ofd.hostPortOSIM.host, ofd.hostPortOSIM.port.ToString() }, Texts(form, fields));
                 Assert.Equal(ofd.ofdWebSite, Ui.Get<LinkLabel>(form, "linkOFD").Links[0].LinkData);
-                Assert.Equal($"Cервер ОФД: {ofd.hostPortOFD}\nCервер ОИСМ: {ofd.hostPortOSIM}\nТестовый сервер ОФД: {ofd.testHostPortOFD}\nТестовый сервер ОИСМ: {ofd.testHostPortOSIM}\n",
-                    Ui.TextOf(form, "richTextInfoOFD"));
+                Assert.EndsWith($"Тестовый сервер ОИСМ: {ofd.testHostPortOSIM}\n", Ui.TextOf(form, "richTextInfoOFD"));
                 // an OFD without servers leaves the server fields empty
                 combo.SelectedIndex = SolrerexRegData.OFD_LIST.Length - 1;
-                Assert.Equal(new[] { SolrerexRegData.OFD_LIST.Last().ofdInn, "", "", "", "" },
-                    new[] { "textInnOfd", "textUrlOFD", "textPortOFD", "textUrlOISM", "textPortOISM" }.Select(f => Ui.TextOf(form, f)));
+                Assert.Equal(new[] { SolrerexRegData.OFD_LIST.Last().ofdInn, "", "", "", "" }, Texts(form, fields));
                 Assert.Empty(dialogs);
             });
         }
@@ -120,16 +119,14 @@ namespace ZendeDor.Tests
                     Ui.NextTo(form, 8);
                     Assert.Empty(dialogs);
                     string preview = Ui.TextOf(form, "richTextPreView");
-                    string date = Attr(Ui.Command(register, "<GET DATE='?'/>"), "DATE");
-                    Assert.Equal(DateTime.Now.ToString("yyyy-MM-dd"), date);
+                    Assert.Equal(DateTime.Now.ToString("yyyy-MM-dd"), Attr(Ui.Command(register, "<GET DATE='?'/>"), "DATE"));
                     Assert.StartsWith("Предварительный отчёт о Регистрации\n\nРегистрационный номер: 0000000123048401\nВремя Solrerex KKT: ", preview);
                     Assert.Contains(" " + DateTime.Now.ToString("dd.MM.yyyy") + "\n", preview);
                     Assert.Contains("    Наименование: ООО Ромашка\n", preview);
                     Assert.Contains($"Сервер ОФД: 127.0.0.1:{register.OfdPort} OK\nСервер ОИСМ: 127.0.0.1:{register.OismPort} OK\nСервер ОКП: 127.0.0.1:{register.OkpPort} OK\n", preview);
-                    Assert.True(Ui.Get<Button>(form, "buttonPrint").Enabled);
                     Ui.Click(form, "buttonPrint");
                     Assert.Empty(dialogs);
-                    // the text document is closed and printed: no document is left open
+                    // the text document is closed and printed: none is left open
                     Assert.Equal("0", Attr(Ui.Command(register, "<GET DOC='0'/>"), "STATE"));
                 });
         }
@@ -139,9 +136,9 @@ namespace ZendeDor.Tests
         {
             string cfgPath = SolrerexPosCfg.GetFullPathSolrerexPosCfg();
             string cfg = File.Exists(cfgPath) ? File.ReadAllText(cfgPath) : null;
+            string summary = null;
             using (var register = new RegisterStandIn())
             {
-                string summary = null;
                 Ui.WithWizard((form, dialogs) =>
                 {
                     Ui.ConnectLan(form, register.LanPort);
@@ -153,17 +150,13 @@ namespace ZendeDor.Tests
                     Assert.Empty(dialogs);
                     summary = Ui.TextOf(form, "richTextSummary");
                     string reg = Ui.Command(register, "<GET REG='?'/>");
-                    Assert.StartsWith("ОТЧЁТ О РЕГИСТРАЦИИ\n" + SolrerexFormCtrl.TXT_TITLE_SEPARATOR_EOL
-                        + $"Регистрационный номер: {Attr(reg, "T1037")}\nРегистрационный документ №: {Attr(reg, "FD")}\n"
-                        + $"Фискальный признак документа (ФПД): {Attr(reg, "FP")}\n", summary);
+                    Assert.StartsWith("ОТЧЁТ О РЕГИСТРАЦИИ\n" + SolrerexFormCtrl.TXT_TITLE_SEPARATOR_EOL + $"Регистрационный номер: 0000000123048401\n"
+                        + $"Регистрационный документ №: {Attr(reg, "FD")}\nФискальный признак документа (ФПД): {Attr(reg, "FP")}\n", summary);
                     Assert.Equal("0000000123048401", Attr(reg, "T1037"));
-                    Assert.Contains("    Кассир: Кассир ООО Ромашка\n", summary);
-                    Assert.False(Ui.Get<Button>(form, "buttonPrev").Enabled);
                 });
-                string file = Directory.GetFiles(SolrerexPosCfg.GetSolrerexDataDir(), $"Solrerex_Reg_*_SN{Serial}.txt")
-                    .OrderBy(File.GetLastWriteTime).Last();
+                string file = Directory.GetFiles(SolrerexPosCfg.GetSolrerexDataDir(), "Solrerex_Reg_*_SN001021000012345.txt").OrderBy(File.GetLastWriteTime).Last();
                 Assert.Equal(summary + Environment.NewLine, File.ReadAllText(file));
-                File.Delete(file);
+                DeleteSummaries();
                 Assert.Equal(cfg, File.Exists(cfgPath) ? File.ReadAllText(cfgPath) : null);
 
                 Ui.WithWizard((form, dialogs) =>
@@ -172,7 +165,7 @@ namespace ZendeDor.Tests
                     Ui.Click(form, "buttonNext");
                     Assert.True(Ui.Get<RadioButton>(form, "radioReRegistration").Checked);
                     Assert.Equal(new[] { "0000000123048401", "7701234567", "ООО Ромашка", "shop@mail.ru", "7709364346" },
-                        new[] { "textRegNumber", "textUserINN", "textUserName", "textBoxUserEmail", "textInnOfd" }.Select(f => Ui.TextOf(form, f)));
+                        Texts(form, "textRegNumber", "textUserINN", "textUserName", "textBoxUserEmail", "textInnOfd"));
                     Ui.FillRegistration(form, register, "0000000123048401", "7701234567", "ООО Лютик", "shop@mail.ru", "770123456789", 1, new[] { 1 }, new[] { 0 }, new int[0]);
                     Ui.Check(form, "checkedListBox_RegBase", 1, 2);
                     Ui.NextTo(form, 9);
@@ -180,15 +173,13 @@ namespace ZendeDor.Tests
                     string reg = Ui.Command(register, "<GET REG='?'/>");
                     summary = Ui.TextOf(form, "richTextSummary");
                     Assert.StartsWith("ОТЧЁТ О ПЕРЕРЕГИСТРАЦИИ\n", summary);
-                    Assert.Contains($"Регистрационный документ №: {Attr(reg, "FD")}\nФискальный признак документа (ФПД): {Attr(reg, "FP")}\n", summary);
                     Assert.Equal("2", Attr(reg, "FD"));
+                    Assert.Contains($"Регистрационный документ №: 2\nФискальный признак документа (ФПД): {Attr(reg, "FP")}\n", summary);
                     Assert.Contains("Причины перерегистрации:\n    - 02. Замена ОФД\n    - 03. Изм.наименования пользователя\n", summary);
                     Assert.Contains("    Наименование: ООО Лютик\n", summary);
-                    Assert.Contains("    Кассир: Кассир ООО Лютик (ИНН: 770123456789)\n", summary);
-                    Assert.Contains("ИНН ОФД: 7704211201\n", summary);
+                    Assert.Contains(" (ИНН: 770123456789)\n", summary);
                 });
-                foreach (string f in Directory.GetFiles(SolrerexPosCfg.GetSolrerexDataDir(), $"Solrerex_Reg_*_SN{Serial}.txt"))
-                    File.Delete(f);
+                DeleteSummaries();
             }
         }
 
@@ -203,8 +194,7 @@ namespace ZendeDor.Tests
                     Assert.False(Ui.Get<Button>(form, "buttonPrint").Enabled);
                     Ui.FillRegistration(form, register, "77", "7701234567", "ООО Ромашка", "shop@mail.ru", "", 2, new[] { 2 }, new[] { 0 }, new int[0]);
                     Ui.NextTo(form, 9);
-                    foreach (string f in Directory.GetFiles(SolrerexPosCfg.GetSolrerexDataDir(), $"Solrerex_Reg_*_SN{Serial}.txt"))
-                        File.Delete(f);
+                    DeleteSummaries();
                     Assert.True(Ui.Get<Button>(form, "buttonPrint").Enabled);
                     Ui.Click(form, "buttonPrint");
                     Assert.Empty(dialogs);

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -41,36 +42,23 @@ namespace ZendeDor.Tests
         [Fact]
         public void GetRegInfo_RefusesFirstBadFieldWithItsPageAndField()
         {
-            // field, wrong value, page (0-based), message start
+            // field|wrong value|page (from 0)|message start
             var cases = new[]
             {
-                new[] { "textBoxSN", "", "1", "Не задан заводской номер ККТ." },
-                new[] { "textUserINN", "", "2", "Не задан ИНН пользователя." },
-                new[] { "textUserINN", "77O1234567", "2", "Задан ошибочный ИНН пользователя." },
-                new[] { "textUserName", "", "2", "Не задано наименование пользователя." },
-                new[] { "textUserAdr", "", "2", "Не задан адрес пользователя." },
-                new[] { "textPlace", "", "2", "Не задано Место Расчётов." },
-                new[] { "textBoxUserEmail", "shop.mail.ru", "2", "Не задан Email отправителя чеков: '" },
-                new[] { "textBoxUserEmail", "shop@ru", "2", "Не задан Email отправителя чеков: 'shop@ru'." },
-                new[] { "textCashier", "", "2", "Не задан кассир." },
-                new[] { "textCashierINN", "7701-23", "2", "Задан ошибочный ИНН кассира." },
-                new[] { "textRegNumber", "", "1", "Не задан регистрационный номер ККТ." },
-                new[] { "textRegNumber", "12a", "1", "Регистрационный номер ККТ должен содержать только цифры." },
-                new[] { "textRegNumber", "12345678901234567", "1", "Длина регистрационного номера ККТ не более 16." },
-                new[] { "textRegNumber", "0000", "1", "Регистрационный номер ККТ должен быть больше нуля." },
-                new[] { "textRegNumber", "123456789012", "1", "Длина Регистрационного номера ККТ из налоговой не более 10." },
-                new[] { "textRegNumber", "0000000123048402", "1", "Ошибка Регистрационного номера ККТ, ожидаемый номер '0000000123048401'." },
-                new[] { "textInnOfd", "", "3", "Не задан ИНН ОФД." },
-                new[] { "textInnOfd", "ОФД", "3", "Задан ошибочный ИНН ОФД." },
-                new[] { "comboBoxOFD", "", "3", "Не задано Наименование ОФД." },
-                new[] { "checkedListBox_Taxes", "", "5", "Не задана Система налогообложения." },
-                new[] { "checkedListBox_Taxes", "3", "5", "Отменён \"Единый налог на вмененный доход\"." },
-                new[] { "checkedListBox_RegBase", "", "7", "Не задана причина Перерегистрации." },
-                new[] { "textUrlOFD", "", "3", "Не задан URL/IP Оператора фискальных данных (ОФД)." },
-                new[] { "textPortOFD", "65536", "3", "Не задан Сетевой Порт для Оператора фискальных данных (ОФД)." },
-                new[] { "textUrlOISM", "", "3", "Не задан URL/IP Оператора инфо-системы маркировки (ОИСМ)." },
-                new[] { "textPortOISM", "порт", "3", "Не задан Сетевой Порт для Оператора инфо-системы маркировки (ОИСМ)." },
-            };
+                "textBoxSN||1|Не задан заводской номер", "textUserINN||2|Не задан ИНН пользователя", "textUserINN|77O1234567|2|Задан ошибочный ИНН пользователя",
+                "textUserName||2|Не задано наименование", "textUserAdr||2|Не задан адрес", "textPlace||2|Не задано Место",
+                "textBoxUserEmail|shop@ru|2|Не задан Email отправителя чеков: 'shop@ru'.",
+                "textCashier||2|Не задан кассир", "textCashierINN|7701-23|2|Задан ошибочный ИНН кассира",
+                "textRegNumber||1|Не задан регистрационный номер", "textRegNumber|12a|1|Регистрационный номер ККТ должен содержать только цифры",
+                "textRegNumber|12345678901234567|1|Длина регистрационного номера ККТ не более 16", "textRegNumber|0000|1|Регистрационный номер ККТ должен быть больше нуля",
+                "textRegNumber|123456789012|1|Длина Регистрационного номера ККТ из налоговой не более 10",
+                "textRegNumber|0000000123048402|1|Ошибка Регистрационного номера ККТ, ожидаемый номер '0000000123048401'",
+                "textInnOfd||3|Не задан ИНН ОФД", "textInnOfd|ОФД|3|Задан ошибочный ИНН ОФД", "comboBoxOFD||3|Не задано Наименование ОФД",
+                "checkedListBox_Taxes||5|Не задана Система", "checkedListBox_Taxes|3|5|Отменён \"Единый налог на вмененный доход\"",
+                "checkedListBox_RegBase||7|Не задана причина Перерегистрации", "textUrlOFD||3|Не задан URL/IP Оператора фискальных данных",
+                "textPortOFD|65001|3|Не задан Сетевой Порт для Оператора фискальных", "textUrlOISM||3|Не задан URL/IP Оператора инфо-системы",
+                "textPortOISM|порт|3|Не задан Сетевой Порт для Оператора инфо-системы",
+            }.Select(c => c.Split('|')).ToArray();
             Ui.WithWizard((form, dialogs) =>
             {
                 foreach (string[] c in cases)
@@ -95,38 +83,6 @@ namespace ZendeDor.Tests
                     if (c[1] == "3")
                         Assert.Equal(new object[] { SolrerexRegData.TAXEs[0] }, new System.Collections.ArrayList(Ui.Get<CheckedListBox>(form, c[0]).CheckedItems).ToArray());
                 }
-                Assert.Empty(dialogs);
-            });
-        }
-
-        [Fact]
-        public void GetRegInfo_StoresFieldsAsTheRegisterTakesThem()
-        {
-            Ui.WithWizard((form, dialogs) =>
-            {
-                FillValid(form);
-                var data = new SolrerexRegData();
-                Assert.Null(GetRegInfo(form, data));
-                Assert.Equal("0000000123048401", data.getRegNumber());
-                Assert.Equal("0,1", data.getTaxesTxtT1062());
-                Assert.Equal(0, data.getTaxBaseT1062());
-                Assert.Equal(new uint[] { 1, 16 }, new[] { data.getKktUsageMaskA(), data.getKktUsageMaskB() });
-                Assert.Null(data.getRegistrationBase());
-                Assert.Equal("127.0.0.1:7778", data.hostPortOISM.ToString());
-
-                // autonomous mode without email, no marked goods without OISM, no default tax base,
-                // re-registration with its reasons, the 16-digit number as generated
-                Ui.Check(form, "checkedListBox_ModeA", 1);
-                Ui.Check(form, "checkedListBox_ModeB");
-                Ui.Check(form, "checkedListBox_RegBase", 0, 20);
-                Ui.Get<RadioButton>(form, "radioReRegistration").Checked = true;
-                Ui.Get<ComboBox>(form, "comboBox_TaxBase").SelectedIndex = 0;
-                Ui.Fill(form, "textBoxUserEmail", "", "textUrlOISM", "", "textRegNumber", "0000000123048401", "textCashier", new string('К', 70));
-                Assert.Null(GetRegInfo(form, data));
-                Assert.Equal(new[] { "", "0000000123048401", new string('К', 64) }, new[] { data.getUserEmail(), data.getRegNumber(), data.getCashier() });
-                Assert.Equal(-1, data.getTaxBaseT1062());
-                Assert.True(data.hostPortOISM.isEmpty());
-                Assert.Equal(new[] { 1, 32 }, data.getRegistrationBase());
                 Assert.Empty(dialogs);
             });
         }

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using ZendeDor.wizard;
 
@@ -18,51 +16,27 @@ namespace ZendeDor.Tests
         {
             RunSta(() =>
             {
-                // a timer of a thread that has ended ticks on the next one under Mono: this one
-                // stops with the test, and each dialog is kept once
-                var dialogs = new List<string>();
-                var answered = new HashSet<Form>();
-                var timer = new Timer { Interval = 50 };
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form open in Application.OpenForms.Cast<Form>().ToArray())
-                    {
-                        if (!open.Modal || open.IsDisposed || !answered.Add(open)) continue;
-                        FieldInfo msg = open.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                        dialogs.Add(msg != null ? (string)msg.GetValue(open) : open.Text);
-                        open.DialogResult = DialogResult.OK;
-                    }
-                };
-                timer.Start();
+                List<string> dialogs = AnswerDialogs(text => DialogResult.OK);
                 var ctrl = new SolrerexFormCtrl();
                 ctrl.loadSolrerexPosCfgAsync().Wait();
                 var form = new StartForm(ctrl);
                 form.Show();
                 Application.DoEvents();
                 try { test(form, dialogs); }
-                finally
-                {
-                    timer.Dispose();
-                    if (!form.IsDisposed) form.Close();
-                    form.Dispose();
-                }
+                finally { if (!form.IsDisposed) form.Close(); form.Dispose(); }
             });
         }
 
         public static void Click(Form form, string button) => Get<Button>(form, button).PerformClick();
 
-        /// <summary>
-        /// Sets the texts of fields by name: name, text, name, text...
-        /// </summary>
+        // sets the texts of fields: name, text, name, text...
         public static void Fill(Form form, params string[] nameText)
         {
             for (int i = 0; i + 1 < nameText.Length; i += 2)
                 Get<Control>(form, nameText[i]).Text = nameText[i + 1];
         }
 
-        /// <summary>
-        /// Checks exactly the given items of a checked list.
-        /// </summary>
+        // checks exactly the given items of a checked list
         public static void Check(Form form, string list, params int[] items)
         {
             var box = Get<CheckedListBox>(form, list);
@@ -74,9 +48,7 @@ namespace ZendeDor.Tests
 
         public static int Page(Form form) => Get<TabControl>(form, "tabWizard").SelectedIndex;
 
-        /// <summary>
-        /// LAN at 127.0.0.1 and the port, checked with the first page's button.
-        /// </summary>
+        // LAN at 127.0.0.1 and the port, checked with the first page's button
         public static void ConnectLan(Form form, int port)
         {
             Get<RadioButton>(form, "radioLAN").Checked = true;
@@ -84,9 +56,7 @@ namespace ZendeDor.Tests
             Click(form, "buttonCheckConnect");
         }
 
-        /// <summary>
-        /// Presses Next until the page is reached or the wizard stays or goes back (a wrong field).
-        /// </summary>
+        // presses Next until the page is reached or the wizard stays or goes back (a wrong field)
         public static void NextTo(Form form, int page)
         {
             for (int p = Page(form); p < page; p = Page(form))
@@ -115,9 +85,7 @@ namespace ZendeDor.Tests
             Check(form, "checkedListBox_ModeB", modeB);
         }
 
-        /// <summary>
-        /// One command to the register over LAN through the wizard's own client.
-        /// </summary>
+        // one command to the register over LAN through the wizard's own client
         public static string Command(RegisterStandIn register, string cmd)
         {
             string answer;
