@@ -34,20 +34,25 @@ namespace ZendeDor.Tests
         {
             Ui.WithMainForm(register, "", (form, dialogs) =>
             {
+                // the register answers on its line only at its own COM speed
+                Assert.True(new ZendeDor.wizard.FiscalTcpClient("127.0.0.1", register.LanPort).exeCmd("<SET COM='57600'/>", out _, 2000));
                 Ui.Get<RadioButton>(form, "MainConnectionLan_radio").Checked = false;
                 Ui.Press(form, "MainConnectionComScan_button");
                 var ports = Ui.Get<ComButton[]>(form, "Com");
                 ComButton com = ports.Single(p => p.Name == SerialRegister.Tty);
                 Assert.True(com.Enabled);
-                Assert.Contains(SerialRegister.Tty + " : 9600 --> Есть контакт!", Ui.Log(form));
+                Assert.Contains(SerialRegister.Tty + " : 57600 --> Есть контакт!", Ui.Log(form));
                 com.Checked = true;
                 var rate = Ui.Get<ComboBox>(form, "MainConnectionComBaudrate_comboBox");
-                Assert.Equal("9600", rate.SelectedItem);
+                Assert.Equal("57600", rate.SelectedItem);
+                rate.SelectedItem = "9600";
+                Assert.Equal(9600, com.Rate);
                 rate.SelectedItem = "57600";
                 Assert.Equal(57600, com.Rate);
                 Ui.Press(form, "MainDateTimeVersion_button");
                 Assert.Equal("1.2.20", Ui.Text(form, "MainDateTimeVersion_text"));
                 Assert.False(Ui.Get<RadioButton>(form, "MainConnectionLan_radio").Checked);
+                Assert.True(new ZendeDor.wizard.FiscalTcpClient("127.0.0.1", register.LanPort).exeCmd("<SET COM='115200'/>", out _, 2000));
 
                 // the COM+LAN test needs two answering ports
                 foreach (ComButton other in ports.Where(p => p != com)) other.Enabled = false;
