@@ -44,6 +44,8 @@ namespace FiscalDevice
             On("GETLIC", c => throw new FnError(ERR_NO_DATA, "no licence records kept"));
             AddCheckHandlers();
             AddExchangeHandlers();
+            AddReceiptHandlers();
+            AddDeviceHandlers();
         }
 
         #region version, clock, cashier
@@ -255,6 +257,7 @@ namespace FiscalDevice
             ok.SetAttributeValue("DATE", reg.Doc.Date.ToString("yyyy-MM-dd"));
             ok.SetAttributeValue("TIME", reg.Doc.Date.ToString("HH:mm"));
             ok.SetAttributeValue("CASHIER", cashier);
+            ok.SetAttributeValue("CASHIER_INN", cashierInn);
             foreach (var kv in reg.Tags)
                 ok.Add(new XElement(kv.Key, kv.Value));
             return ok;
@@ -292,7 +295,7 @@ namespace FiscalDevice
 
         private static string DocXml(Doc doc)
         {
-            var x = new XElement("FD", new XAttribute("TYPE", doc.Type));
+            var x = new XElement("FD", new XAttribute("FORM", doc.Type), new XAttribute("TYPE", doc.Type));
             foreach (var t in doc.Tags)
                 x.Add(new XElement(t.Key, t.Value));
             return Write(x);
@@ -384,7 +387,7 @@ namespace FiscalDevice
                     Require(len > 0 && len <= 4194304 && (area == 123 || area == 124), ERR_PARAM);
                     flashImage = Enumerable.Repeat((byte)0xFF, (int)len).ToArray();
                     flashWritten = new bool[len];
-                    flashArea = area;
+                    flashTarget = area;
                     flashCrc = Attr(c, "CRC32");
                     if (area == 123)
                     {
@@ -400,7 +403,7 @@ namespace FiscalDevice
                     Array.Copy(data, 0, flashImage, off, n);
                     for (long i = off; i < off + n; i++)
                         flashWritten[i] = true;
-                    flashState = flashArea == 123 ? 1 : flashState;
+                    flashState = flashTarget == 123 ? 1 : flashState;
                     return Ok("OFFSET", off, "LENGTH", n);
                 case 3:
                     // every byte written, and the sum given at the erase when there was one
@@ -408,7 +411,7 @@ namespace FiscalDevice
                     string crc = Messages.Crc32(flashImage).ToString("X8");
                     Require(string.IsNullOrEmpty(flashCrc) || string.Equals(flashCrc, crc, StringComparison.OrdinalIgnoreCase), ERR_PARAM);
                     flashWritten = null;
-                    if (flashArea == 124)
+                    if (flashTarget == 124)
                         builtIn = flashImage;
                     else
                         flashState = 3;

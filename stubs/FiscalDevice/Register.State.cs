@@ -136,7 +136,7 @@ namespace FiscalDevice
         private byte[] newFirmware;
         private byte[] flashImage;
         private bool[] flashWritten;
-        private long flashArea;
+        private long flashTarget;
         private string flashCrc;
         private int flashState;
         private byte[] xmlArea = new byte[0];

@@ -15,9 +15,10 @@ namespace ZendeDor.Tests
     [Collection("ui")]
     public class ExchangeJobsTests
     {
-        const string Registration = "<REG BASE='0' T1062='0' MODE='0' ExtMODE='16'><T1037>0000000001012345</T1037>"
+        static readonly string RegNumber = MainForm.GenerateRegNumber("1", "7701234567", "001021000012345");
+        static readonly string Registration = $"<REG BASE='0' T1062='0' MODE='0' ExtMODE='16'><T1037>{RegNumber}</T1037>"
             + "<T1018>7701234567</T1018><T1048>ООО Ромашка</T1048></REG>";
-        const string Receipt = "<DO CHECK='OPEN' TYPE='1' TAX='0'/>|<ADD ITEM='2' Price='5000'><Name>Хлеб</Name></ADD>|<DO CHECK='END'/>";
+        const string Receipt = "<DO CHECK='OPEN' TYPE='1' TAX='0'/>|<DO CHECK='BEGIN'/>|<ADD ITEM='2' Price='5000'><Name>Хлеб</Name></ADD>|<DO CHECK='END'/>|<DO CHECK='CLOSE'/>";
 
         static DialogResult Ok(MainForm form, string text) => DialogResult.OK;
 
@@ -27,8 +28,8 @@ namespace ZendeDor.Tests
         static string[] MarkedReceipt(int n)
         {
             string km = MainForm.HexString("0104600000000000215code" + n);
-            return new[] { $"<DO MARK='REQ'><KM>{km}</KM></DO>", "<DO MARK='SAVE'/>", "<DO CHECK='OPEN' TYPE='1' TAX='0'/>",
-                $"<DO MARK='SET'><KM>{km}</KM></DO>", "<ADD ITEM='1' Price='10000'><Name>Обувь</Name></ADD>", "<DO CHECK='END'/>" };
+            return new[] { $"<DO MARK='REQ'><KM>{km}</KM></DO>", "<DO MARK='SAVE'/>", "<DO CHECK='OPEN' TYPE='1' TAX='0'/>", "<DO CHECK='BEGIN'/>",
+                $"<DO MARK='SET'><KM>{km}</KM></DO>", "<ADD ITEM='1' Price='10000'><Name>Обувь</Name></ADD>", "<DO CHECK='END'/>", "<DO CHECK='CLOSE'/>" };
         }
 
         [Fact]
@@ -39,9 +40,9 @@ namespace ZendeDor.Tests
             {
                 // registration, shift, two receipts, shift closed: five documents for the OFD
                 Ui.Send(form, (Registration + "|<DO SHIFT='OPEN'/>|" + Receipt + "|" + Receipt + "|<DO SHIFT='CLOSE'/>").Split('|'));
-                Ui.Click(form, "button_OFD_Pending");
+                Ui.Press(form, "button_OFD_Pending");
                 Assert.Equal("5", Ui.Text(form, "textBox_PendingMSG"));
-                Ui.Click(form, "button_OFD_MSG");
+                Ui.Press(form, "button_OFD_MSG");
                 Assert.Equal("4", Ui.Text(form, "textBox_PendingMSG"));
                 Assert.Contains("Получен ответ от ОФД", Ui.Log(form));
 
@@ -49,15 +50,15 @@ namespace ZendeDor.Tests
                 var pending = Ui.Get<TextBox>(form, "textBox_PendingMSG");
                 EventHandler stop = (s, e) => Ui.Get<Button>(form, "button_StopSendAllToOFD").PerformClick();
                 pending.TextChanged += stop;
-                Ui.Click(form, "button_SendAllToOFD");
+                Ui.Press(form, "button_SendAllToOFD");
                 pending.TextChanged -= stop;
                 Assert.Equal("3", Ui.Text(form, "textBox_PendingMSG"));
                 Assert.Empty(dialogs);
 
-                Ui.Click(form, "button_SendAllToOFD");
+                Ui.Press(form, "button_SendAllToOFD");
                 Assert.Equal("0", Ui.Text(form, "textBox_PendingMSG"));
                                 Assert.Equal(new[] { "Непереданных документов нет" }, dialogs);
-                Ui.Click(form, "button_OFD_Pending");
+                Ui.Press(form, "button_OFD_Pending");
                 Assert.Equal("0", Ui.Text(form, "textBox_PendingMSG"));
             });
         }
@@ -71,32 +72,32 @@ namespace ZendeDor.Tests
                 Ui.Send(form, Registration, "<DO SHIFT='OPEN'/>");
                 for (int i = 0; i < 4; i++)
                     Ui.Send(form, MarkedReceipt(i));
-                Ui.Click(form, "button_OISM_Pending");
+                Ui.Press(form, "button_OISM_Pending");
                 Assert.Equal("4", Ui.Text(form, "textBox_PendingNotice"));
-                Ui.Click(form, "button_SendNoticeOne");
+                Ui.Press(form, "button_SendNoticeOne");
                 Assert.Equal("3", Ui.Text(form, "textBox_PendingNotice"));
                 var pending = Ui.Get<TextBox>(form, "textBox_PendingNotice");
                 EventHandler stop = (s, e) => Ui.Get<Button>(form, "button_SendNoticeStop").PerformClick();
                 pending.TextChanged += stop;
-                Ui.Click(form, "button_SendNoticeAll");
+                Ui.Press(form, "button_SendNoticeAll");
                 pending.TextChanged -= stop;
                 Assert.Equal("2", pending.Text);
-                Ui.Click(form, "button_SendNoticeAll");
+                Ui.Press(form, "button_SendNoticeAll");
                 Assert.Equal("0", pending.Text);
                 Assert.Empty(dialogs);
                 // a count typed by hand while the register has none: the register refuses
                 pending.Text = "1";
-                Ui.Click(form, "button_SendNoticeOne");
+                Ui.Press(form, "button_SendNoticeOne");
                 Assert.StartsWith("Ошибка передачи уведомления в ОИСМ", dialogs.Single());
 
                 // offline: one read and confirmed, the rest saved to a file with its header and CRC
                 for (int i = 4; i < 7; i++)
                     Ui.Send(form, MarkedReceipt(i));
                 Ui.Get<CheckBox>(form, "checkBox_NoticeAutonom").Checked = true;
-                Ui.Click(form, "button_OISM_Pending");
-                Ui.Click(form, "button_SendNoticeOne");
+                Ui.Press(form, "button_OISM_Pending");
+                Ui.Press(form, "button_SendNoticeOne");
                 Assert.Equal("2", pending.Text);
-                Ui.Click(form, "button_SendNoticeAll");
+                Ui.Press(form, "button_SendNoticeAll");
                 Assert.Equal("0", pending.Text);
                 Assert.Equal("Уведомления сохранены в файл и подтверждены", dialogs.Last());
             });
@@ -104,7 +105,7 @@ namespace ZendeDor.Tests
             File.Delete(file);
             Encoding cp866 = Encoding.GetEncoding(866);
             Assert.StartsWith("Отчет о реализации маркированного товара", cp866.GetString(data, 0, 66));
-            Assert.Equal("0000000001012345", cp866.GetString(data, 322, 16));
+            Assert.Equal(RegNumber, cp866.GetString(data, 322, 16));
             Assert.Equal("9999078902012345", cp866.GetString(data, 342, 16));
             Assert.Equal("000600070002", Encoding.ASCII.GetString(data, 359, 12));
             Assert.Equal(CRC32.GetCRC32(data, data.Length, 371, 374), BitConverter.ToUInt32(data, 371));
@@ -121,11 +122,11 @@ namespace ZendeDor.Tests
             Ui.WithLanForm(register, Ok, (form, dialogs) =>
             {
                 // not registered yet: the register refuses the request, nothing is sent
-                Ui.Click(form, "button_KeyUpdate");
+                Ui.Press(form, "button_KeyUpdate");
                 Assert.DoesNotContain("Передача запроса", Ui.Log(form));
                 Ui.Send(form, Registration);
-                Ui.Click(form, "button_KeyUpdate");
-                Ui.Click(form, "button_KeyUpdate");
+                Ui.Press(form, "button_KeyUpdate");
+                Ui.Press(form, "button_KeyUpdate");
                 Assert.Equal(2, Regex.Matches(Ui.Log(form), "Обновление ключей завершено").Count);
                 Assert.Equal(new[] { "более 60 дней", "более 60 дней", "Нет необходимости" },
                     dialogs.Select(d => d.Contains("более 60 дней") ? "более 60 дней" : d.Contains("Нет необходимости") ? "Нет необходимости" : d));
@@ -142,32 +143,32 @@ namespace ZendeDor.Tests
             {
                 Ui.Send(form, (Registration + "|<DO SHIFT='OPEN'/>|" + Receipt).Split('|'));
                 var number = Ui.Get<NumericUpDown>(form, "XMLDoc_numeric");
-                Ui.Click(form, "button_GetTypeDoc");
+                Ui.Press(form, "button_GetTypeDoc");
                 Assert.Equal(3, number.Value);
                 Assert.Equal("Кассовый чек", Ui.Text(form, "textBox_TypeFD"));
 
                 number.Value = 1;
                 Ui.Get<CheckBox>(form, "checkBox_XML_SaveToFile").Checked = true;
-                Ui.Click(form, "button_ReadXML");
+                Ui.Press(form, "button_ReadXML");
                 string shown = Ui.Get<RichTextBox>(form.Response_Form, "richTextBox_Response").Text;
                 Assert.Contains("<-- Отчет о регистрации -->", shown);
-                Assert.Contains("<T1037>0000000001012345</T1037>", shown);
+                Assert.Contains($"<T1037>{RegNumber}</T1037>", shown);
                 Assert.Contains("<T1048>ООО Ромашка</T1048>", File.ReadAllText(saved));
                 number.Value = 3;
                 Ui.Get<CheckBox>(form, "checkBox_XML_SaveToFile").Checked = false;
-                Ui.Click(form, "button_ReadXML_Arc");
+                Ui.Press(form, "button_ReadXML_Arc");
                 shown = Ui.Get<RichTextBox>(form.Response_Form, "richTextBox_Response").Text;
                 Assert.Contains("<-- Кассовый чек -->", shown);
                 Assert.Contains("<T1020>10000</T1020>", shown);
 
                 // printed from the FN and as a copy from the archive
                 Ui.Get<CheckBox>(form, "BottomPrintOn_check").Checked = true;
-                Ui.Click(form, "button_PrintDoc");
-                Ui.Click(form, "button_PrintDoc_Arc");
+                Ui.Press(form, "button_PrintDoc");
+                Ui.Press(form, "button_PrintDoc_Arc");
                 Assert.Equal(2, Regex.Matches(Ui.Log(form), "<PRINT/>\n.*<OK LINES='1[0-9]'/>").Count);
                 // a number the FN does not have: the register answers no data, nothing is shown
                 number.Value = 9;
-                Ui.Click(form, "button_ReadXML");
+                Ui.Press(form, "button_ReadXML");
                 Assert.Matches("<GET DOC='X:9'/>\n +\\d+ !! <ERROR No='8'/>", Ui.Log(form));
                 Assert.All(dialogs, d => Assert.Equal("XML: состав тегов документа из ФН", d));
             });
@@ -196,9 +197,9 @@ namespace ZendeDor.Tests
                 Ui.Get<ComboBox>(form, "TextPicPosition").SelectedIndex = 1;
                 Ui.Get<ComboBox>(form, "TextLineType").SelectedIndex = 2;
                 Ui.Get<CheckBox>(form, "BottomPrintOn_check").Checked = true;
-                Ui.Click(form, "button_CreateTXTDoc");
+                Ui.Press(form, "button_CreateTXTDoc");
                 Ui.Get<CheckBox>(form, "checkBox_IncludeHeader").Checked = true;
-                Ui.Click(form, "button_CreateTXTDoc");
+                Ui.Press(form, "button_CreateTXTDoc");
                 string log = Ui.Log(form);
                 Assert.Contains("<ADD FORM='022001'><TEXT>АКЦИЯ</TEXT></ADD>", log);
                 Assert.Contains("<ADD BAR='9' ALIGN='1' X='", log);
@@ -211,7 +212,7 @@ namespace ZendeDor.Tests
 
                 // a line too long for the printer: the document is closed with what was added
                 grid.Rows[1].Cells[6].Value = new string('Ж', 300);
-                Ui.Click(form, "button_CreateTXTDoc");
+                Ui.Press(form, "button_CreateTXTDoc");
                 Assert.Contains("<ERROR No='9'/>", Ui.Log(form));
                 Assert.Equal("3", Printed(Ui.Log(form)).Last());
                 Assert.Empty(dialogs);
@@ -242,7 +243,7 @@ namespace ZendeDor.Tests
                 Assert.Contains("ВЕРСИЯ ПРОШИВКИ: 1.2.20 ------> OK!", log);
                 Assert.Matches("CRC: [0-9A-F]{8} -----> OK!(.|\n)*CRC: [0-9A-F]{8} -----> СБОЙ!", log);
 
-                Ui.Click(form, "TestScript_button");
+                Ui.Press(form, "TestScript_button");
                 Assert.Contains("<FEED N='2'/>\n", Ui.Log(form));
                 Assert.Contains("<OK N='2'/>", Ui.Log(form));
                 Assert.StartsWith("Ошибка разбора команды", dialogs.Last());
@@ -254,7 +255,7 @@ namespace ZendeDor.Tests
 
                 foreach (string button in new[] { "TestPaperCut_button", "TestDrawerOpen_button", "TestDrawerGet_button",
                     "TestResetPrinter_button", "TestReset_button", "TestResetSPI_button" })
-                    Ui.Click(form, button);
+                    Ui.Press(form, button);
                 log = Ui.Log(form);
                 foreach (string sent in new[] { "<FEED N='24'/>", "<CUT/>", "<DEVICE JOB='4'/>", "<DEVICE JOB='5'/>", "<DEVICE JOB='2'/>",
                     "<DEVICE JOB='1'/>", "<SET CASHIER='TST_0000000000'/>", "<SET SERIAL='7777777'/>" })
@@ -280,24 +281,24 @@ namespace ZendeDor.Tests
             File.WriteAllBytes(wrong, image.Take(1000).ToArray());
             Ui.WithLanForm(register, (form, text) => text.EndsWith("Обновить прошивку сейчас?") ? DialogResult.Cancel : DialogResult.OK, (form, dialogs) =>
             {
-                Ui.Click(form, "MainDateTimeVersion_button");
+                Ui.Press(form, "MainDateTimeVersion_button");
                 var name = Ui.Get<TextBox>(form, "TestFirmwareFile_text");
                 Ui.Get<CheckBox>(form, "TestFirmwareCRC_check").Checked = true;
                 name.Text = wrong.Replace('/', '\\');
-                Ui.Click(form, "TestFirmwareDownload_button");
+                Ui.Press(form, "TestFirmwareDownload_button");
                 Assert.Contains("Некорректный размер (1000 байт) файла прошивки!", Ui.Log(form));
 
                 name.Text = file.Replace('/', '\\');
-                Ui.Click(form, "TestFirmwareDownload_button");
+                Ui.Press(form, "TestFirmwareDownload_button");
                 image[image.Length - 2] = (byte)'1';
                 string crc = CRC32.GetCRC32(image, image.Length).ToString("X8");
                 Assert.Equal(crc, Ui.Text(form, "TestFirmwareCRC_text"));
                 Assert.Contains("готова к установке", dialogs.Single());
-                Ui.Click(form, "TestFirmwareStatus_button");
+                Ui.Press(form, "TestFirmwareStatus_button");
                 Assert.StartsWith("Статус = 3: Прошивка готова к установке!\nРазмер = 262144 байт\nПризнак = DEADBEEF", dialogs.Last());
 
                 Ui.Get<CheckBox>(form, "TestFirmwareSettings_check").Checked = true;
-                Ui.Click(form, "TestFirmwareInstall_button");
+                Ui.Press(form, "TestFirmwareInstall_button");
                 string log = Ui.Log(form);
                 Assert.Contains("Считывание текущих настроек -> ОК", log);
                 Assert.Contains("Готово!", log);
@@ -307,7 +308,7 @@ namespace ZendeDor.Tests
                 // read back block by block without the log (512 answers of 1 KB each)
                 Ui.Get<CheckBox>(form, "BottomLog_check").Checked = false;
                 name.Text = "262144";
-                Ui.Click(form, "TestFirmwareUpload_button");
+                Ui.Press(form, "TestFirmwareUpload_button");
                 Assert.EndsWith("Length: 262144, CRC: " + crc, dialogs.Last());
             });
             File.Delete(file);
@@ -320,7 +321,7 @@ namespace ZendeDor.Tests
             using var register = new RegisterStandIn();
             Ui.WithLanForm(register, Ok, (form, dialogs) =>
             {
-                Ui.Click(form, "TestLicense_button");
+                Ui.Press(form, "TestLicense_button");
                 Assert.Matches("<GETLIC/>\n +\\d+ !! <ERROR No='8'/>: Нет запрошенных данных$", Ui.Log(form).TrimEnd());
                 Assert.False(Ui.Get<Label>(form, "TestLicense_label1").Visible);
                 Assert.Empty(dialogs);

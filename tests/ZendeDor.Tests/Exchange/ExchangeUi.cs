@@ -41,21 +41,6 @@ namespace ZendeDor.Tests
         }
 
         /// <summary>
-        /// Clicks a button as the user does: its page is brought to the front first.
-        /// </summary>
-        public static void Click(MainForm form, string button)
-        {
-            var b = Get<Button>(form, button);
-            for (Control c = b; c != null; c = c.Parent)
-                if (c is TabPage page)
-                    ((TabControl)page.Parent).SelectedTab = page;
-            Application.DoEvents();
-            Assert.True(b.Enabled, button + " is disabled");
-            b.PerformClick();
-            Application.DoEvents();
-        }
-
-        /// <summary>
         /// Sends commands the way MainForm's own command line does; each must succeed.
         /// </summary>
         public static void Send(MainForm form, params string[] commands)
@@ -77,9 +62,5 @@ namespace ZendeDor.Tests
             ((Button)dialog.AcceptButton).PerformClick();
             return DialogResult.OK;
         }
-
-        public static string Log(MainForm form) => Get<RichTextBox>(form, "richTextBox_Log").Text;
-
-        public static string Text(MainForm form, string control) => Get<Control>(form, control).Text;
     }
 }

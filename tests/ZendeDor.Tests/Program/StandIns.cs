@@ -60,8 +60,9 @@ namespace ZendeDor.Tests
 
         public void Dispose()
         {
-            if (!process.HasExited) process.Kill();
-            process.WaitForExit(5000);
+            // SIGTERM lets the stand-in remove its tty link
+            if (!process.HasExited) Process.Start("kill", process.Id.ToString()).WaitForExit();
+            if (!process.WaitForExit(5000)) process.Kill();
         }
     }
 
@@ -71,10 +72,17 @@ namespace ZendeDor.Tests
     /// </summary>
     public static partial class Ui
     {
+        [ThreadStatic] static List<System.Windows.Forms.Timer> timers;
+
         public static void RunSta(Action action)
         {
             Exception error = null;
-            var thread = new Thread(() => { try { action(); } catch (Exception ex) { error = ex; } });
+            var thread = new Thread(() =>
+            {
+                try { action(); }
+                catch (Exception ex) { error = ex; }
+                finally { timers?.ForEach(t => t.Dispose()); timers = null; }
+            });
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
             if (!thread.Join(120000)) throw new TimeoutException("the form did not close");
@@ -108,11 +116,9 @@ namespace ZendeDor.Tests
         {
             var texts = new List<string>();
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
-            Thread owner = Thread.CurrentThread;
+            (timers = timers ?? new List<System.Windows.Forms.Timer>()).Add(timer);
             timer.Tick += (s, e) =>
             {
-                // Mono moves the timers of an ended thread to the next one that runs forms
-                if (owner != Thread.CurrentThread) { timer.Dispose(); return; }
                 foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
                 {
                     if (!form.Modal || form.IsDisposed) continue;
