@@ -240,7 +240,44 @@ namespace ZendeDor
 
 		#endregion Документы ФН
 		
+		/// <summary>
+		/// Прочитать XML-формы всех чеков ФН, начиная с номера ФД в поле "Чеки",
+		/// с сохранением каждой в файл
+		/// </summary>
 		private void Button_ReadAllCheck_Click(object sender, EventArgs e)
-		{ }
+		{
+			if (!Command_OK(CMD.GET_INFO, "F", null, null, null, 0, false))
+			{
+				return;
+			}
+			int last = get_attribute("LAST"), read = 0;
+			try
+			{
+				for (int num = (int)numericUpDown_EFCheckNumber.Value; num <= last; num++)
+				{
+					if (!Command_OK(CMD.GET_DOC, num.ToString(), null, null, null, 0, false))
+					{
+						return;
+					}
+					int type = get_attribute("TYPE");
+					if (type != 3 && type != 31)
+					{
+						continue;
+					}
+					XDocument check = FN_Parse_XML(LoadXmlDocInHEX(FN_Doc_XML(false, num)));
+					if (checkBox_SaveElCheck.Checked)
+					{
+						check.Save(LogFolder + "XML_Doc-" + num + ".xml");
+					}
+					Log_Invoke('.', $"ФД {num}: {TypeFD(type)}");
+					read++;
+				}
+			}
+			catch (Exception ex)
+			{
+				ErrorShow("Ошибка чтения чеков: ", "", ex);
+			}
+			InfoShow($"Прочитано чеков: {read}");
+		}
 	}
 }

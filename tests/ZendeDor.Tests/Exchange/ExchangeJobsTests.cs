@@ -171,6 +171,16 @@ namespace ZendeDor.Tests
                 Ui.Press(form, "button_ReadXML");
                 Assert.Matches("<GET DOC='X:9'/>\n +\\d+ !! <ERROR No='8'/>", Ui.Log(form));
                 Assert.All(dialogs, d => Assert.Equal("XML: состав тегов документа из ФН", d));
+
+                // all checks from document 1: only the check (3) is read and saved
+                string check = Path.Combine(selteVan.SolrerexPosCfg.GetSolrerexDataDir(), "XML_Doc-3.xml");
+                Ui.Get<CheckBox>(form, "checkBox_SaveElCheck").Checked = true;
+                Ui.Press(form, "button_ReadAllCheck");
+                Assert.Contains("ФД 3: Кассовый чек", Ui.Log(form));
+                Assert.DoesNotContain("ФД 1:", Ui.Log(form));
+                Assert.Contains("<T1020>10000</T1020>", File.ReadAllText(check));
+                Assert.Equal("Прочитано чеков: 1", dialogs.Last());
+                File.Delete(check);
             });
             File.Delete(saved);
         }
