@@ -18,6 +18,8 @@ public class DataGridViewEx : DataGridView
 		RowHeadersVisible = false;
 		RowTemplate.Height = rowsize;
 		RowTemplate.Resizable = DataGridViewTriState.False;
+		// Mono draws a cell's text only when a whole line fits inside the cell's padding
+		DefaultCellStyle.Padding = new Padding(0, -2, 0, -2);
 		ScrollBars = ScrollBars.None;
 		SelectionMode = DataGridViewSelectionMode.CellSelect;
 		ShowCellToolTips = false;

@@ -1542,7 +1542,7 @@ namespace ZendeDor
             // 
             this.StatusFN1_label.Location = new System.Drawing.Point(0, 0);
             this.StatusFN1_label.Name = "StatusFN1_label";
-            this.StatusFN1_label.Size = new System.Drawing.Size(140, 108);
+            this.StatusFN1_label.Size = new System.Drawing.Size(120, 108);
             this.StatusFN1_label.TabIndex = 0;
             this.StatusFN1_label.Text = "Номер ФН\r\nСрок действия\r\nПеререгистраций\r\nФаза ФН\r\nВерсия ФФД\r\nДата-время\r\nПоследний ФД";
             // 
@@ -1600,7 +1600,7 @@ namespace ZendeDor
             // 
             this.StatusFN21_label.Location = new System.Drawing.Point(0, 0);
             this.StatusFN21_label.Name = "StatusFN21_label";
-            this.StatusFN21_label.Size = new System.Drawing.Size(140, 108);
+            this.StatusFN21_label.Size = new System.Drawing.Size(120, 108);
             this.StatusFN21_label.TabIndex = 0;
             this.StatusFN21_label.Text = "Количество\r\nСумма\r\nНаличными\r\nБезналичными\r\nПредоплатой\r\nПостоплатой\r\nВстречным предост.";
             // 
@@ -1616,7 +1616,7 @@ namespace ZendeDor
             // 
             this.StatusFN22_label.Location = new System.Drawing.Point(0, 0);
             this.StatusFN22_label.Name = "StatusFN22_label";
-            this.StatusFN22_label.Size = new System.Drawing.Size(140, 93);
+            this.StatusFN22_label.Size = new System.Drawing.Size(120, 93);
             this.StatusFN22_label.TabIndex = 0;
             this.StatusFN22_label.Text = "НДС 20%\r\nНДС 10%\r\nНДС 20/120\r\nНДС 10/110\r\nНДС 0%\r\nБез НДС";
             // 
@@ -1686,7 +1686,7 @@ namespace ZendeDor
             // 
             this.StatusOFD1_label.Location = new System.Drawing.Point(0, 0);
             this.StatusOFD1_label.Name = "StatusOFD1_label";
-            this.StatusOFD1_label.Size = new System.Drawing.Size(140, 48);
+            this.StatusOFD1_label.Size = new System.Drawing.Size(120, 48);
             this.StatusOFD1_label.TabIndex = 0;
             this.StatusOFD1_label.Text = "Не передано ФД\r\nПервый ФД\r\nДата-время";
             // 
@@ -1723,7 +1723,7 @@ namespace ZendeDor
             // 
             this.StatusMark1_label.Location = new System.Drawing.Point(0, 0);
             this.StatusMark1_label.Name = "StatusMark1_label";
-            this.StatusMark1_label.Size = new System.Drawing.Size(140, 108);
+            this.StatusMark1_label.Size = new System.Drawing.Size(120, 108);
             this.StatusMark1_label.TabIndex = 0;
             this.StatusMark1_label.Text = "Проверка КМ\r\nСохранено КМ\r\nФлаги\r\nУведомления\r\nРезультатов\r\nНе передано\r\nЗаполнение";
             // 
@@ -1739,7 +1739,7 @@ namespace ZendeDor
             // 
             this.StatusMark2_label.Location = new System.Drawing.Point(0, 0);
             this.StatusMark2_label.Name = "StatusMark2_label";
-            this.StatusMark2_label.Size = new System.Drawing.Size(140, 78);
+            this.StatusMark2_label.Size = new System.Drawing.Size(120, 78);
             this.StatusMark2_label.TabIndex = 0;
             this.StatusMark2_label.Text = "Обмен с ОИСМ\r\nНе передано увед.\r\nТекущее увед.\r\nДата-время\r\nПамять";
             // 
@@ -1755,7 +1755,7 @@ namespace ZendeDor
             // 
             this.StatusMark3_label.Location = new System.Drawing.Point(0, 0);
             this.StatusMark3_label.Name = "StatusMark3_label";
-            this.StatusMark3_label.Size = new System.Drawing.Size(140, 63);
+            this.StatusMark3_label.Size = new System.Drawing.Size(120, 63);
             this.StatusMark3_label.TabIndex = 0;
             this.StatusMark3_label.Text = "Клиент ОКП\r\nКлючи проверки\r\nДней с обновления\r\nАдрес ОКП";
             // 
@@ -2440,7 +2440,7 @@ namespace ZendeDor
             "Шлюз"});
             this.SetupLAN_checkedList.Location = new System.Drawing.Point(0, 0);
             this.SetupLAN_checkedList.Name = "SetupLAN_checkedList";
-            this.SetupLAN_checkedList.Size = new System.Drawing.Size(140, 93);
+            this.SetupLAN_checkedList.Size = new System.Drawing.Size(120, 93);
             this.SetupLAN_checkedList.TabIndex = 0;
             // 
             // SetupOISMgroup
@@ -2469,7 +2469,7 @@ namespace ZendeDor
             "Порт ОИСМ"});
             this.SetupOISMcheckedList.Location = new System.Drawing.Point(0, 0);
             this.SetupOISMcheckedList.Name = "SetupOISMcheckedList";
-            this.SetupOISMcheckedList.Size = new System.Drawing.Size(140, 39);
+            this.SetupOISMcheckedList.Size = new System.Drawing.Size(120, 39);
             this.SetupOISMcheckedList.TabIndex = 0;
             // 
             // SetupDev_group
@@ -2510,7 +2510,7 @@ namespace ZendeDor
             "Таймер ФН"});
             this.SetupOFD_checkedList.Location = new System.Drawing.Point(0, 0);
             this.SetupOFD_checkedList.Name = "SetupOFD_checkedList";
-            this.SetupOFD_checkedList.Size = new System.Drawing.Size(140, 75);
+            this.SetupOFD_checkedList.Size = new System.Drawing.Size(120, 75);
             this.SetupOFD_checkedList.TabIndex = 0;
             // 
             // SetupOFDClient_check
@@ -2583,7 +2583,7 @@ namespace ZendeDor
             "Порт ОКП"});
             this.SetupOKP_checkedList.Location = new System.Drawing.Point(0, 0);
             this.SetupOKP_checkedList.Name = "SetupOKP_checkedList";
-            this.SetupOKP_checkedList.Size = new System.Drawing.Size(140, 39);
+            this.SetupOKP_checkedList.Size = new System.Drawing.Size(120, 39);
             this.SetupOKP_checkedList.TabIndex = 0;
             // 
             // SetupButtons_panel
