@@ -32,7 +32,7 @@ namespace ZendeDor.Tests
         [Fact]
         public void Com_ScanChooseRate_AndLanSearch()
         {
-            Ui.WithMainForm(register, "", (form, dialogs) =>
+            Ui.WithMainForm(register, (form, dialogs) =>
             {
                 // the register answers on its line only at its own COM speed
                 Assert.True(new ZendeDor.wizard.FiscalTcpClient("127.0.0.1", register.LanPort).exeCmd("<SET COM='57600'/>", out _, 2000));
@@ -87,7 +87,7 @@ namespace ZendeDor.Tests
             try
             {
                 Thread.Sleep(1500);
-                Ui.WithMainForm(register, "", (form, dialogs) =>
+                Ui.WithMainForm(register, (form, dialogs) =>
                 {
                     var service = Ui.Get<RadioButton>(form, "MainConnectionSer_radio");
                     var servicePort = Ui.Get<TextBox>(form, "MainConnectionSerPort_text");

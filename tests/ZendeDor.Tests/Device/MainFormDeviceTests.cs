@@ -54,7 +54,7 @@ namespace ZendeDor.Tests
         {
             string snFile = Path.GetTempFileName();
             File.WriteAllText(snFile, "065021000012346\r\n065021000012347\r\n");
-            Ui.WithMainForm(register, "021000000001", (form, dialogs) =>
+            Ui.WithMainForm(register, text => DialogResult.OK, (form, dialogs) =>
             {
                 Start(form, false);
                 var picker = Ui.Get<DateTimePicker>(form, "MainDateTime_dateTimePicker");
@@ -90,14 +90,14 @@ namespace ZendeDor.Tests
                 using (var log = new FileStream(form.SparkSerialFile.Name, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                     Assert.Contains("065021000012347 1.2.20", new StreamReader(log).ReadToEnd());
                 Send(form, "<SET SERIAL='001021000012345'/>");
-            });
+            }, "021000000001");
             File.Delete(snFile);
         }
 
         [Fact]
         public void Cashier_And_Shift_WithOptions()
         {
-            Ui.WithMainForm(register, "", (form, dialogs) =>
+            Ui.WithMainForm(register, (form, dialogs) =>
             {
                 Start(form, true);
                 TextBox name = Ui.Get<TextBox>(form, "MainCashierName_text"), inn = Ui.Get<TextBox>(form, "MainCashierINN_text");
@@ -132,7 +132,7 @@ namespace ZendeDor.Tests
         public void Reports_AndCloseFnReportFile()
         {
             string dir = selteVan.SolrerexPosCfg.GetSolrerexDataDir();
-            Ui.WithMainForm(register, "", (form, dialogs) =>
+            Ui.WithMainForm(register, (form, dialogs) =>
             {
                 Start(form, true, sale: true);
                 Ui.Press(form, "MainReportsX_button");
@@ -166,7 +166,7 @@ namespace ZendeDor.Tests
         public void Document_Log_AndThemeSetting()
         {
             ThemeType theme = ColorTheme.CurrentTheme;
-            Ui.WithMainForm(register, "", (form, dialogs) =>
+            Ui.WithMainForm(register, (form, dialogs) =>
             {
                 Start(form, true);
                 Send(form, "<DO SHIFT='OPEN'/>", "<DO CHECK='OPEN'/>");
@@ -208,7 +208,7 @@ namespace ZendeDor.Tests
         [Fact]
         public void StatusPage_FnTotalsOfdMarkingAndPrinter()
         {
-            Ui.WithMainForm(register, "", (form, dialogs) =>
+            Ui.WithMainForm(register, (form, dialogs) =>
             {
                 Start(form, false);
                 // an FN error comes with its text
@@ -237,7 +237,7 @@ namespace ZendeDor.Tests
         [Fact]
         public void Setup_DeviceAndExchangeSettings_AndFactoryReset()
         {
-            Ui.WithMainForm(register, "", (form, dialogs) =>
+            Ui.WithMainForm(register, (form, dialogs) =>
             {
                 Start(form, false);
                 Ui.Press(form, "SetupDeviceGet_button");
@@ -306,7 +306,7 @@ namespace ZendeDor.Tests
         {
             string bmp = Path.GetTempFileName() + ".bmp";
             File.WriteAllBytes(bmp, Bmp(40, 16, 0, 0xFFFFFF));
-            Ui.WithMainForm(register, "", (form, dialogs) =>
+            Ui.WithMainForm(register, (form, dialogs) =>
             {
                 Start(form, false);
                 var grids = Ui.Get<DataGridViewEx[]>(form, "HeaderData");
@@ -355,7 +355,7 @@ namespace ZendeDor.Tests
         [Fact]
         public void Power_GetSet_AndResetWaitsForRegister()
         {
-            Ui.WithMainForm(register, "", (form, dialogs) =>
+            Ui.WithMainForm(register, (form, dialogs) =>
             {
                 Start(form, false);
                 var flag = Ui.Get<CheckBox>(form, "BottomPowerFlag_check");

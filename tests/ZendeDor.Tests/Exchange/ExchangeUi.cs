@@ -15,28 +15,21 @@ namespace ZendeDor.Tests
         /// </summary>
         public static void WithLanForm(RegisterStandIn register, Func<MainForm, string, DialogResult> answer, Action<MainForm, List<string>> test)
         {
-            RunSta(() =>
+            MainForm shown = null;
+            WithMainForm(register, text => answer(shown, text), (form, dialogs) =>
             {
-                WriteTunings(register);
-                MainForm form = null;
-                List<string> dialogs = AnswerDialogs(text => answer(form, text));
-                form = new MainForm();
-                form.Show();
-                Application.DoEvents();
+                shown = form;
                 // the settings file is shared: the addresses are set again on the form
-                Get<TextBox>(form, "MainConnectionLanIP_text").Text = "127.0.0.1";
-                Get<TextBox>(form, "MainConnectionLanPort_text").Text = register.LanPort.ToString();
+                Lan(form, register);
                 Get<TextBox>(form, "textBox_IP_OFD").Text = Get<TextBox>(form, "textBox_AddressOISM").Text = Get<TextBox>(form, "textBox_AddressOKP").Text = "127.0.0.1";
                 Get<NumericUpDown>(form, "numericUpDown_Port_OFD").Value = register.OfdPort;
                 Get<NumericUpDown>(form, "numericUpDown_PortOISM").Value = register.OismPort;
                 Get<NumericUpDown>(form, "numericUpDown_PortOKP").Value = register.OkpPort;
-                Get<RadioButton>(form, "MainConnectionLan_radio").Checked = true;
                 Get<CheckBox>(form, "BottomLog_check").Checked = true;
                 // file dialogs open in an empty folder (Mono's dialog stalls on a busy one)
                 string empty = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "zd-empty")).FullName;
                 Get<FileDialog>(form, "openFileDialog1").InitialDirectory = Get<FileDialog>(form, "saveFileDialog_Notice").InitialDirectory = empty;
-                try { test(form, dialogs); }
-                finally { form.Close(); form.Dispose(); }
+                test(form, dialogs);
             });
         }
 

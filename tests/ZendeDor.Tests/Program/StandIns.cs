@@ -137,21 +137,29 @@ namespace ZendeDor.Tests
         /// address at the register stand-in on 127.0.0.1; dialogs are answered OK. Runs test on
         /// the form's thread and closes the form after it.
         /// </summary>
-        public static void WithMainForm(RegisterStandIn register, Action<MainForm, List<string>> test)
+        public static void WithMainForm(RegisterStandIn register, Action<MainForm, List<string>> test) =>
+            WithMainForm(register, text => DialogResult.OK, test);
+
+        /// <summary>
+        /// As above, the dialogs answered by answer(text) and the settings keeping the serial
+        /// number KKTSERIAL (model and number) that the serial number group starts with.
+        /// </summary>
+        public static void WithMainForm(RegisterStandIn register, Func<string, DialogResult> answer, Action<MainForm, List<string>> test, string kktSerial = "")
         {
             RunSta(() =>
             {
-                WriteTunings(register);
-                List<string> dialogs = AnswerDialogs(text => DialogResult.OK);
+                WriteTunings(register, kktSerial);
+                List<string> dialogs = AnswerDialogs(answer);
                 var form = new MainForm();
                 form.Show();
                 Application.DoEvents();
                 try { test(form, dialogs); }
+                catch (Exception e) { throw new Exception(e.Message + "\nDIALOGS: " + string.Join("|", dialogs) + "\nLOG:\n" + Log(form), e); }
                 finally { form.Close(); form.Dispose(); }
             });
         }
 
-        public static void WriteTunings(RegisterStandIn register)
+        public static void WriteTunings(RegisterStandIn register, string kktSerial = "")
         {
             string file = Path.Combine(selteVan.SolrerexPosCfg.GetSolrerexDataDir(), "ZendeDor.xml");
             new XDocument(new XElement("ini",
@@ -160,8 +168,12 @@ namespace ZendeDor.Tests
                 new XElement("OFDIP", "127.0.0.1"), new XElement("OFDPort", register?.OfdPort ?? 7777),
                 new XElement("OISMIP", "127.0.0.1"), new XElement("OISMPort", register?.OismPort ?? 7778),
                 new XElement("OKPIP", "127.0.0.1"), new XElement("OKPPort", register?.OkpPort ?? 7779),
-                new XElement("KKTSERIAL", ""))).Save(file);
+                new XElement("KKTSERIAL", kktSerial))).Save(file);
         }
+
+        public static string Log(Form form) => Get<RichTextBox>(form, "richTextBox_Log").Text;
+
+        public static string Text(Form form, string control) => Get<Control>(form, control).Text;
 
         public static T Get<T>(object obj, string name) =>
             (T)obj.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(obj);

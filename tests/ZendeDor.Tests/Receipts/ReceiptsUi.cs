@@ -38,25 +38,6 @@ namespace ZendeDor.Tests
 
         public static XElement Answer(MainForm form) => form.x_answer.Root;
 
-        public static string Log(MainForm form) => Get<RichTextBox>(form, "richTextBox_Log").Text;
-
-        /// <summary>
-        /// As WithMainForm, with the dialogs answered by answer(text).
-        /// </summary>
-        public static void WithMainForm(RegisterStandIn register, Func<string, DialogResult> answer, Action<MainForm, List<string>> test)
-        {
-            RunSta(() =>
-            {
-                WriteTunings(register);
-                List<string> dialogs = AnswerDialogs(answer);
-                var form = new MainForm();
-                form.Show();
-                Application.DoEvents();
-                try { test(form, dialogs); }
-                finally { form.Close(); form.Dispose(); }
-            });
-        }
-
         /// <summary>
         /// The LAN connection to the register (its address is set again: ZendeDor.xml is shared).
         /// </summary>

@@ -64,12 +64,12 @@ namespace ZendeDor.Tests
                     // every port is searched: another register on the machine may answer first
                     string found = (string)list.SelectedItem;
                     Assert.Contains(found, SerialPort.GetPortNames());
-                    Assert.StartsWith($"SerialPort: {found} ", Ui.TextOf(form, "richTextFiscalInfo"));
+                    Assert.StartsWith($"SerialPort: {found} ", Ui.Text(form, "richTextFiscalInfo"));
 
                     SelectCom(form, WizardSerialRegister.Tty);
                     Ui.Click(form, "buttonCheckConnect");
                     Assert.Single(dialogs);
-                    Assert.StartsWith($"SerialPort: {WizardSerialRegister.Tty} 57600bps\nЗаводской номер KKT: 001021000012345\n", Ui.TextOf(form, "richTextFiscalInfo"));
+                    Assert.StartsWith($"SerialPort: {WizardSerialRegister.Tty} 57600bps\nЗаводской номер KKT: 001021000012345\n", Ui.Text(form, "richTextFiscalInfo"));
                 });
             }
             finally
@@ -95,7 +95,7 @@ namespace ZendeDor.Tests
                     Ui.FillRegistration(form, register, "456", "500100732259", "ИП Сидоров", "", "500100732259", 5, new[] { 5 }, new[] { 1 }, new int[0]);
                     Ui.NextTo(form, 9);
                     Assert.Empty(dialogs);
-                    string summary = Ui.TextOf(form, "richTextSummary");
+                    string summary = Ui.Text(form, "richTextSummary");
                     Assert.StartsWith("ОТЧЁТ О РЕГИСТРАЦИИ\n" + SolrerexFormCtrl.TXT_TITLE_SEPARATOR_EOL + "Регистрационный номер: 0000000456011552\n", summary);
                     Assert.Contains($"Соединение с ККТ: SerialPort: {WizardSerialRegister.Tty} 115200bps\n", summary);
                 });
@@ -134,7 +134,7 @@ namespace ZendeDor.Tests
                     Assert.True(start.Enabled && start.Checked);
                     // the last page, as after a registration
                     Ui.Get<TabControl>(form, "tabWizard").SelectedIndex = 9;
-                    Assert.Equal("Выход", Ui.TextOf(form, "buttonNext"));
+                    Assert.Equal("Выход", Ui.Text(form, "buttonNext"));
                     Ui.Click(form, "buttonNext");
                     closed = form.IsDisposed;
                 });
@@ -180,7 +180,7 @@ namespace ZendeDor.Tests
             {
                 Assert.Equal(new Point(140, 70), form.Location);
                 Assert.True(Ui.Get<RadioButton>(form, "radioLAN").Checked);
-                Assert.Equal(register.LanPort.ToString(), Ui.TextOf(form, "textPort"));
+                Assert.Equal(register.LanPort.ToString(), Ui.Text(form, "textPort"));
                 SelectCom(form, WizardSerialRegister.Tty);
                 Ui.Click(form, "buttonCheckConnect");
             });

@@ -18,7 +18,7 @@ namespace ZendeDor.Tests
     {
         static string Attr(string answer, string name) => XElement.Parse(answer).Attribute(name)?.Value;
 
-        static string[] Texts(Form form, params string[] fields) => fields.Select(f => Ui.TextOf(form, f)).ToArray();
+        static string[] Texts(Form form, params string[] fields) => fields.Select(f => Ui.Text(form, f)).ToArray();
 
         static void DeleteSummaries()
         {
@@ -43,12 +43,12 @@ namespace ZendeDor.Tests
                         Ui.Click(form, "buttonCheckConnect");
                     }
                     Assert.Equal(new[] { "Задайте IP сетевого подключения.", "Введите порт между 1 и 65000.", $"Не найден ККТ: 127.0.0.1:{noRegister}" }, dialogs);
-                    Assert.Equal("", Ui.TextOf(form, "richTextFiscalInfo"));
+                    Assert.Equal("", Ui.Text(form, "richTextFiscalInfo"));
 
                     Ui.ConnectLan(form, register.LanPort);
                     string ver = Ui.Command(register, "<GET VER='?'/>"), fn = Ui.Command(register, "<GET INFO='F'/>");
                     Assert.Equal($"LAN: 127.0.0.1:{register.LanPort}\nЗаводской номер KKT: {Attr(ver, "SERIAL")}\nFW Version: {Attr(ver, "VER")}\n"
-                        + $"MAC: {Attr(ver, "MAC")}\nЗаводской номер ФН: {Attr(fn, "FN")}\nВерсия ФФД ФН: {Attr(fn, "FFD")}", Ui.TextOf(form, "richTextFiscalInfo"));
+                        + $"MAC: {Attr(ver, "MAC")}\nЗаводской номер ФН: {Attr(fn, "FN")}\nВерсия ФФД ФН: {Attr(fn, "FFD")}", Ui.Text(form, "richTextFiscalInfo"));
                     Assert.Equal(3, dialogs.Count);
                 });
         }
@@ -98,7 +98,7 @@ namespace ZendeDor.Tests
                 OfdInfo ofd = SolrerexRegData.OFD_LIST[1];
                 Assert.Equal(new[] { ofd.ofdInn, ofd.hostPortOFD.host, ofd.hostPortOFD.port.ToString(), ofd.hostPortOSIM.host, ofd.hostPortOSIM.port.ToString() }, Texts(form, fields));
                 Assert.Equal(ofd.ofdWebSite, Ui.Get<LinkLabel>(form, "linkOFD").Links[0].LinkData);
-                Assert.EndsWith($"Тестовый сервер ОИСМ: {ofd.testHostPortOSIM}\n", Ui.TextOf(form, "richTextInfoOFD"));
+                Assert.EndsWith($"Тестовый сервер ОИСМ: {ofd.testHostPortOSIM}\n", Ui.Text(form, "richTextInfoOFD"));
                 // an OFD without servers leaves the server fields empty
                 combo.SelectedIndex = SolrerexRegData.OFD_LIST.Length - 1;
                 Assert.Equal(new[] { SolrerexRegData.OFD_LIST.Last().ofdInn, "", "", "", "" }, Texts(form, fields));
@@ -118,7 +118,7 @@ namespace ZendeDor.Tests
                     Ui.FillRegistration(form, register, "123", "7701234567", "ООО Ромашка", "shop@mail.ru", "", 0, new[] { 0, 1 }, new[] { 0 }, new[] { 4 });
                     Ui.NextTo(form, 8);
                     Assert.Empty(dialogs);
-                    string preview = Ui.TextOf(form, "richTextPreView");
+                    string preview = Ui.Text(form, "richTextPreView");
                     Assert.Equal(DateTime.Now.ToString("yyyy-MM-dd"), Attr(Ui.Command(register, "<GET DATE='?'/>"), "DATE"));
                     Assert.StartsWith("Предварительный отчёт о Регистрации\n\nРегистрационный номер: 0000000123048401\nВремя Solrerex KKT: ", preview);
                     Assert.Contains(" " + DateTime.Now.ToString("dd.MM.yyyy") + "\n", preview);
@@ -148,7 +148,7 @@ namespace ZendeDor.Tests
                     Ui.FillRegistration(form, register, "123", "7701234567", "ООО Ромашка", "shop@mail.ru", "", 0, new[] { 0, 1 }, new[] { 0 }, new[] { 4 });
                     Ui.NextTo(form, 9);
                     Assert.Empty(dialogs);
-                    summary = Ui.TextOf(form, "richTextSummary");
+                    summary = Ui.Text(form, "richTextSummary");
                     string reg = Ui.Command(register, "<GET REG='?'/>");
                     Assert.StartsWith("ОТЧЁТ О РЕГИСТРАЦИИ\n" + SolrerexFormCtrl.TXT_TITLE_SEPARATOR_EOL + $"Регистрационный номер: 0000000123048401\n"
                         + $"Регистрационный документ №: {Attr(reg, "FD")}\nФискальный признак документа (ФПД): {Attr(reg, "FP")}\n", summary);
@@ -171,7 +171,7 @@ namespace ZendeDor.Tests
                     Ui.NextTo(form, 9);
                     Assert.Empty(dialogs);
                     string reg = Ui.Command(register, "<GET REG='?'/>");
-                    summary = Ui.TextOf(form, "richTextSummary");
+                    summary = Ui.Text(form, "richTextSummary");
                     Assert.StartsWith("ОТЧЁТ О ПЕРЕРЕГИСТРАЦИИ\n", summary);
                     Assert.Equal("2", Attr(reg, "FD"));
                     Assert.Contains($"Регистрационный документ №: 2\nФискальный признак документа (ФПД): {Attr(reg, "FP")}\n", summary);

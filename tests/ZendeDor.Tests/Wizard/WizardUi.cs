@@ -44,7 +44,6 @@ namespace ZendeDor.Tests
                 box.SetItemChecked(i, Array.IndexOf(items, i) >= 0);
         }
 
-        public static string TextOf(Form form, string name) => Get<Control>(form, name).Text;
 
         public static int Page(Form form) => Get<TabControl>(form, "tabWizard").SelectedIndex;
 
