@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Linq;
@@ -32,6 +33,20 @@ namespace ZendeDor.Tests
             Ui.Click(form, "Button_CheckOpen_Click");
         }
 
+        /// <summary>
+        /// MainForm on the Ticket page, connected to the register over LAN, with no check open.
+        /// </summary>
+        void WithTicketPage(Action<MainForm, List<string>> test)
+        {
+            register.Ask("<DO CHECK='CANCEL'/>");
+            Ui.WithMainForm(register, (form, dialogs) =>
+            {
+                Ui.Lan(form, register);
+                C<TabControl>(form, "tabControl_Main").SelectedTab = C<TabPage>(form, "Ticket_page");
+                test(form, dialogs);
+            });
+        }
+
         XElement DocXml(int number)
         {
             int length = int.Parse(register.Ask($"<GET DOC='X:{number}'/>").Attribute("LENGTH").Value);
@@ -42,11 +57,8 @@ namespace ZendeDor.Tests
         [Fact]
         public void OpenCheck_EachTypeAndTaxSystem_WithUserRequisite_CustomerOptionsAndCorrection()
         {
-            register.Ask("<DO CHECK='CANCEL'/>");
-            Ui.WithMainForm(register, (form, dialogs) =>
+            WithTicketPage((form, dialogs) =>
             {
-                Ui.Lan(form, register);
-                C<TabControl>(form, "tabControl_Main").SelectedTab = C<TabPage>(form, "Ticket_page");
                 C<CheckBox>(form, "checkBox_Ticket_User").Checked = true;
                 var user = C<Ticket_UserForm>(form, "User_Data");
                 Ui.Get<TextBox>(user, "textBox_T1085").Text = "Код";
@@ -111,11 +123,8 @@ namespace ZendeDor.Tests
         [Fact]
         public void AddItem_WithItemOptionsAndAgent_ShowsRegisterTotal_AndItemWithoutNameIsRefused()
         {
-            register.Ask("<DO CHECK='CANCEL'/>");
-            Ui.WithMainForm(register, (form, dialogs) =>
+            WithTicketPage((form, dialogs) =>
             {
-                Ui.Lan(form, register);
-                C<TabControl>(form, "tabControl_Main").SelectedTab = C<TabPage>(form, "Ticket_page");
                 TicketRadio(form, 1, 0);
                 Open(form);
                 Item(form, "Сыр", 12.34m, 2.5m);
@@ -153,11 +162,8 @@ namespace ZendeDor.Tests
         [Fact]
         public void TotalPaymentsEndClose_ShowRegisterTotals_ThenCashInOut()
         {
-            register.Ask("<DO CHECK='CANCEL'/>");
-            Ui.WithMainForm(register, (form, dialogs) =>
+            WithTicketPage((form, dialogs) =>
             {
-                Ui.Lan(form, register);
-                C<TabControl>(form, "tabControl_Main").SelectedTab = C<TabPage>(form, "Ticket_page");
                 TicketRadio(form, 1, 0);
                 Open(form);
                 Item(form, "Молоко", 100.55m, 1);
@@ -202,11 +208,8 @@ namespace ZendeDor.Tests
         [Fact]
         public void MarkedItem_CheckedInFnAndOism_JoinsTheCheck_AndClearAll()
         {
-            register.Ask("<DO CHECK='CANCEL'/>");
-            Ui.WithMainForm(register, (form, dialogs) =>
+            WithTicketPage((form, dialogs) =>
             {
-                Ui.Lan(form, register);
-                C<TabControl>(form, "tabControl_Main").SelectedTab = C<TabPage>(form, "Ticket_page");
                 var mark = C<ComboBox>(form, "comboBox_Mark");
                 var response = Ui.Get<RichTextBox>(C<ResponseForm>(form, "Response_Form"), "richTextBox_Response");
                 Assert.Equal(register.OismPort.ToString(), C<DataGridView>(form, "SetupOISMdata").Rows[1].Cells[0].Value.ToString());
@@ -297,11 +300,8 @@ namespace ZendeDor.Tests
         [Fact]
         public void RunSales_AndAutomaticReceipts_CloseChecks_ThenNoCheckOnClosedShift()
         {
-            register.Ask("<DO CHECK='CANCEL'/>");
-            Ui.WithMainForm(register, (form, dialogs) =>
+            WithTicketPage((form, dialogs) =>
             {
-                Ui.Lan(form, register);
-                C<TabControl>(form, "tabControl_Main").SelectedTab = C<TabPage>(form, "Ticket_page");
                 TicketRadio(form, 1, 0);
                 int receipts = int.Parse(register.Ask("<GET INFO='0'/>").Attribute("RECEIPTS").Value);
                 Item(form, "Чай", 80, 1);
