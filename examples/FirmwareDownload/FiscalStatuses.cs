@@ -6,7 +6,7 @@ namespace FirmwareDownload
     /// <summary>
     /// Статусы ККТ по MAC: каждому MAC свой FiscalThreadStatus.
     /// </summary>
-    class FiscalStatuses : IFiscalStatusSet
+    public class FiscalStatuses : IFiscalStatusSet
     {
         readonly Dictionary<string, FiscalThreadStatus> mac2Status = new Dictionary<string, FiscalThreadStatus>();
         StopRequired stopRequired = new StopRequired();

@@ -1,4 +1,5 @@
 using System.Linq;
+using FirmwareDownload;
 using selteVan;
 using Xunit;
 
@@ -31,7 +32,7 @@ namespace ZendeDor.Tests
         public void Download_BlockByBlock_GivesImageToFlashOnce()
         {
             var statusSet = new FiscalStatuses();
-            var threadStatus = statusSet.add(MAC1, 32040, SN1);
+            var threadStatus = statusSet.add(MAC1, 32040, SN1, "1.0");
             threadStatus.startUpgradeFW(imgInfo, SolrerexPosRestAnswer.POST_API_DOWNLOAD_FW);
             // до чтения MAC из ККТ единственная запись заведена под пустым MAC и переходит на настоящий
             var downloads = new FiscalDownloadStatuses(new[] { FiscalCommon.SOLREREX_BLANK_MAC, null, "" });
@@ -93,43 +94,43 @@ namespace ZendeDor.Tests
             var downloads = new FiscalDownloadStatuses(new[] { MAC1, MAC2, MAC2 });
             foreach (var mac in new[] { MAC1, MAC2 })
             {
-                statusSet.add(mac, 32040, SN1).startUpgradeFW(imgInfo, null);
+                statusSet.add(mac, 32040, SN1, "1.0").startUpgradeFW(imgInfo, null);
                 downloads.addInfoFW(Info(mac));
             }
             Assert.False(downloads.resetDownload("30-00-08-77-88-99", statusSet));
             Assert.True(downloads.resetDownload(MAC1, statusSet));
-            Assert.Equal(StatusUpgradeFW.FAILED, statusSet[MAC1].getStatusUpgradeFW(out _));
-            Assert.EndsWith("Отмена обновления FW", statusSet[MAC1].getTxtRecordsUpradeFW().Last().txt);
+            Assert.Equal(StatusUpgradeFW.FAILED, statusSet.find(MAC1).getStatusUpgradeFW(out _));
+            Assert.EndsWith("Отмена обновления FW", statusSet.find(MAC1).getTxtRecordsUpradeFW().Last().txt);
 
             var req = downloads.getDownloadReq(out _);
             Assert.Equal(MAC2, req.fiscalMAC);
             Assert.True(downloads.addDownloadAnswer(new ImgDownloadFW_Answer(req), statusSet, out bool complete));
             Assert.False(complete);
             Assert.Null(downloads.getDownloadReq(out _));
-            var last = statusSet[MAC2].getTxtRecordsUpradeFW().Last();
+            var last = statusSet.find(MAC2).getTxtRecordsUpradeFW().Last();
             Assert.Equal(TxtRecord.RecType.ERR, last.recType);
             Assert.Contains("пустой блок данных", last.txt);
 
             downloads.addInfoFW(Info(MAC1));
-            statusSet[MAC1].startUpgradeFW(imgInfo, null);
+            statusSet.find(MAC1).startUpgradeFW(imgInfo, null);
             downloads.resetDownloads(statusSet);
             Assert.Null(downloads.getDownloadReq(out _));
-            Assert.EndsWith("Общая отмена обновлений FW", statusSet[MAC1].getTxtRecordsUpradeFW().Last().txt);
+            Assert.EndsWith("Общая отмена обновлений FW", statusSet.find(MAC1).getTxtRecordsUpradeFW().Last().txt);
         }
 
         [Fact]
         public void QUpgrade_OnePendingRequestAtATime()
         {
             var statusSet = new FiscalStatuses();
-            statusSet.add(MAC1, 32040, SN1);
-            statusSet.add(MAC2, 32041, SN1);
+            statusSet.add(MAC1, 32040, SN1, "1.0");
+            statusSet.add(MAC2, 32041, SN1, "1.0");
             var queue = new QUpgradeFiscalInfoFW();
 
             Assert.False(queue.pushFiscalInfoFW2Upgrade(null, statusSet));
             Assert.True(queue.pushFiscalInfoFW2Upgrade(Info(MAC1), statusSet));
             Assert.False(queue.pushFiscalInfoFW2Upgrade(Info(MAC2), statusSet));
-            Assert.Equal(StatusUpgradeFW.PROCESSING, statusSet[MAC1].getStatusUpgradeFW(out _));
-            Assert.Equal(StatusUpgradeFW.NONE, statusSet[MAC2].getStatusUpgradeFW(out _));
+            Assert.Equal(StatusUpgradeFW.PROCESSING, statusSet.find(MAC1).getStatusUpgradeFW(out _));
+            Assert.Equal(StatusUpgradeFW.NONE, statusSet.find(MAC2).getStatusUpgradeFW(out _));
 
             Assert.True(queue.popFiscalInfoFW2Upgrade(out var info));
             Assert.Equal(MAC1, info.fiscalMAC);

@@ -1,4 +1,5 @@
 using System.Linq;
+using FirmwareDownload;
 using selteVan;
 using Xunit;
 
@@ -9,7 +10,7 @@ namespace ZendeDor.Tests
         [Fact]
         public void Upgrade_ProgressPercentEndAndRecords()
         {
-            var status = new FiscalStatuses().add("30-00-08-11-22-33", 32040, "0101234567");
+            var status = new FiscalStatuses().add("30-00-08-11-22-33", 32040, "0101234567", "1.0");
             Assert.Equal(StatusUpgradeFW.NONE, status.getStatusUpgradeFW(out int percent));
             Assert.False(status.setDownloadedBytesImgFW(100));
 
