@@ -95,6 +95,13 @@ namespace ZendeDor {
 			base.WndProc(ref m);
 		}
 
+		protected override void OnHandleCreated(EventArgs e) {
+			base.OnHandleCreated(e);
+			// Ctrl+Alt (MOD_ALT | MOD_CONTROL) with the digit of the id; user32.dll exists on Windows only.
+			try { RegisterHotKey(Handle, 2, 3, (uint)Keys.D2); RegisterHotKey(Handle, 3, 3, (uint)Keys.D3); }
+			catch (TypeLoadException) { }
+		}
+
 		public MainForm() {
 			Init_Solrerex();
 			ContextMenuStrip contextMenuStrip1 = new ContextMenuStrip();

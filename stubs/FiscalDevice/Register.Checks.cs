@@ -53,7 +53,7 @@ namespace FiscalDevice
                 case "O":
                     Doc firstUnsent = docs.FirstOrDefault(d => !d.Sent);
                     return Ok("COUNT", PendingOfd, "FIRST", firstUnsent?.Number ?? 0,
-                        "DT", firstUnsent?.Date.ToString("yyyy-MM-dd HH:mm"), "STATE", ofdMessage != null ? 1 : 0);
+                        "DATE", firstUnsent?.Date.ToString("yyyy-MM-dd"), "TIME", firstUnsent?.Date.ToString("HH:mm"), "STATE", ofdMessage != null ? 1 : 0);
                 case "M":
                     return Ok("MARK", markCode == null ? 1 : markChecked ? 4 : 2, "KEEP", markKept.Count, "FLAG", markChecked ? 1 : 0,
                         "NOTICE", noticeMessage != null ? 1 : 0, "HOLDS", markKept.Count, "PENDING", notices.Count(n => !n.Sent),
@@ -62,7 +62,7 @@ namespace FiscalDevice
                     Notice firstNotice = notices.FirstOrDefault(n => !n.Sent);
                     return Ok("NOTICE", noticeMessage == null ? 0 : noticeOut != null && noticeOut.Sent ? 2 : 1,
                         "PENDING", notices.Count(n => !n.Sent), "CURRENT", noticesMade, "FIRST", firstNotice?.Number ?? 0,
-                        "DT", firstNotice?.Date.ToString("yyyy-MM-dd HH:mm"), "STORAGE", Math.Min(100, notices.Count(n => !n.Sent)));
+                        "DATE", firstNotice?.Date.ToString("yyyy-MM-dd"), "TIME", firstNotice?.Date.ToString("HH:mm"), "STORAGE", Math.Min(100, notices.Count(n => !n.Sent)));
                 case "K":
                     int days = keysUpdated == null ? 999 : (int)(Now - keysUpdated.Value).TotalDays;
                     XElement k = Ok("Ext", settings["OFD"]["CLIENT"], "NeedUpdate", days < 15 ? 0 : days <= 60 ? 1 : 2, "D7", days);

@@ -4,6 +4,7 @@ using Xunit;
 
 namespace ZendeDor.Tests
 {
+    [Collection("ui")]
     public class DeviceRuleTests
     {
         [Fact]

@@ -308,10 +308,15 @@ namespace ZendeDor.Tests
                 C<NumericUpDown>(form, "numeric_PayCash").Value = 100;
                 Ui.Click(form, "Button_RunSales_Click");
                 Assert.Equal("2000", Ui.Answer(form).Attribute("CHANGE").Value);
-                // the Test page's automatic receipts (their controls are enabled by hotkey 3 only)
+                // the Test page's automatic receipts: their controls are enabled by hotkey 3 there only
+                Ui.Get<TabControl>(form, "tabControl_Main").SelectedTab = Ui.Get<TabPage>(form, "Test_Page");
+                object[] hotkey = { Message.Create(form.Handle, 0x0312, (IntPtr)3, IntPtr.Zero) };
+                Ui.Call(form, "WndProc", hotkey);
+                Assert.True(C<Button>(form, "TestAutoReceipt_button").Enabled);
+                Assert.True(C<NumericUpDown>(form, "TestAutoReceiptRepeat_numeric").Enabled);
                 C<NumericUpDown>(form, "TestAutoReceiptItems_numeric").Value = 3;
                 C<NumericUpDown>(form, "TestAutoReceiptRepeat_numeric").Value = 2;
-                Ui.Click(form, "Button_AutoReceipt_Click");
+                C<Button>(form, "TestAutoReceipt_button").PerformClick();
                 Assert.Equal("24000", Ui.Answer(form).Attribute("TOTAL").Value);
                 Assert.Equal(receipts + 3, int.Parse(register.Ask("<GET INFO='0'/>").Attribute("RECEIPTS").Value));
 
