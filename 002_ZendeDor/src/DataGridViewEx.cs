@@ -18,8 +18,9 @@ public class DataGridViewEx : DataGridView
 		RowHeadersVisible = false;
 		RowTemplate.Height = rowsize;
 		RowTemplate.Resizable = DataGridViewTriState.False;
-		// Mono draws a cell's text only when a whole line fits inside the cell's padding
-		DefaultCellStyle.Padding = new Padding(0, -2, 0, -2);
+		// Mono draws a cell's text only when a whole line fits inside the cell's padding; the first
+		// row is a pixel shorter there
+		DefaultCellStyle.Padding = new Padding(0, -3, 0, -3);
 		ScrollBars = ScrollBars.None;
 		SelectionMode = DataGridViewSelectionMode.CellSelect;
 		ShowCellToolTips = false;

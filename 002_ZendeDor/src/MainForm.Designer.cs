@@ -907,7 +907,6 @@ namespace ZendeDor
             this.MainConnectionSerID_numeric.Name = "MainConnectionSerID_numeric";
             this.MainConnectionSerID_numeric.Size = new System.Drawing.Size(50, 23);
             this.MainConnectionSerID_numeric.TabIndex = 11;
-            this.MainConnectionSerID_numeric.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // MainConnectionCom_panel1
             // 
@@ -1457,7 +1456,6 @@ namespace ZendeDor
             this.MainDocument_numeric.Name = "MainDocument_numeric";
             this.MainDocument_numeric.Size = new System.Drawing.Size(80, 23);
             this.MainDocument_numeric.TabIndex = 3;
-            this.MainDocument_numeric.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // MainDocumentPrint_button
             // 
@@ -2102,7 +2100,6 @@ namespace ZendeDor
             this.TestAutoReceiptItems_numeric.Name = "TestAutoReceiptItems_numeric";
             this.TestAutoReceiptItems_numeric.Size = new System.Drawing.Size(60, 23);
             this.TestAutoReceiptItems_numeric.TabIndex = 1;
-            this.TestAutoReceiptItems_numeric.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.TestAutoReceiptItems_numeric.Value = new decimal(new int[] {
             1,
             0,
@@ -2135,7 +2132,6 @@ namespace ZendeDor
             this.TestAutoReceiptRepeat_numeric.Name = "TestAutoReceiptRepeat_numeric";
             this.TestAutoReceiptRepeat_numeric.Size = new System.Drawing.Size(60, 23);
             this.TestAutoReceiptRepeat_numeric.TabIndex = 3;
-            this.TestAutoReceiptRepeat_numeric.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.TestAutoReceiptRepeat_numeric.Value = new decimal(new int[] {
             1,
             0,
@@ -2809,7 +2805,6 @@ namespace ZendeDor
             this.numericUpDown_CharWidth.Name = "numericUpDown_CharWidth";
             this.numericUpDown_CharWidth.Size = new System.Drawing.Size(50, 23);
             this.numericUpDown_CharWidth.TabIndex = 0;
-            this.numericUpDown_CharWidth.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.numericUpDown_CharWidth.ValueChanged += new System.EventHandler(this.NumericUpDown_CharWidth_ValueChanged);
             // 
             // groupBox_CharHeight
@@ -2832,7 +2827,6 @@ namespace ZendeDor
             this.numericUpDown_CharHeight.Name = "numericUpDown_CharHeight";
             this.numericUpDown_CharHeight.Size = new System.Drawing.Size(50, 23);
             this.numericUpDown_CharHeight.TabIndex = 0;
-            this.numericUpDown_CharHeight.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.numericUpDown_CharHeight.ValueChanged += new System.EventHandler(this.NumericUpDown_CharHeight_ValueChanged);
             // 
             // groupBox_HeaderFont
@@ -3060,7 +3054,6 @@ namespace ZendeDor
             this.HeaderPicture_numeric.Name = "HeaderPicture_numeric";
             this.HeaderPicture_numeric.Size = new System.Drawing.Size(50, 23);
             this.HeaderPicture_numeric.TabIndex = 1;
-            this.HeaderPicture_numeric.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.HeaderPicture_numeric.Value = new decimal(new int[] {
             1,
             0,
@@ -3296,7 +3289,6 @@ namespace ZendeDor
             this.RegData_numeric.Name = "RegData_numeric";
             this.RegData_numeric.Size = new System.Drawing.Size(60, 23);
             this.RegData_numeric.TabIndex = 5;
-            this.RegData_numeric.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // RegDataPrint_button
             // 
@@ -3738,7 +3730,6 @@ namespace ZendeDor
             this.numeric_ItemPrice.Name = "numeric_ItemPrice";
             this.numeric_ItemPrice.Size = new System.Drawing.Size(100, 23);
             this.numeric_ItemPrice.TabIndex = 3;
-            this.numeric_ItemPrice.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.numeric_ItemPrice.Value = new decimal(new int[] {
             1,
             0,
@@ -3767,7 +3758,6 @@ namespace ZendeDor
             this.numeric_ItemQty.Name = "numeric_ItemQty";
             this.numeric_ItemQty.Size = new System.Drawing.Size(90, 23);
             this.numeric_ItemQty.TabIndex = 5;
-            this.numeric_ItemQty.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.numeric_ItemQty.Value = new decimal(new int[] {
             1,
             0,
@@ -3796,7 +3786,6 @@ namespace ZendeDor
             this.numeric_ItemAmount.Name = "numeric_ItemAmount";
             this.numeric_ItemAmount.Size = new System.Drawing.Size(120, 23);
             this.numeric_ItemAmount.TabIndex = 7;
-            this.numeric_ItemAmount.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.numeric_ItemAmount.Value = new decimal(new int[] {
             1,
             0,
@@ -4050,9 +4039,9 @@ namespace ZendeDor
             this.panel_Ticket_Option1.Controls.Add(this.textBox_ItemCustomNo);
             this.panel_Ticket_Option1.Controls.Add(this.checkBox_Agent);
             this.panel_Ticket_Option1.Controls.Add(this.button_ItemAgent);
-            this.panel_Ticket_Option1.Location = new System.Drawing.Point(3, 175);
+            this.panel_Ticket_Option1.Location = new System.Drawing.Point(3, 163);
             this.panel_Ticket_Option1.Name = "panel_Ticket_Option1";
-            this.panel_Ticket_Option1.Size = new System.Drawing.Size(623, 29);
+            this.panel_Ticket_Option1.Size = new System.Drawing.Size(623, 26);
             this.panel_Ticket_Option1.TabIndex = 24;
             // 
             // label_ItemExcise
@@ -4076,7 +4065,6 @@ namespace ZendeDor
             this.numeric_ItemExcise.Name = "numeric_ItemExcise";
             this.numeric_ItemExcise.Size = new System.Drawing.Size(90, 23);
             this.numeric_ItemExcise.TabIndex = 1;
-            this.numeric_ItemExcise.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // label_ItemCountry
             // 
@@ -4137,9 +4125,9 @@ namespace ZendeDor
             this.panel_Ticket_Option2.Controls.Add(this.textBox_ItemDR);
             this.panel_Ticket_Option2.Controls.Add(this.label_ItemID);
             this.panel_Ticket_Option2.Controls.Add(this.textBox_ItemID);
-            this.panel_Ticket_Option2.Location = new System.Drawing.Point(632, 175);
+            this.panel_Ticket_Option2.Location = new System.Drawing.Point(632, 163);
             this.panel_Ticket_Option2.Name = "panel_Ticket_Option2";
-            this.panel_Ticket_Option2.Size = new System.Drawing.Size(381, 29);
+            this.panel_Ticket_Option2.Size = new System.Drawing.Size(381, 26);
             this.panel_Ticket_Option2.TabIndex = 25;
             // 
             // label_ItemDR
@@ -4183,9 +4171,9 @@ namespace ZendeDor
             this.panel_Ticket_Option3.Controls.Add(this.numeric_QtyDenom);
             this.panel_Ticket_Option3.Controls.Add(this.label_PricePerPiece);
             this.panel_Ticket_Option3.Controls.Add(this.numericUpDown_PricePerPiece);
-            this.panel_Ticket_Option3.Location = new System.Drawing.Point(3, 204);
+            this.panel_Ticket_Option3.Location = new System.Drawing.Point(3, 189);
             this.panel_Ticket_Option3.Name = "panel_Ticket_Option3";
-            this.panel_Ticket_Option3.Size = new System.Drawing.Size(426, 29);
+            this.panel_Ticket_Option3.Size = new System.Drawing.Size(426, 26);
             this.panel_Ticket_Option3.TabIndex = 26;
             // 
             // checkBox_Fraction
@@ -4223,7 +4211,6 @@ namespace ZendeDor
             this.numeric_QtyNom.Name = "numeric_QtyNom";
             this.numeric_QtyNom.Size = new System.Drawing.Size(50, 23);
             this.numeric_QtyNom.TabIndex = 2;
-            this.numeric_QtyNom.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.numeric_QtyNom.Value = new decimal(new int[] {
             1,
             0,
@@ -4246,7 +4233,6 @@ namespace ZendeDor
             this.numeric_QtyDenom.Name = "numeric_QtyDenom";
             this.numeric_QtyDenom.Size = new System.Drawing.Size(50, 23);
             this.numeric_QtyDenom.TabIndex = 3;
-            this.numeric_QtyDenom.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.numeric_QtyDenom.Value = new decimal(new int[] {
             1,
             0,
@@ -4274,7 +4260,6 @@ namespace ZendeDor
             this.numericUpDown_PricePerPiece.Name = "numericUpDown_PricePerPiece";
             this.numericUpDown_PricePerPiece.Size = new System.Drawing.Size(90, 23);
             this.numericUpDown_PricePerPiece.TabIndex = 5;
-            this.numericUpDown_PricePerPiece.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // panel_Ticket_Option4
             // 
@@ -4287,9 +4272,9 @@ namespace ZendeDor
             this.panel_Ticket_Option4.Controls.Add(this.textBox_Ticket_FoivNo);
             this.panel_Ticket_Option4.Controls.Add(this.label_Ticket_Foiv);
             this.panel_Ticket_Option4.Controls.Add(this.textBox_Ticket_Foiv);
-            this.panel_Ticket_Option4.Location = new System.Drawing.Point(435, 204);
+            this.panel_Ticket_Option4.Location = new System.Drawing.Point(435, 189);
             this.panel_Ticket_Option4.Name = "panel_Ticket_Option4";
-            this.panel_Ticket_Option4.Size = new System.Drawing.Size(585, 29);
+            this.panel_Ticket_Option4.Size = new System.Drawing.Size(585, 26);
             this.panel_Ticket_Option4.TabIndex = 27;
             // 
             // checkBox_Foiv
@@ -4396,7 +4381,7 @@ namespace ZendeDor
             this.panel_ItemMark.Controls.Add(this.button_MarkReset);
             this.panel_ItemMark.Controls.Add(this.button_MarkClear);
             this.panel_ItemMark.Controls.Add(this.checkBox_Autonom);
-            this.panel_ItemMark.Location = new System.Drawing.Point(3, 233);
+            this.panel_ItemMark.Location = new System.Drawing.Point(3, 215);
             this.panel_ItemMark.Name = "panel_ItemMark";
             this.panel_ItemMark.Size = new System.Drawing.Size(913, 55);
             this.panel_ItemMark.TabIndex = 28;
@@ -4653,7 +4638,6 @@ namespace ZendeDor
             this.numeric_Discount.Name = "numeric_Discount";
             this.numeric_Discount.Size = new System.Drawing.Size(90, 23);
             this.numeric_Discount.TabIndex = 8;
-            this.numeric_Discount.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // panel_TicketPay
             // 
@@ -4694,7 +4678,6 @@ namespace ZendeDor
             this.numeric_PayCash.Name = "numeric_PayCash";
             this.numeric_PayCash.Size = new System.Drawing.Size(110, 23);
             this.numeric_PayCash.TabIndex = 1;
-            this.numeric_PayCash.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // button_PayBeznal
             // 
@@ -4719,7 +4702,6 @@ namespace ZendeDor
             this.numeric_PayBeznal.Name = "numeric_PayBeznal";
             this.numeric_PayBeznal.Size = new System.Drawing.Size(110, 23);
             this.numeric_PayBeznal.TabIndex = 3;
-            this.numeric_PayBeznal.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.numeric_PayBeznal.ValueChanged += new System.EventHandler(this.Numeric_PayBeznal_ValueChanged);
             // 
             // label_PayAvans
@@ -4743,7 +4725,6 @@ namespace ZendeDor
             this.numeric_PayAvans.Name = "numeric_PayAvans";
             this.numeric_PayAvans.Size = new System.Drawing.Size(100, 23);
             this.numeric_PayAvans.TabIndex = 5;
-            this.numeric_PayAvans.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // label_PayCredit
             // 
@@ -4766,7 +4747,6 @@ namespace ZendeDor
             this.numeric_PayCredit.Name = "numeric_PayCredit";
             this.numeric_PayCredit.Size = new System.Drawing.Size(100, 23);
             this.numeric_PayCredit.TabIndex = 7;
-            this.numeric_PayCredit.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // label_PayBonus
             // 
@@ -4789,7 +4769,6 @@ namespace ZendeDor
             this.numeric_PayBonus.Name = "numeric_PayBonus";
             this.numeric_PayBonus.Size = new System.Drawing.Size(100, 23);
             this.numeric_PayBonus.TabIndex = 9;
-            this.numeric_PayBonus.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // button_Payment
             // 
@@ -4932,7 +4911,6 @@ namespace ZendeDor
             this.numericUpDown_CashInOut.Name = "numericUpDown_CashInOut";
             this.numericUpDown_CashInOut.Size = new System.Drawing.Size(110, 23);
             this.numericUpDown_CashInOut.TabIndex = 3;
-            this.numericUpDown_CashInOut.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // CashIn_button
             // 
@@ -5070,7 +5048,6 @@ namespace ZendeDor
             this.TextQRsize_numeric.Name = "TextQRsize_numeric";
             this.TextQRsize_numeric.Size = new System.Drawing.Size(50, 23);
             this.TextQRsize_numeric.TabIndex = 7;
-            this.TextQRsize_numeric.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.TextQRsize_numeric.Value = new decimal(new int[] {
             4,
             0,
@@ -5097,7 +5074,6 @@ namespace ZendeDor
             this.TextQRlevel_numeric.Name = "TextQRlevel_numeric";
             this.TextQRlevel_numeric.Size = new System.Drawing.Size(50, 23);
             this.TextQRlevel_numeric.TabIndex = 9;
-            this.TextQRlevel_numeric.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.TextQRlevel_numeric.Value = new decimal(new int[] {
             1,
             0,
@@ -5189,7 +5165,6 @@ namespace ZendeDor
             this.numeric_txt_BarcodeWidth.Name = "numeric_txt_BarcodeWidth";
             this.numeric_txt_BarcodeWidth.Size = new System.Drawing.Size(50, 23);
             this.numeric_txt_BarcodeWidth.TabIndex = 5;
-            this.numeric_txt_BarcodeWidth.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.numeric_txt_BarcodeWidth.Value = new decimal(new int[] {
             2,
             0,
@@ -5221,7 +5196,6 @@ namespace ZendeDor
             this.numeric_txt_BarcodeHeight.Name = "numeric_txt_BarcodeHeight";
             this.numeric_txt_BarcodeHeight.Size = new System.Drawing.Size(50, 23);
             this.numeric_txt_BarcodeHeight.TabIndex = 7;
-            this.numeric_txt_BarcodeHeight.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.numeric_txt_BarcodeHeight.Value = new decimal(new int[] {
             50,
             0,
@@ -5261,7 +5235,6 @@ namespace ZendeDor
             this.numeric_txt_PictureNo.Name = "numeric_txt_PictureNo";
             this.numeric_txt_PictureNo.Size = new System.Drawing.Size(50, 23);
             this.numeric_txt_PictureNo.TabIndex = 1;
-            this.numeric_txt_PictureNo.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.numeric_txt_PictureNo.Value = new decimal(new int[] {
             1,
             0,
@@ -5410,7 +5383,6 @@ namespace ZendeDor
             this.numericUpDown_Port_OFD.Name = "numericUpDown_Port_OFD";
             this.numericUpDown_Port_OFD.Size = new System.Drawing.Size(70, 23);
             this.numericUpDown_Port_OFD.TabIndex = 3;
-            this.numericUpDown_Port_OFD.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // label_RemainingMSG
             // 
@@ -5529,7 +5501,6 @@ namespace ZendeDor
             this.numericUpDown_PortOKP.Name = "numericUpDown_PortOKP";
             this.numericUpDown_PortOKP.Size = new System.Drawing.Size(70, 23);
             this.numericUpDown_PortOKP.TabIndex = 3;
-            this.numericUpDown_PortOKP.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // button_KeyUpdate
             // 
@@ -5624,7 +5595,6 @@ namespace ZendeDor
             this.numericUpDown_PortOISM.Name = "numericUpDown_PortOISM";
             this.numericUpDown_PortOISM.Size = new System.Drawing.Size(70, 23);
             this.numericUpDown_PortOISM.TabIndex = 3;
-            this.numericUpDown_PortOISM.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // panel_NoticeOffline
             // 
@@ -5795,7 +5765,6 @@ namespace ZendeDor
             this.XMLDoc_numeric.Name = "XMLDoc_numeric";
             this.XMLDoc_numeric.Size = new System.Drawing.Size(90, 23);
             this.XMLDoc_numeric.TabIndex = 1;
-            this.XMLDoc_numeric.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.XMLDoc_numeric.Value = new decimal(new int[] {
             1,
             0,
@@ -5989,7 +5958,6 @@ namespace ZendeDor
             this.numericUpDown_EFCheckNumber.Name = "numericUpDown_EFCheckNumber";
             this.numericUpDown_EFCheckNumber.Size = new System.Drawing.Size(90, 23);
             this.numericUpDown_EFCheckNumber.TabIndex = 0;
-            this.numericUpDown_EFCheckNumber.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.numericUpDown_EFCheckNumber.Value = new decimal(new int[] {
             1,
             0,

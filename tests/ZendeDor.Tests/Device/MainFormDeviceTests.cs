@@ -224,6 +224,7 @@ namespace ZendeDor.Tests
                 Ui.Press(form, "StatusOFD_button");
                 Assert.Equal("3", Cell(form.StatusOFD1_data, 0));
                 Assert.Equal("1", Cell(form.StatusOFD1_data, 1));
+                Assert.Matches(@"^\d{4}-\d\d-\d\d \d\d:\d\d$", Cell(form.StatusOFD1_data, 2));
                 Assert.Equal("3", Ui.Text(form, "textBox_PendingMSG"));
                 Ui.Press(form, "StatusMark_button");
                 Assert.Equal("1.Нет КМ на проверке", Cell(form.StatusMark1_data, 0));

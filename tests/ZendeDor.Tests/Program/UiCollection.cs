@@ -21,6 +21,7 @@ namespace ZendeDor.Tests
     {
         readonly string dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), selteVan.SolrerexPosCfg.SOLREREX_FOLDER_NAME);
         readonly bool existed;
+        readonly DateTime time;
         readonly Dictionary<string, (byte[] Data, DateTime Time)> files = new Dictionary<string, (byte[], DateTime)>();
         readonly HashSet<string> dirs = new HashSet<string>();
 
@@ -28,6 +29,7 @@ namespace ZendeDor.Tests
         {
             existed = Directory.Exists(dir);
             if (!existed) return;
+            time = Directory.GetLastWriteTimeUtc(dir);
             dirs.UnionWith(Directory.GetDirectories(dir, "*", SearchOption.AllDirectories));
             foreach (string f in Directory.GetFiles(dir, "*", SearchOption.AllDirectories))
                 files[f] = (File.ReadAllBytes(f), File.GetLastWriteTimeUtc(f));
@@ -46,6 +48,7 @@ namespace ZendeDor.Tests
                     File.WriteAllBytes(f.Key, f.Value.Data);
                 File.SetLastWriteTimeUtc(f.Key, f.Value.Time);
             }
+            Directory.SetLastWriteTimeUtc(dir, time);
         }
     }
 }
