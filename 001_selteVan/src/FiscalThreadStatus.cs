@@ -132,7 +132,7 @@ namespace selteVan
 				bool	isFiscalSN	= ((fiscalSnFW != null) && (!string.IsNullOrEmpty(fiscalSnFW.fiscalSN)));
 				SolrerexPosRestAnswer	mpra	= CurrSolrerexPosRestAnswer;
 				if (BlockedSocket) {
-					statusTxt_	= portFiscal.SocketPort + ": заблокирован порт";
+					statusTxt_	= SocketPort + ": заблокирован порт";
 				} else if (isFiscalSN) {
 					string	msg	= null;
 					if (UpdateFN) {
@@ -146,11 +146,13 @@ namespace selteVan
 					}
 					statusTxt_	= (!string.IsNullOrEmpty(msg))
 						? (msg + ": SN:" + fiscalSnFW.fiscalSN)
-						: (portFiscal.SocketPort + " SN:" + fiscalSnFW.fiscalSN + " " + star + fiscalSnFW.fiscalFW);
+						: (SocketPort + " SN:" + fiscalSnFW.fiscalSN + " " + star + fiscalSnFW.fiscalFW);
 				}
 				Interlocked.Exchange(ref statusTxt, statusTxt_);
 			}
 			catch (Exception) {
+				// the serial was reset meanwhile: the line is built again on the next call
+				setModified();
 			}
 		}
 		/// <summary>

@@ -18,12 +18,15 @@ namespace selteVan
         {
             if (fiscalInfoFW2Upgrade == null)
                 return false;
-            if (!fiscalInfoFWs.IsEmpty)
+            lock (fiscalInfoFWs)
             {
-                LOG.WARN("Another upgrade FW is queued.", "C:\\solrerex-services\\SelteVan\\SolrerexHttpClient.cs", 22);
-                return false;
+                if (!fiscalInfoFWs.IsEmpty)
+                {
+                    LOG.WARN("Another upgrade FW is queued.", "C:\\solrerex-services\\SelteVan\\SolrerexHttpClient.cs", 22);
+                    return false;
+                }
+                fiscalInfoFWs.Enqueue(fiscalInfoFW2Upgrade);
             }
-            fiscalInfoFWs.Enqueue(fiscalInfoFW2Upgrade);
             // Status tracking starts only after the request is queued, so a refused push starts
             // nothing.
             fiscalStatusSet.startUpgradeFW(fiscalInfoFW2Upgrade.fiscalMAC,

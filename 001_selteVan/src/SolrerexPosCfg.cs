@@ -120,8 +120,8 @@ namespace selteVan
             if (string.IsNullOrEmpty(fiscalMac_) && string.IsNullOrEmpty(fiscalCom_)) { return false;  }
 
             bool isNeedUpdateCfg = false;
-            // Добавляем новый FiscalMAC если его не было
-            if (this.fiscals == null || -1 == Array.FindIndex(this.fiscals, item => 0 == string.Compare(item.FiscalMac, fiscalMac_)))
+            // Добавляем новый FiscalMAC если его не было; без MAC записи ККТ не меняются
+            if (!string.IsNullOrEmpty(fiscalMac_) && (this.fiscals == null || -1 == Array.FindIndex(this.fiscals, item => 0 == string.Compare(item.FiscalMac, fiscalMac_))))
             {
                 if (this.fiscals != null && 1 == this.fiscals.Length)
                 {
@@ -148,7 +148,7 @@ namespace selteVan
                     isNeedUpdateCfg = true;
                 }
             }
-            bool atLeastComPortDefined = 1 == this.fiscals.Length || (1 < this.fiscals.Length && this.fiscalComPorts != null && 0 < this.fiscalComPorts.names.Count);
+            bool atLeastComPortDefined = this.fiscals != null && (1 == this.fiscals.Length || (1 < this.fiscals.Length && this.fiscalComPorts != null && 0 < this.fiscalComPorts.names.Count));
             if (isNeedUpdateCfg || atLeastComPortDefined)
             {
                 if (this.fiscalComPorts != null)
@@ -214,7 +214,10 @@ namespace selteVan
                 }
                 return solrerexDataDir;
             }
-            catch { }
+            catch (Exception excptn)
+            {
+                LOG.WARN("Cannot create data folder: " + excptn.Message);
+            }
             return null;
         }
 

@@ -120,7 +120,7 @@ namespace selteVan
         public static int CompareTo(ImgInfoFW lhs, ImgInfoFW rhs)
         {
             if(lhs != null && rhs != null) { return lhs.CompareTo(rhs); }
-            return Convert.ToInt32(lhs == null) - Convert.ToInt32(rhs == null);
+            return Convert.ToInt32(lhs != null) - Convert.ToInt32(rhs != null);
         }
         public int CompareTo(ImgInfoFW other)
         {
@@ -210,7 +210,7 @@ namespace selteVan
             diffCmp = string.Compare(this.fwVersion, other.fwVersion);
             if (diffCmp != 0) { return diffCmp; }
             if (this.imgCRC32 != other.imgCRC32) { return this.imgCRC32 < other.imgCRC32 ? -1 : 1; }
-            return Convert.ToInt32(this.imgByteOffset != other.imgByteOffset);
+            return this.imgByteOffset.CompareTo(other.imgByteOffset);
         }
 
         public static ImgDownloadFW_Req FromJSON(string jsonContent)

@@ -11,6 +11,8 @@ namespace ZendeDor
     public static class ColorTheme
     {
         private static ThemeType _currentTheme = ThemeType.Gray;
+        // One font for every grid, so applying the theme again makes no new font
+        private static readonly Font _gridFont = new Font("Segoe UI", 9f, FontStyle.Regular);
         public static ThemeType CurrentTheme
         {
             get
@@ -154,7 +156,7 @@ namespace ZendeDor
                 {
                     // 通常行のスタイル設定
                     dgv.DefaultCellStyle.BackColor = SystemColors.Window;
-                    dgv.DefaultCellStyle.Font = new Font("Segoe UI", 9f, FontStyle.Regular);
+                    dgv.DefaultCellStyle.Font = _gridFont;
                     dgv.DefaultCellStyle.ForeColor = SystemColors.ControlText;
                     // 選択時の色もデフォルトスタイルから継承させる
                     dgv.DefaultCellStyle.SelectionBackColor = SystemColors.Window;
@@ -164,7 +166,7 @@ namespace ZendeDor
 
                     // 交互行のスタイル設定
                     dgv.AlternatingRowsDefaultCellStyle.BackColor = CurrentBackColor;
-                    dgv.AlternatingRowsDefaultCellStyle.Font = new Font("Segoe UI", 9f, FontStyle.Regular);
+                    dgv.AlternatingRowsDefaultCellStyle.Font = _gridFont;
                     dgv.AlternatingRowsDefaultCellStyle.ForeColor = SystemColors.ControlText;
                     // 選択時の色も交互行の背景色に合わせる
                     dgv.AlternatingRowsDefaultCellStyle.SelectionBackColor = CurrentBackColor;

@@ -217,9 +217,9 @@ namespace ZendeDor
 			Response_Form.AddLine("<-- " + TypeFD(x_answer.Root.FirstAttribute.Value) + " -->", 0);
 			foreach (string s in lines)
 			{
-				// Undoes XML escaping so that the tag values are shown as they are stored. "&equ;"
-				// is not a standard XML entity.
-				Response_Form.AddLine(s.Replace("&amp;", "" + '&').Replace("&quot;", "\"").Replace("&apos;", "'").Replace("&equ;", "="),0);
+				// Undoes XML escaping so that the tag values are shown as they are stored; "&amp;"
+				// goes last so that text is decoded once. "&equ;" is not a standard XML entity.
+				Response_Form.AddLine(s.Replace("&quot;", "\"").Replace("&apos;", "'").Replace("&equ;", "=").Replace("&amp;", "" + '&'),0);
 			}
 			Response_Form.ShowDialog();
 			return true;

@@ -113,7 +113,7 @@ namespace ZendeDor {
 		private void TabControl1_DrawItem(object sender, DrawItemEventArgs e) {
 			Graphics g = e.Graphics;
 			TabPage t = this.tabControl_Main.TabPages[e.Index];
-			Brush b = (e.State == DrawItemState.Selected) ?
+			Brush b = ((e.State & DrawItemState.Selected) != 0) ?
 						Brushes.LightSteelBlue :
 						Brushes.LightGray;
 			g.FillRectangle(b, e.Bounds);
@@ -496,7 +496,7 @@ namespace ZendeDor {
 						if (ret != 0) {
 							continue;
 						}
-						x_answer = XDocument.Parse(answer);
+						try { x_answer = XDocument.Parse(answer); } catch (System.Xml.XmlException) { continue; }
 						if (x_answer == null) {
 							continue;
 						}

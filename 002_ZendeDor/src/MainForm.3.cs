@@ -77,9 +77,11 @@ namespace ZendeDor
             int i = richTextBox_Log.GetFirstCharIndexOfCurrentLine();
             int n = richTextBox_Log.GetLineFromCharIndex(i);
             // Skips the first 16 characters of the line, the timestamp and direction column
-            // written by Log_Invoke, so only the message text is copied. A line shorter than 16
-            // characters makes Select throw.
-            richTextBox_Log.Select(i + 16, richTextBox_Log.Lines[n].Length - 16);
+            // written by Log_Invoke, so only the message text is copied. A continuation line of a
+            // multi-line message has no such column and is copied whole.
+            string line = richTextBox_Log.Lines[n];
+            int skip = (line.Length >= 16 && line[12] == ' ' && line[13] == line[14] && line[15] == ' ') ? 16 : 0;
+            richTextBox_Log.Select(i + skip, line.Length - skip);
             richTextBox_Log.Copy();
         }
 

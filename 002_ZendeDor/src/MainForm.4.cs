@@ -34,9 +34,8 @@ namespace ZendeDor
                 // Success starts true only when all four attributes are present; every later check
                 // can only clear it.
                 st.Success = (fla != null & fln != null & fps != null & crc != null);
-                // This dereferences LENGTH without a null check, so an answer lacking LENGTH
-                // throws here instead of reporting failure.
-                st.Success &= int.TryParse(fln.Value.ToString(), out st.Lengh);
+                // An answer lacking LENGTH fails the parse and so reports failure.
+                st.Success &= int.TryParse(fln?.Value.ToString(), out st.Lengh);
                 // The status digit is the fourth character of the FLASH attribute.
                 if(fla != null) st.Status = fla.Value.ToString()[3];
 
@@ -264,7 +263,7 @@ namespace ZendeDor
                 if (!e.Equals(".bin", StringComparison.OrdinalIgnoreCase))
                     throw new Exception("Неверный тип " + e + ": файл прошивки должен иметь расширение .bin");
 
-                FileStream fb = new(fn, FileMode.Open, FileAccess.Read, FileShare.Read);
+                using FileStream fb = new(fn, FileMode.Open, FileAccess.Read, FileShare.Read);
                 int fln = (int)fb.Length;
                 // Only files from 256 KiB to 320 KiB (262144 to 327680 bytes) are accepted.
                 if(fln<1024*256 || fln>1024*320) throw new Exception($"Некорректный размер ({fln} байт) файла прошивки!");
@@ -397,22 +396,22 @@ namespace ZendeDor
             int repeat = System.Convert.ToInt32(TestAutoReceiptRepeat_numeric.Value);
             bool keep = checkBox_ItemOptions.Checked;
             // Item options are turned off while receipts are printed automatically and restored
-            // afterwards, but an early return on a failed command leaves them off.
+            // afterwards, also when a failed command stops the printing.
             checkBox_ItemOptions.Checked = false;
 
             // With the bottom print option on, at most 10 receipts are printed per click.
             if(BottomPrintOn_check.Checked && repeat > 10) repeat = 10;
             for(int r = 0; r < repeat; r++)
             {
-                if(!SetCashier()) return;
-                if(!Command_Check_Open(Check_type_and_tax_system)) return;
-                if(!Command_Check_Begin) return;
+                if(!SetCashier()) break;
+                if(!Command_Check_Open(Check_type_and_tax_system)) break;
+                if(!Command_Check_Begin) break;
                 for(int n = 0; n < items; n++)
                 if(!AddItemOK()) break;
-                if(!Command_Check_Total) return;
-                if(!Command_Cash_Pay) return;
-                if(!Command_Check_End) return;
-                if(!Command_Check_Close) return;
+                if(!Command_Check_Total) break;
+                if(!Command_Cash_Pay) break;
+                if(!Command_Check_End) break;
+                if(!Command_Check_Close) break;
             }
             checkBox_ItemOptions.Checked = keep;
         }
@@ -576,6 +575,7 @@ namespace ZendeDor
             {
                 MessageBox.Show("Изображение не может быть загружено из файла.\nОжидаемый формат - BMP монохромный (1 бит/pixel).\n'" + fn + "'.",
                     this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                b.Dispose();
                 return;
             }
             pb.Image = b;
@@ -619,12 +619,11 @@ namespace ZendeDor
                         this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
-                Bitmap ib = new Bitmap(ms);
+                using Bitmap ib = new Bitmap(ms);
                 ib.RotateFlip(RotateFlipType.Rotate270FlipNone);
-                // The stream is rewound before saving the rotated bitmap, so the old data is
-                // overwritten from the start and the upload length is the stream length after this
-                // save.
-                ms.Seek(0, SeekOrigin.Begin);
+                // The stream is emptied before saving the rotated bitmap, so the upload length is
+                // the length of this save alone.
+                ms.SetLength(0);
                 ib.Save(ms, System.Drawing.Imaging.ImageFormat.Bmp);
                 long remain = ms.Length;
                 if(!Command_Flash(1, remain, stpFlash, null, null, true)) return;   // очистка FLASH
@@ -639,7 +638,11 @@ namespace ZendeDor
                     byte[] buffer = new byte[l];
                     ms.Read(buffer, 0, l);
                     string hex = System.Convert.ToHexString(buffer);
-                    Command_Flash(2, l, adr, null, hex, false);
+                    if(!Command_Flash(2, l, adr, null, hex, false))
+                    {
+                        Log_Invoke('!', string.Format("Сбой загрузки файла на {0:d}/{1:d}", adr, ms.Length));
+                        break;
+                    }
                     adr += l;
                     Progress.Bar.Increment(l);
                     remain -= l;

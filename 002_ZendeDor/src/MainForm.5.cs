@@ -178,10 +178,8 @@ namespace ZendeDor
             // Everything after the first 10 characters is read as the stored CRC; a number of 10
             // characters or fewer is checked against 0.
             reg = reg.Length < 11 ? "0" : reg.Substring(10, reg.Length - 10);
-            // ushort.Parse throws on a non-numeric tail or on a value above 65535; nothing here
-            // catches it.
-            ushort crc2 = ushort.Parse(reg);
-            if (crc == crc2)
+            // A non-numeric tail or a value above 65535 is reported as an incorrect number.
+            if (ushort.TryParse(reg, out ushort crc2) && crc == crc2)
             {
                 InfoShow("Контрольное число CRC корректное", "");
                 return;

@@ -507,8 +507,9 @@ namespace ZendeDor
 			Dictionary<int, int> numbers = new Dictionary<int, int>();
 			bool next=false;
 			// The file is kept only after every notice has been read into the buffer. After that,
-			// an error during confirmation keeps the file as it is.
-			bool kill_file = true;
+			// an error during confirmation keeps the file as it is. A file not yet opened here is
+			// never deleted.
+			bool kill_file = false;
 			try
 			{
 				// A null header means the pending count could not be read. In that case no file
@@ -519,9 +520,9 @@ namespace ZendeDor
 					return;
 				}
                 A_ReadNoticeBegin();
-				// OpenOrCreate does not truncate. If an existing file is longer than the new
-				// content, its old bytes stay after this content.
-				nf = new FileStream(saveFileDialog_Notice.FileName, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
+				// Create truncates an existing file, so no old bytes stay after the new content.
+				nf = new FileStream(saveFileDialog_Notice.FileName, FileMode.Create, FileAccess.ReadWrite, FileShare.ReadWrite);
+				kill_file = true;
 				for (int i = 0; i < notice.count; ++i)
 				{
 					// The first call asks for FIRST and every later call asks for NEXT. Each call
@@ -554,6 +555,7 @@ namespace ZendeDor
 			catch (Exception ex)
 			{
 				ErrorShow("Ошибка выгрузки уведомлений:\n", null, ex);
+				Command_OK(CMD.DO_OISM, "CANCEL");
 			}
 			finally
 			{
@@ -673,9 +675,8 @@ namespace ZendeDor
 			}
 			Encoding.ASCII.GetBytes(notice.first.ToString("D4")).CopyTo(buffer, 363);
 			Encoding.ASCII.GetBytes(notices.Count.ToString("D4")).CopyTo(buffer, 367);
-			// The record starts at the old end of the buffer. It is held in a ushort, so a file
-			// past 65535 bytes would wrap this offset.
-			ushort index = (ushort)buffer.Length;
+			// The record starts at the old end of the buffer.
+			int index = buffer.Length;
 			byte[] len = BitConverter.GetBytes((ushort)notice.length);
 			// Each record starts with two little-endian 16-bit words, 201 and then the notice
 			// length, followed by the notice body.
@@ -683,7 +684,7 @@ namespace ZendeDor
 			// Example: a 375-byte header plus a 100-byte notice grows the buffer to 479 bytes,
 			// with the body at bytes 379–478.
 			Array.Resize(ref buffer, buffer.Length + 4 + notice.length);
-			PutBytesInArray(buffer, state, index, 2);
+			PutBytesInArray(buffer, state, (uint)index, 2);
 			PutBytesInArray(buffer, len, (uint)(index + 2), 2);
 			string buff = ReadNotice();
 			for (int k = 0; k < buff.Length / 2; ++k)

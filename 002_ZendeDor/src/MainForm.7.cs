@@ -38,8 +38,8 @@ namespace ZendeDor
             // Taken before the rescan, because the rescan can rebuild the port list and reset the
             // radio buttons.
             var checkedCom = ComSelected;
-            var checkedLan = MainConnectionLan_radio;
-            var checkedSer = MainConnectionSer_radio;
+            var checkedLan = MainConnectionLan_radio.Checked;
+            var checkedSer = MainConnectionSer_radio.Checked;
 
             Progress.Start(Progress_Bar.MODE.OPE, seconds * 5);
 
@@ -72,10 +72,10 @@ namespace ZendeDor
 
             // Priority is network, then the other serial mode, then the previously checked COM
             // port, matched by its text and only when it is still enabled.
-            if (checkedLan.Checked)
+            if (checkedLan)
                 MainConnectionLan_radio.Checked = true;
             else
-                if (checkedSer.Checked)
+                if (checkedSer)
                 MainConnectionSer_radio.Checked = true;
             else
                 if (Com != null)

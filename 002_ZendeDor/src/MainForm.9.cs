@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.IO.Ports;
+using System.Security;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using selteVan;
@@ -228,7 +229,7 @@ namespace ZendeDor {
                     InfoShow(msg, $":\n{file.Name}\nLength: {file.Length}, CRC: {CRC32.GetCRC32(file_data, filelen):X8}");
                     file.Close();
                 }
-                catch { throw new Exception("Ошибка записи файла " + file?.Name); }
+                catch { file?.Close(); throw new Exception("Ошибка записи файла " + file?.Name); }
             }
             catch (Exception ex) { ErrorShow("Что-то пошло не так.", "", ex); }
             finally {
@@ -306,7 +307,7 @@ namespace ZendeDor {
                 string attr = "";
                 for (int j = 0; j < 6; j++)
                     attr += dgv.Rows[i].Cells[j].Value.ToString();
-                s += $"<L{i} FORM='{attr}'>{cell.Value}</L{i}>";
+                s += $"<L{i} FORM='{attr}'>{SecurityElement.Escape(cell.Value.ToString())}</L{i}>";
             }
             // When the first line is empty, nothing is sent. Deleting a header needs HeaderDel.
             if (!string.IsNullOrEmpty(s)) Command_OK(Solrerex.CMD.SET_HEADER, (current_Header + 1).ToString(), data: s, logger: true);

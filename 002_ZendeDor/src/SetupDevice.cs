@@ -273,6 +273,9 @@ public sealed class SetupDevice : Setup
 			}
 		}
 
+		var drw = _controls[(int)Key.DrwPin] as NumericTriple;	// 3 numeric buttons: zero
+		drw.Pin.Value = drw.Rise.Value = drw.Fall.Value = 0;
+
 		// Remove all check marks
 		foreach (var ctrl in _checks) ctrl.Checked = false;
 		// These two labels are restored because ValuesToControls appends the dot width and

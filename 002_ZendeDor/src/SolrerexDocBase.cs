@@ -48,6 +48,7 @@ namespace ZendeDor
         public bool openFileWithSN(string fpath)
         {
             try { if (readerSN != null) { readerSN.Close(); readerSN = null; } } catch { }
+            contentSN = null; contentLenSN = 0; contentLastInx = -1;
 
             System.IO.FileStream fileSN = null;
 
@@ -134,11 +135,11 @@ namespace ZendeDor
                     if (-1 == currInxSN) { return false; }
 
                     // В конце файла проверяем хватает ли символов для чтения короткой SN
-                    if (SN_LENGTH > (contentLenSN - currInxSN))
+                    while (SN_LENGTH > (contentLenSN - currInxSN))
                     {
                         // A match closer than 15 bytes to the logical end cannot hold a whole
-                        // number, so the next earlier match is taken. If there is none, the index
-                        // is -1, GetString throws, and the method returns false.
+                        // number, so earlier matches are taken until one fits. If there is none,
+                        // the index is -1, GetString throws, and the method returns false.
                         currInxSN = FindLastSubSeq(contentSN, currInxSN, postfixSn);
                     }
 
@@ -234,7 +235,7 @@ namespace ZendeDor
             {
                 string logItem = ln + ";" + DateTime.Now.ToString("HH:mm:ss dd.MM.yyyy") + ";";
 
-                writerSN.WriteLineAsync(logItem);
+                writerSN.WriteLine(logItem);
             }
             catch { }
         }

@@ -622,9 +622,8 @@ namespace ZendeDor
                 int bautRate = 0;
                 // The port is opened at 9600 only as a starting rate; FindBaudRate then tries each
                 // rate in BAUD_RATES and leaves the port on the first one that answers.
-                if (com.openSerialPort(comPortName, 9600, 1000) && FindBaudRate(com, out bautRate))
+                if (com.openSerialPort(comPortName, 9600, 1000) && FindBaudRate(com, out bautRate) && LoadFiscalInfo(com, solrerexFormData))
                 {
-                    LoadFiscalInfo(com, solrerexFormData);
                     solrerexFormData_ = solrerexFormData;
                     // Close on success so the caller can reopen the port at the found rate; the
                     // failure path below closes it instead.
@@ -998,7 +997,7 @@ namespace ZendeDor
                         var docLine = txtDocLines[i];
                         // An empty line, including one left by a trailing '\n', is printed as a
                         // blank line instead of an empty TEXT element.
-                        exeSolrerexProtocolCmd(!string.IsNullOrEmpty(docLine) ? "<ADD FORM='000000'><TEXT>" + docLine + "</TEXT></ADD>" : "<ADD LINE='1'/>");
+                        exeSolrerexProtocolCmd(!string.IsNullOrEmpty(docLine) ? "<ADD FORM='000000'><TEXT>" + System.Security.SecurityElement.Escape(docLine) + "</TEXT></ADD>" : "<ADD LINE='1'/>");
                     }
                     // The document is closed before PRINT; if an error happens earlier, finally
                     // still sends the close without printing.

@@ -597,7 +597,7 @@ namespace ZendeDor
             else if (!(cashierINN_correct = cashierInn.All(char.IsDigit)))
             {
                 throw new TabFormException(
-                    findTabWithCtrl(textUserINN), textCashierINN
+                    findTabWithCtrl(textCashierINN), textCashierINN
                     , (!cashierINN_correct)
                         ? "Задан ошибочный ИНН кассира. Регистрация невозможна."
                         : "Не задан ИНН кассира. Регистрация невозможна.");
@@ -1170,7 +1170,7 @@ namespace ZendeDor
                 }
                 else
                 {
-                    setWebLinkOFD("РФ ОФД ИНН " + ofdInfo.ofdInn);
+                    setWebSearch("РФ ОФД ИНН " + ofdInfo.ofdInn);
                 }
 
                 richTextInfoOFD.Text = "";
@@ -1340,6 +1340,7 @@ namespace ZendeDor
 
         private void StartForm_Closed(object sender, FormClosedEventArgs e)
         {
+            timerComPorts.Dispose();
             saveWindowPosition();
         }
     }//partial class StartForm

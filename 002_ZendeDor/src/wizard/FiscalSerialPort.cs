@@ -161,8 +161,8 @@ namespace ZendeDor.wizard
             request[iRequest] = ETX_3;
             iRequest++;
             // маркер длины команды
-            request[1] = Convert.ToByte(cmdByteLen % 256);
-            request[2] = Convert.ToByte(cmdByteLen / 256);
+            request[1] = Convert.ToByte(lenCmd % 256);
+            request[2] = Convert.ToByte(lenCmd / 256);
             // включить еще CRC и STX, NAK в обработку не входят
             request[iRequest] = Calc_LRC(request, 0, iRequest);
             iRequest++;

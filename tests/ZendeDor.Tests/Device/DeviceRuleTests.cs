@@ -54,7 +54,7 @@ namespace ZendeDor.Tests
         [Fact]
         public void SerialNumberFile_GivesLastNumberAndDropsItWhenWritten()
         {
-            string file = Path.GetTempFileName();
+            string file = Path.GetTempFileName(), second = Path.GetTempFileName();
             File.WriteAllText(file, "065021000000001\r\n065xyz\r\n065021000000002\r\n065021");
             var sn = new SolrerexSnCtrl();
             try
@@ -69,11 +69,17 @@ namespace ZendeDor.Tests
                 Assert.Equal(25, new FileInfo(file).Length);
                 Assert.True(sn.getNextPostfixSN(out next));
                 Assert.Equal("065021000000001", next);
+                // the last number holds "065" twice more, both too near the end of the file
+                File.WriteAllText(second, "065106500006512");
+                sn.openFileWithSN(second);
+                Assert.True(sn.getNextPostfixSN(out next));
+                Assert.Equal("065106500006512", next);
             }
             finally
             {
                 sn.closeFiles();
                 File.Delete(file);
+                File.Delete(second);
             }
         }
     }

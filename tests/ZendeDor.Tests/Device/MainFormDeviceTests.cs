@@ -317,7 +317,7 @@ namespace ZendeDor.Tests
                 // an empty first line sends nothing
                 Ui.Press(form, "HeaderSet_button");
                 Assert.DoesNotContain("<SET HEADER", Ui.Log(form));
-                g.Rows[0].Cells[6].Value = "ООО Ромашка";
+                g.Rows[0].Cells[6].Value = "ООО Рога & Копыта";
                 g.CurrentCell = g.Rows[0].Cells[6];
                 Ui.Get<CheckBox>(form, "checkBox_HeaderInverse").Checked = true;
                 Ui.Get<NumericUpDown>(form, "numericUpDown_CharWidth").Value = 2;
@@ -327,10 +327,10 @@ namespace ZendeDor.Tests
                 Ui.Get<ComboBox>(form, "comboBox_HeaderFont").SelectedIndex = 2;
                 Ui.Get<ComboBox>(form, "comboBox_HeaderUnderline").SelectedIndex = 1;
                 Ui.Press(form, "HeaderSet_button");
-                Assert.Contains("<SET HEADER='2'><L0 FORM='120001'>ООО Ромашка</L0><L1 FORM='000210'>ИНН 7701234567</L1></SET>", Ui.Log(form));
+                Assert.Contains("<SET HEADER='2'><L0 FORM='120001'>ООО Рога &amp; Копыта</L0><L1 FORM='000210'>ИНН 7701234567</L1></SET>", Ui.Log(form));
                 g.Rows[0].Cells[6].Value = g.Rows[1].Cells[6].Value = "";
                 Ui.Press(form, "HeaderGet_button");
-                Assert.Equal("120001ООО Ромашка|000210ИНН 7701234567|000000",
+                Assert.Equal("120001ООО Рога & Копыта|000210ИНН 7701234567|000000",
                     string.Join("|", Enumerable.Range(0, 3).Select(r => string.Concat(Enumerable.Range(0, 7).Select(c => Cell(g, r, c))))));
                 Ui.Get<RadioButton>(form, "Header1_radio").Checked = true;
                 Ui.Press(form, "HeaderGet_button");

@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
@@ -25,9 +27,9 @@ namespace ZendeDor.Tests
         /// <summary>
         /// A receipt with a checked marking code: the register makes an OISM notice of it.
         /// </summary>
-        static string[] MarkedReceipt(int n)
+        static string[] MarkedReceipt(int n, int padding = 0)
         {
-            string km = MainForm.HexString("0104600000000000215code" + n);
+            string km = MainForm.HexString("0104600000000000215code" + n + new string('0', padding));
             return new[] { $"<DO MARK='REQ'><KM>{km}</KM></DO>", "<DO MARK='SAVE'/>", "<DO CHECK='OPEN' TYPE='1' TAX='0'/>", "<DO CHECK='BEGIN'/>",
                 $"<DO MARK='SET'><KM>{km}</KM></DO>", "<ADD ITEM='1' Price='10000'><Name>Обувь</Name></ADD>", "<DO CHECK='END'/>", "<DO CHECK='CLOSE'/>" };
         }
@@ -67,6 +69,8 @@ namespace ZendeDor.Tests
         {
             using var register = new RegisterStandIn();
             string file = Path.Combine(Path.GetTempPath(), "notices-" + register.LanPort + ".crpt");
+            // the file chosen is there already and longer than the report
+            File.WriteAllBytes(file, new byte[200000]);
             Ui.WithLanForm(register, (form, text) => text == "Сохранить уведомления в файл" ? Ui.ChooseFile(file) : DialogResult.OK, (form, dialogs) =>
             {
                 Ui.Send(form, Registration, "<DO SHIFT='OPEN'/>");
@@ -90,9 +94,14 @@ namespace ZendeDor.Tests
                 Ui.Press(form, "button_SendNoticeOne");
                 Assert.StartsWith("Ошибка передачи уведомления в ОИСМ", dialogs.Single());
 
-                // offline: one read and confirmed, the rest saved to a file with its header and CRC
+                // offline: one read and confirmed, the rest saved to a file with its header and CRC;
+                // the first record saved is so long that the second starts past 65535 (no log:
+                // Mono's log box is slow with long lines)
+                Ui.Get<CheckBox>(form, "BottomLog_check").Checked = false;
+                // replacing the file is taken as confirmed (a question inside the dialog is not answered here)
+                Ui.Get<SaveFileDialog>(form, "saveFileDialog_Notice").OverwritePrompt = false;
                 for (int i = 4; i < 7; i++)
-                    Ui.Send(form, MarkedReceipt(i));
+                    Ui.Send(form, MarkedReceipt(i, i == 5 ? 32600 : 0));
                 Ui.Get<CheckBox>(form, "checkBox_NoticeAutonom").Checked = true;
                 Ui.Press(form, "button_OISM_Pending");
                 Ui.Press(form, "button_SendNoticeOne");
@@ -111,6 +120,7 @@ namespace ZendeDor.Tests
             Assert.Equal(CRC32.GetCRC32(data, data.Length, 371, 374), BitConverter.ToUInt32(data, 371));
             // two records: 201, the length, the notice
             int second = 375 + 4 + BitConverter.ToUInt16(data, 377);
+            Assert.True(second > 65535);
             Assert.Equal(201, BitConverter.ToUInt16(data, 375));
             Assert.Equal(201, BitConverter.ToUInt16(data, second));
             Assert.Equal(data.Length, second + 4 + BitConverter.ToUInt16(data, second + 2));
@@ -304,6 +314,20 @@ namespace ZendeDor.Tests
                 string crc = CRC32.GetCRC32(image, image.Length).ToString("X8");
                 Assert.Equal(crc, Ui.Text(form, "TestFirmwareCRC_text"));
                 Assert.Contains("готова к установке", dialogs.Single());
+                // a status answer without LENGTH, from a register that has no image
+                var bare = new TcpListener(IPAddress.Loopback, 0);
+                bare.Start();
+                bare.AcceptTcpClientAsync().ContinueWith(t =>
+                {
+                    using var client = t.Result;
+                    client.GetStream().Read(new byte[4096], 0, 4096);
+                    client.GetStream().Write(Encoding.ASCII.GetBytes("<OK FLASH='0x00'/>"), 0, 18);
+                });
+                Ui.Get<TextBox>(form, "MainConnectionLanPort_text").Text = ((IPEndPoint)bare.LocalEndpoint).Port.ToString();
+                Ui.Press(form, "TestFirmwareStatus_button");
+                bare.Stop();
+                Assert.StartsWith("Статус = 0: Прошивка не загружена!\nРазмер = 0 байт", dialogs.Last());
+                Ui.Lan(form, register);
                 Ui.Press(form, "TestFirmwareStatus_button");
                 Assert.StartsWith("Статус = 3: Прошивка готова к установке!\nРазмер = 262144 байт\nПризнак = DEADBEEF", dialogs.Last());
 

@@ -34,6 +34,11 @@ namespace ZendeDor.Tests
                 Ui.Click(form, "VerifyToolStripMenuItem_Click");
                 Assert.Contains("корректное", dialogs.Last());
                 Assert.DoesNotContain("некорректное", dialogs.Last());
+                // a check part past 65535 is an incorrect number, not an error of the program
+                grid.Rows[0].Cells[0].Value = rn.Substring(0, 10) + "999999";
+                Ui.Click(form, "VerifyToolStripMenuItem_Click");
+                Assert.Contains("<999999> некорректное", dialogs.Last());
+                grid.Rows[0].Cells[0].Value = rn;
 
                 Ui.Get<CheckBox>(form, "RegDataSiteFNS_check").Checked = true;
                 Assert.Equal("www.nalog.gov.ru", grid.Rows[8].Cells[0].Value);

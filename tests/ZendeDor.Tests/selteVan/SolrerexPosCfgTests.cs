@@ -57,6 +57,10 @@ namespace ZendeDor.Tests
             Assert.True(cfg.updateCfg("M3", "COM2", connect));
             Assert.Equal(new[] { "32042=M2", "32041=M3" }, Pairs(cfg));
             Assert.Equal(new[] { "COM1", "COM2" }, cfg.fiscalComPorts.names);
+            // без MAC: записи ККТ остаются как были, добавляется только COM-порт
+            Assert.True(cfg.updateCfg("", "COM5", connect));
+            Assert.Equal(new[] { "32042=M2", "32041=M3" }, Pairs(cfg));
+            Assert.Equal(new[] { "COM1", "COM2", "COM5" }, cfg.fiscalComPorts.names);
 
             // все порты заняты: берётся порт по умолчанию, если он не занят первым ККТ
             var allBusy = new BusyPorts(32040, 32041, 32042, 32043, 32044);
