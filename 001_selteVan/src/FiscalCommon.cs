@@ -319,12 +319,10 @@ namespace selteVan
 			try {
 				System.Xml.XmlDocument	xmlErr	= new System.Xml.XmlDocument();
 				xmlErr.LoadXml(errXmlAnswer);
-				System.Xml.XmlAttribute	noAttr	= null;
 				if ((null != xmlErr.DocumentElement) && (null != xmlErr.DocumentElement.Attributes) && (0 < xmlErr.DocumentElement.Attributes.Count)) {
 					System.Xml.XmlAttribute	attr	= xmlErr.DocumentElement.Attributes[0];
-					noAttr		= attr;
-					if ((null != attr) && (0 == String.Compare("No", noAttr.Name, true))) {
-						return int.Parse(noAttr.InnerText);
+					if ((null != attr) && (0 == String.Compare("No", attr.Name, true))) {
+						return int.Parse(attr.InnerText);
 					}
 				}
 			}
@@ -383,10 +381,10 @@ namespace selteVan
 				return false;
 			}
 			try {
-				using (System.Net.Http.HttpClient httpCtrlDownload = new System.Net.Http.HttpClient()) {
+				using (System.Net.Http.HttpClient httpClient = new System.Net.Http.HttpClient()) {
 					System.Net.Http.HttpRequestMessage	requestMsg	=  new System.Net.Http.HttpRequestMessage(System.Net.Http.HttpMethod.Post, txtURL);
 					requestMsg.Content = new System.Net.Http.StringContent("", Encoding.UTF8, "application/json");
-					System.Net.Http.HttpResponseMessage	responseMsg	= httpCtrlDownload.SendAsync(requestMsg).Result;
+					System.Net.Http.HttpResponseMessage	responseMsg	= httpClient.SendAsync(requestMsg).Result;
 					return (responseMsg.StatusCode == System.Net.HttpStatusCode.OK);
 				}
 			}

@@ -82,7 +82,7 @@ namespace selteVan
 		/// <summary>
 		/// Backed by the updateFW field; firmware update in progress.
 		/// </summary>
-		public bool UpdateFN {
+		public bool UpdateFW {
 			get {
 				return (1 == Interlocked.Read(ref updateFW));
 			}
@@ -130,17 +130,17 @@ namespace selteVan
 				string	statusTxt_	= null;
 				string	star		= null;
 				bool	isFiscalSN	= ((fiscalSnFW != null) && (!string.IsNullOrEmpty(fiscalSnFW.fiscalSN)));
-				SolrerexPosRestAnswer	mpra	= CurrSolrerexPosRestAnswer;
+				SolrerexPosRestAnswer	posRestAnswer	= CurrSolrerexPosRestAnswer;
 				if (BlockedSocket) {
 					statusTxt_	= SocketPort + ": заблокирован порт";
 				} else if (isFiscalSN) {
 					string	msg	= null;
-					if (UpdateFN) {
+					if (UpdateFW) {
 						msg	= "ОБНОВЛЕНИЕ";
 					} else if (ErrFN) {
 						msg	= "ОШИБКА";
-					} else if (   (mpra != null) && (fiscalSnFW != null)
-							   && (mpra.availableImgInfoFW != null) && (0 != String.Compare(fiscalSnFW.fiscalFW, mpra.availableImgInfoFW.fwVersion))
+					} else if (   (posRestAnswer != null) && (fiscalSnFW != null)
+							   && (posRestAnswer.availableImgInfoFW != null) && (0 != String.Compare(fiscalSnFW.fiscalFW, posRestAnswer.availableImgInfoFW.fwVersion))
 							  ) {
 						star	= "*";
 					}
@@ -175,13 +175,13 @@ namespace selteVan
 		/// A missing end record means the upgrade is still running; the percent is filled in either
 		/// way.
 		/// </summary>
-		public StatusUpgradeFW getStatusUpgradeFW(out int persentProgress) {
-			persentProgress	= 0;
+		public StatusUpgradeFW getStatusUpgradeFW(out int percentProgress) {
+			percentProgress	= 0;
 			SolrerexStatusUpgradeFW	infUpg	= getCurrStatusUpgradeFW();
 			if (null == infUpg) {
 				return StatusUpgradeFW.NONE;
 			}
-			persentProgress	= infUpg.calcUpgradePercent();
+			percentProgress	= infUpg.calcUpgradePercent();
 			SolrerexStatusUpgradeFW.EndInfo	endInfo	= infUpg.getEndInfo();
 			if (null == endInfo) {//может еще обновляться
 				return StatusUpgradeFW.PROCESSING;
@@ -192,14 +192,14 @@ namespace selteVan
 			return StatusUpgradeFW.OK;
 		}
 
-		public int getCountTxtRecordsUpradeFW() {
+		public int getCountTxtRecordsUpgradeFW() {
 			SolrerexStatusUpgradeFW	infUpg	= getCurrStatusUpgradeFW();
 			return (null == infUpg)
 				? 0
 				: infUpg.getTxtRecordCount();
 		}
 
-		public TxtRecord[] getTxtRecordsUpradeFW(int startInx = 0) {
+		public TxtRecord[] getTxtRecordsUpgradeFW(int startInx = 0) {
 			SolrerexStatusUpgradeFW	infUpg	= getCurrStatusUpgradeFW();
 			return (null == infUpg)
 					? null
@@ -209,9 +209,9 @@ namespace selteVan
 		/// Replaces any earlier upgrade record, so its progress and log are lost; the result is
 		/// always true.
 		/// </summary>
-		public bool startUpgradeFW(ImgInfoFW imgInfoW, string postApiDownloadFW_) {
+		public bool startUpgradeFW(ImgInfoFW imgInfoFW, string postApiDownloadFW_) {
 			string	fiscalSN	= (fiscalSnFW != null) ? fiscalSnFW.fiscalSN : null;
-			SolrerexStatusUpgradeFW	newStatusUpdFW	= new SolrerexStatusUpgradeFW(imgInfoW, postApiDownloadFW_, fiscalSN);
+			SolrerexStatusUpgradeFW	newStatusUpdFW	= new SolrerexStatusUpgradeFW(imgInfoFW, postApiDownloadFW_, fiscalSN);
 			Interlocked.Exchange(ref solrerexStatusUpgradeFW, newStatusUpdFW);
 			return true;
 		}

@@ -31,14 +31,14 @@ namespace selteVan
     public interface IFiscalStatusGet
     {
         SolrerexPosRestAnswer getSolrerexPosRest(string fiscalMac);
-        int getCountTxtRecordsUpradeFW(string fiscalMac);
-        TxtRecord[] getTxtRecordsUpradeFW(string fiscalMac, int startInx = 0);
+        int getCountTxtRecordsUpgradeFW(string fiscalMac);
+        TxtRecord[] getTxtRecordsUpgradeFW(string fiscalMac, int startInx = 0);
 
         /// <summary>
-        /// persentProgress is an out value, so the caller gets the status and the progress from one
+        /// percentProgress is an out value, so the caller gets the status and the progress from one
         /// call.
         /// </summary>
-        StatusUpgradeFW getStatusUpgradeFW(string fiscalMac, out int persentProgress);
+        StatusUpgradeFW getStatusUpgradeFW(string fiscalMac, out int percentProgress);
 
 
         bool isFlashingFW(string fiscalMac);

@@ -70,7 +70,7 @@ namespace selteVan
                 for (int iFiscal2 = 0; fsc1 != null && iFiscal2 < this.fiscals.Length; ++iFiscal2)
                 {
                     SocketPort2Fiscal fsc2 = this.fiscals[iFiscal2];
-                    if(fsc2 == null || (object)fsc1 == (object)fsc2)
+                    if(fsc2 == null || fsc1 == fsc2)
                         continue;
 
                     if(0 == string.Compare(fsc1.FiscalMac, fsc2.FiscalMac))

@@ -172,13 +172,13 @@ namespace selteVan
             startInx    = Math.Max(0, startInx);
             // Count is taken once. Records added during enumeration fall past the end of the array
             // and are left out by the break.
-            int recInx  = txtRecords.Count;
-            if (startInx >= recInx)
+            int recCount  = txtRecords.Count;
+            if (startInx >= recCount)
                 return null;
-            recInx -= startInx;
+            recCount -= startInx;
             try
             {
-                TxtRecord[] txtRecs = new TxtRecord[recInx];
+                TxtRecord[] txtRecs = new TxtRecord[recCount];
                 int         inx         = 0;
                 foreach (TxtRecord txt in txtRecords)
                 {
@@ -283,11 +283,11 @@ namespace selteVan
             return null;
         }
 
-        public CodeMsg? FindMsgForCode(string? c)
+        public CodeMsg? FindMsgForText(string? message)
         {
             for (int inx = 0; inx < Count; inx++)
             {
-                if (base[inx].message.ToString() == c)
+                if (base[inx].message.ToString() == message)
                     return base[inx];
             }
             return null;

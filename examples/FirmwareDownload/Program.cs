@@ -60,7 +60,7 @@ namespace FirmwareDownload
                 FlashImgFW flashImg = downloads.getImgFWtoFlash(mac);
                 if (flashImg == null) { return 1; }
                 // прошивка ККТ: байты образа, затем перезапуск
-                status.UpdateFN = true;
+                status.UpdateFW = true;
                 status.updateTxt();
                 Console.WriteLine(status.getTxtStatus());
                 for (int flashed = 2500; flashed <= flashImg.downloadedBytes.Length; flashed += 2500)
@@ -75,11 +75,11 @@ namespace FirmwareDownload
                     Console.WriteLine($"{mac} перезапуск, осталось {restSeconds} с, {percent}%");
                 }
                 statuses.endUpgradeFW(mac, true, "FW " + flashImg.fwVersion + " CRC " + flashImg.getTxtCRC32());
-                status.UpdateFN = false;
+                status.UpdateFW = false;
                 status.setFiscalSN(flashImg.fiscalSN, flashImg.fwVersion);
                 status.updateTxt();
 
-                foreach (TxtRecord rec in status.getTxtRecordsUpradeFW())
+                foreach (TxtRecord rec in status.getTxtRecordsUpgradeFW())
                 {
                     Console.WriteLine($"  {rec.recType}: {rec.txt}");
                 }

@@ -100,14 +100,14 @@ namespace ZendeDor.Tests
             Assert.False(downloads.resetDownload("30-00-08-77-88-99", statusSet));
             Assert.True(downloads.resetDownload(MAC1, statusSet));
             Assert.Equal(StatusUpgradeFW.FAILED, statusSet.find(MAC1).getStatusUpgradeFW(out _));
-            Assert.EndsWith("Отмена обновления FW", statusSet.find(MAC1).getTxtRecordsUpradeFW().Last().txt);
+            Assert.EndsWith("Отмена обновления FW", statusSet.find(MAC1).getTxtRecordsUpgradeFW().Last().txt);
 
             var req = downloads.getDownloadReq(out _);
             Assert.Equal(MAC2, req.fiscalMAC);
             Assert.True(downloads.addDownloadAnswer(new ImgDownloadFW_Answer(req), statusSet, out bool complete));
             Assert.False(complete);
             Assert.Null(downloads.getDownloadReq(out _));
-            var last = statusSet.find(MAC2).getTxtRecordsUpradeFW().Last();
+            var last = statusSet.find(MAC2).getTxtRecordsUpgradeFW().Last();
             Assert.Equal(TxtRecord.RecType.ERR, last.recType);
             Assert.Contains("пустой блок данных", last.txt);
 
@@ -115,7 +115,7 @@ namespace ZendeDor.Tests
             statusSet.find(MAC1).startUpgradeFW(imgInfo, null);
             downloads.resetDownloads(statusSet);
             Assert.Null(downloads.getDownloadReq(out _));
-            Assert.EndsWith("Общая отмена обновлений FW", statusSet.find(MAC1).getTxtRecordsUpradeFW().Last().txt);
+            Assert.EndsWith("Общая отмена обновлений FW", statusSet.find(MAC1).getTxtRecordsUpgradeFW().Last().txt);
         }
 
         [Fact]

@@ -38,7 +38,7 @@ namespace ZendeDor.Tests
             Assert.Equal(StatusUpgradeFW.OK, status.getStatusUpgradeFW(out percent));
             Assert.Equal(100, percent);
 
-            var records = status.getTxtRecordsUpradeFW();
+            var records = status.getTxtRecordsUpgradeFW();
             Assert.Equal(new[] {
                 "Обновление SN 0101234567 до FW 2.0",
                 "Web, начало загрузки FW 2.0", "Web, полностью загружена FW 2.0",
@@ -47,14 +47,14 @@ namespace ZendeDor.Tests
                 "нет связи с ККТ", "SN 0101234567 обновлено" }, records.Select(r => r.txt));
             Assert.Equal(TxtRecord.RecType.ERR, records[7].recType);
             Assert.Equal(TxtRecord.RecType.SUCCESS, records[8].recType);
-            Assert.Equal(9, status.getCountTxtRecordsUpradeFW());
-            Assert.Equal(records.Skip(7).Select(r => r.txt), status.getTxtRecordsUpradeFW(7).Select(r => r.txt));
-            Assert.Null(status.getTxtRecordsUpradeFW(9));
+            Assert.Equal(9, status.getCountTxtRecordsUpgradeFW());
+            Assert.Equal(records.Skip(7).Select(r => r.txt), status.getTxtRecordsUpgradeFW(7).Select(r => r.txt));
+            Assert.Null(status.getTxtRecordsUpgradeFW(9));
 
             // новый старт заменяет законченное обновление
             status.startUpgradeFW(new ImgInfoFW("2.1", 3000, 0x1234), "/api");
             Assert.Equal(StatusUpgradeFW.PROCESSING, status.getStatusUpgradeFW(out percent));
-            Assert.Equal(1, status.getCountTxtRecordsUpradeFW());
+            Assert.Equal(1, status.getCountTxtRecordsUpgradeFW());
         }
 
         [Fact]
@@ -76,7 +76,7 @@ namespace ZendeDor.Tests
             status.ErrFN = true;
             status.updateTxt();
             Assert.Equal("ОШИБКА: SN:0101234567", status.getTxtStatus());
-            status.UpdateFN = true;
+            status.UpdateFW = true;
             status.updateTxt();
             Assert.Equal("ОБНОВЛЕНИЕ: SN:0101234567", status.getTxtStatus());
             status.BlockedSocket = true;
