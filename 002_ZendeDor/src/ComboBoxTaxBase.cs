@@ -26,7 +26,7 @@ namespace ZendeDor
             foreach (var tx in SolrerexRegData.TAXEs)
             {
                 // Тип 3 исключает Тип 2, поэтому его здесь основной не предлагаем
-                if (3 == tx.number)
+                if (SolrerexRegData.TAX_NAT_ENVD == tx.number)
                 {
                     // Type 3 is skipped, so setTaxBase(3) finds no item and returns false.
                     continue;

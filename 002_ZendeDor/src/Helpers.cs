@@ -58,14 +58,14 @@ namespace ZendeDor
         public string ofdName;
         public string ofdWebSite;
         public selteVan.HostPort hostPortOFD;
-        public selteVan.HostPort hostPortOSIM;
+        public selteVan.HostPort hostPortOISM;
         public selteVan.HostPort testHostPortOFD;
-        public selteVan.HostPort testHostPortOSIM;
+        public selteVan.HostPort testHostPortOISM;
 
         public OfdInfo(string inn, string name, string webSite, selteVan.HostPort ofd, selteVan.HostPort oism, selteVan.HostPort ofdTest, selteVan.HostPort oismTest) : this(inn, name, webSite, ofd, oism)
         {
             testHostPortOFD = ofdTest;
-            testHostPortOSIM = oismTest;
+            testHostPortOISM = oismTest;
         }
         /// <summary>
         /// The test host/ports are null unless the seven-argument constructor is used.
@@ -76,9 +76,9 @@ namespace ZendeDor
             ofdName = name;
             ofdWebSite = webSite;
             hostPortOFD = ofd;
-            hostPortOSIM = oism;
+            hostPortOISM = oism;
             testHostPortOFD = null;
-            testHostPortOSIM = null;
+            testHostPortOISM = null;
         }
 
         public override string ToString()

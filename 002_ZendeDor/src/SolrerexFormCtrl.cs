@@ -27,7 +27,7 @@ namespace ZendeDor
         public const string FISCAL_CMD_GET_FDOC_ARG1 = "<GET DOC='{0}'/>";
         public const string FISCAL_CMD_PRINT = "<PRINT/>";
         public const string FISCAL_CMD_GET_FN_STATUS = "<GET INFO='F'/>";
-        public const string FISCAL_CMD_SET_DATE_TIME = "<GET DATE= '?' TIME='?'/>";
+        public const string FISCAL_CMD_GET_DATE_TIME = "<GET DATE= '?' TIME='?'/>";
 
         /// <summary>
         /// Дополнительные символы протокола связи с ФР.
@@ -62,7 +62,7 @@ namespace ZendeDor
 
         public static string GetFullPathSolrerexPOS()
         {
-            return Path.Combine(FiscalCommon.GetBasDir(), SOLREREX_POS_NAME_EXE);
+            return Path.Combine(FiscalCommon.GetBaseDir(), SOLREREX_POS_NAME_EXE);
         }
 
         public static bool IsRunningSolrerexPOS()
@@ -96,17 +96,17 @@ namespace ZendeDor
                 string preTxt = null;
                 fiscalConnection = OpenFiscalConnection(solrerexFormData.connectInfo);
 
-                SolrerexSpecInfo chatectSpecInfo = new SolrerexSpecInfo();
-                if (!LoadSpecInfo(fiscalConnection, chatectSpecInfo))
+                SolrerexSpecInfo currentSpecInfo = new SolrerexSpecInfo();
+                if (!LoadSpecInfo(fiscalConnection, currentSpecInfo))
                 {
                     throw new ArgumentException("Не обнаружен ККТ. Регистрация невозможна.");
                 }
 
                 // The register that answers now must match the one found during detection; a
                 // non-zero Compare means another device was connected after the scan.
-                if(0 != chatectSpecInfo.Compare(solrerexFormData.specInfo))
+                if(0 != currentSpecInfo.Compare(solrerexFormData.specInfo))
                 {
-                    throw new ArgumentException("Подключён другой ККТ\n"+ chatectSpecInfo.ToString() + "\nНачните регистрацию с начала.");
+                    throw new ArgumentException("Подключён другой ККТ\n"+ currentSpecInfo.ToString() + "\nНачните регистрацию с начала.");
                 }
                 if (string.IsNullOrEmpty(fiscalRegData.getRegNumber()))
                 {
@@ -146,8 +146,8 @@ namespace ZendeDor
                 {
                     // A port of 0 or less falls back to 80 for OISM; the OFD port above is sent
                     // with no such fallback.
-                    int ofisPort = 0 < fiscalRegData.hostPortOISM.port ? fiscalRegData.hostPortOISM.port : 80;
-                    string txtCmd = $"<SET OISM='{fiscalRegData.hostPortOISM.host}' PORT='{ofisPort}'/>";
+                    int oismPort = 0 < fiscalRegData.hostPortOISM.port ? fiscalRegData.hostPortOISM.port : 80;
+                    string txtCmd = $"<SET OISM='{fiscalRegData.hostPortOISM.host}' PORT='{oismPort}'/>";
                     string fiscalAnswer = null;
                     if (!fiscalConnection.exeCmd(txtCmd, out fiscalAnswer, 1000) || !FiscalCommon.IsXmlOK(fiscalAnswer))
                     {
@@ -161,7 +161,7 @@ namespace ZendeDor
 
                 // Cashier, OFD and OISM servers are sent before the REG command, so a failed
                 // registration can leave those settings already changed in the register.
-                RegistryFiscal(fiscalConnection, fiscalRegData);
+                RegisterFiscal(fiscalConnection, fiscalRegData);
 
                 // The FP from the REG reply is saved before LoadFiscalRegInfo replaces
                 // fiscalRegData, and is put back into the new object afterwards.
@@ -182,7 +182,7 @@ namespace ZendeDor
                 txtResult = preTxt;
                 // The summary file uses the serial number reported now, which the check above has
                 // already matched to the detected register.
-                SaveSummaryToFile(preTxt, chatectSpecInfo.fiscalSN);
+                SaveSummaryToFile(preTxt, currentSpecInfo.fiscalSN);
             }
             finally
             {
@@ -204,7 +204,7 @@ namespace ZendeDor
                 DateTime dtNow = DateTime.Now;
                 // The date and time in the command come from the PC clock; the preview then shows
                 // the DATE and TIME attributes the register sends back, not the PC values.
-                string txtCmd = string.Format("<SET DATE='{0}' Time='{1}'/>", dtNow.Date.ToString("yyyy-MM-dd"), dtNow.ToString("HH:mm:ss"));
+                string txtCmd = string.Format("<SET DATE='{0}' Time='{1}'/>", dtNow.Date.ToString(SolrerexRegData.SOLREREX_DATE_FORMAT), dtNow.ToString("HH:mm:ss"));
 
                 string fiscalAnswer = null;
                 if (!fiscalConnection.exeCmd(txtCmd, out fiscalAnswer, 1000) ||!FiscalCommon.IsXmlOK(fiscalAnswer))
@@ -221,7 +221,7 @@ namespace ZendeDor
                 if (opResultXmlDoc.DocumentElement == null || opResultXmlDoc.DocumentElement.Attributes == null || (xa = opResultXmlDoc.DocumentElement.Attributes["DATE"]) == null) { throw new ArgumentException("Ошибка получения даты Solrerex ККТ: '" + fiscalAnswer + "'."); }
                 // The register returns the date as yyyy-MM-dd and it is shown as dd.MM.yyyy after
                 // the time, for example "12:30:00 05.03.2024".
-                DateTime dt = DateTime.ParseExact(xa.InnerXml, "yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture);
+                DateTime dt = DateTime.ParseExact(xa.InnerXml, SolrerexRegData.SOLREREX_DATE_FORMAT, System.Globalization.CultureInfo.InvariantCulture);
                 fiscalDateTime += " " + dt.ToString("dd.MM.yyyy");
 
             }
@@ -249,7 +249,7 @@ namespace ZendeDor
         public string regDataToTxt(SolrerexRegData regData)
         {
             var txtSummary = "";
-            Action<int[], TxtInt[]> lambdaHandlerSelAttrr = (selInxs, attrArray) =>
+            Action<int[], TxtInt[]> appendSelectedItems = (selInxs, attrArray) =>
             {
                 if (null == selInxs || null == attrArray) return;
                 foreach (var currSel in selInxs)
@@ -268,7 +268,7 @@ namespace ZendeDor
             if (null != registrationBase && 0 != registrationBase.Length)
             {
                 txtSummary += "Причины перерегистрации:\n";
-                lambdaHandlerSelAttrr(registrationBase, SolrerexRegData.REG_BASE);
+                appendSelectedItems(registrationBase, SolrerexRegData.REG_BASE);
             }
 
             var cashierINN = regData.getCashierINN();
@@ -294,7 +294,7 @@ namespace ZendeDor
             if (!string.IsNullOrEmpty(cashierINN)) txtSummary += "Дополнительные данные ОР(Т1275): " + cashierINN + "\n";
 
             txtSummary += "\nСистемы налогообложения:\n";
-            lambdaHandlerSelAttrr(regData.getTaxesT1062(), SolrerexRegData.TAXEs);
+            appendSelectedItems(regData.getTaxesT1062(), SolrerexRegData.TAXEs);
 
             var currTaxBase = regData.getTaxBaseT1062();
             var matchInx = Array.FindIndex(SolrerexRegData.TAXEs, item => item.number == currTaxBase);
@@ -375,7 +375,7 @@ namespace ZendeDor
 
         #region PrivateFiscalRegistration
 
-        private static void SaveSummaryToFile(string txtSummary, string serailNumber)
+        private static void SaveSummaryToFile(string txtSummary, string serialNumber)
         {
             string dir = selteVan.SolrerexPosCfg.GetSolrerexDataDir();
             if (string.IsNullOrEmpty(dir) || string.IsNullOrEmpty(txtSummary)) return;
@@ -383,7 +383,7 @@ namespace ZendeDor
             DateTime dt = DateTime.Now;
             try 
             {
-                string fileName = string.Format("Solrerex_Reg_{0}_SN{1}.txt", dt.ToString("yyyyMMdd_HHmm"), serailNumber);
+                string fileName = string.Format("Solrerex_Reg_{0}_SN{1}.txt", dt.ToString("yyyyMMdd_HHmm"), serialNumber);
                 using (StreamWriter outputFile = new StreamWriter(Path.Combine(dir, fileName)))
                 {
                     outputFile.WriteLine(txtSummary);
@@ -392,22 +392,22 @@ namespace ZendeDor
             catch { /* ignore file access exception */ }
         }
 
-        private static void RegistryFiscal(IFiscalConnection fiscalConnection, SolrerexRegData fiscalRegData)
+        private static void RegisterFiscal(IFiscalConnection fiscalConnection, SolrerexRegData fiscalRegData)
         {
             string txtCmd;
             try
             {
                 string regBaseTxt = fiscalRegData.getRegistrationBaseTxt();
-                bool isRegitration = !string.IsNullOrEmpty(regBaseTxt);
+                bool isReRegistration = !string.IsNullOrEmpty(regBaseTxt);
 
                 txtCmd = "<REG";
                 // Any non-empty registration-base text makes this a re-registration; otherwise
                 // BASE is sent as "0".
-                txtCmd += string.Format(" BASE='{0}'", isRegitration ? regBaseTxt : "0");
+                txtCmd += string.Format(" BASE='{0}'", isReRegistration ? regBaseTxt : "0");
                 txtCmd += $" T1062='{fiscalRegData.getTaxesTxtT1062()}'";
                 txtCmd += $" T1062_Base='{fiscalRegData.getTaxBaseT1062Txt()}'";
 
-                Action<uint, TxtInt[]> taxModeTxt = (attrMask, attrArray) =>
+                Action<uint, TxtInt[]> addModeAttrs = (attrMask, attrArray) =>
                 {
                     if (0 == attrMask) return;
                     foreach (var attr in attrArray)
@@ -420,41 +420,41 @@ namespace ZendeDor
                         }
                     }
                 };
-                taxModeTxt(fiscalRegData.getKktUsageMaskA(), SolrerexRegData.FISCAL_MODE_A);
-                taxModeTxt(fiscalRegData.getKktUsageMaskB(), SolrerexRegData.FISCAL_MODE_B);
+                addModeAttrs(fiscalRegData.getKktUsageMaskA(), SolrerexRegData.FISCAL_MODE_A);
+                addModeAttrs(fiscalRegData.getKktUsageMaskB(), SolrerexRegData.FISCAL_MODE_B);
 
                 txtCmd += ">";
 
-                Action<string> navXmlVal = (attrName) =>
+                Action<string> addTagElement = (attrName) =>
                 {
-                    string navxmlVal = fiscalRegData.getValTxt(attrName);
+                    string tagValue = fiscalRegData.getValTxt(attrName);
                     // An empty value leaves out its whole element, so only fields that have data
                     // reach the register.
-                    if (!string.IsNullOrEmpty(attrName) && !string.IsNullOrEmpty(navxmlVal))
-                        txtCmd += $"<{attrName}>{navxmlVal}</{attrName}>";
+                    if (!string.IsNullOrEmpty(attrName) && !string.IsNullOrEmpty(tagValue))
+                        txtCmd += $"<{attrName}>{tagValue}</{attrName}>";
                 };
 
                 // T1037 and T1018 are sent only for a first registration, when no re-registration
                 // base is given.
-                if (!isRegitration)
+                if (!isReRegistration)
                 {
-                    navXmlVal("T1037");
-                    navXmlVal("T1018");
+                    addTagElement("T1037");
+                    addTagElement("T1018");
                 }
 
-                navXmlVal("T1048");
-                navXmlVal("T1009");
-                navXmlVal("T1187");
-                navXmlVal("T1017");
-                navXmlVal("T1046");
-                navXmlVal("T1036");
+                addTagElement("T1048");
+                addTagElement("T1009");
+                addTagElement("T1187");
+                addTagElement("T1017");
+                addTagElement("T1046");
+                addTagElement("T1036");
 
                 // T1060 is always sent with this fixed address and is not taken from
                 // fiscalRegData.
-                txtCmd += "<T1060>www.nalog.gov.ru</T1060>";
-                navXmlVal("T1117");
-                navXmlVal("T1274");
-                navXmlVal("T1275");
+                txtCmd += "<T1060>" + SolrerexRegData.RUS_TAX_SERVICE + "</T1060>";
+                addTagElement("T1117");
+                addTagElement("T1274");
+                addTagElement("T1275");
 
                 txtCmd += "</REG>";
 
@@ -585,15 +585,15 @@ namespace ZendeDor
             return readedCfg;
         }
 
-        public bool findFiscalComPort(out string comPort, out string[] knowComPorts, out SolrerexFormData solrerexFormData_)
+        public bool findFiscalComPort(out string comPort, out string[] knownComPorts, out SolrerexFormData solrerexFormData_)
         {
             comPort = null;
-            knowComPorts = System.IO.Ports.SerialPort.GetPortNames();
+            knownComPorts = System.IO.Ports.SerialPort.GetPortNames();
             solrerexFormData_ = null;
 
-            // Returns false when the system reports no serial ports, with knowComPorts still set
+            // Returns false when the system reports no serial ports, with knownComPorts still set
             // so the caller can show the empty list.
-            if (null == knowComPorts || 1 > knowComPorts.Length) return false;
+            if (null == knownComPorts || 1 > knownComPorts.Length) return false;
 
             var comPorts = getComPortArray();
             // Ports are tried from the end of the list to the start, and the first port that
@@ -619,10 +619,10 @@ namespace ZendeDor
             try
             {
                 com = new FiscalSerialPort();
-                int bautRate = 0;
+                int baudRate = 0;
                 // The port is opened at 9600 only as a starting rate; FindBaudRate then tries each
                 // rate in BAUD_RATES and leaves the port on the first one that answers.
-                if (com.openSerialPort(comPortName, 9600, 1000) && FindBaudRate(com, out bautRate) && LoadFiscalInfo(com, solrerexFormData))
+                if (com.openSerialPort(comPortName, 9600, 1000) && FindBaudRate(com, out baudRate) && LoadFiscalInfo(com, solrerexFormData))
                 {
                     solrerexFormData_ = solrerexFormData;
                     // Close on success so the caller can reopen the port at the found rate; the
@@ -639,9 +639,9 @@ namespace ZendeDor
             return false;
         }
 
-        public static Boolean FindBaudRate(FiscalSerialPort fiscalSerialPort, out int outBautRate)
+        public static Boolean FindBaudRate(FiscalSerialPort fiscalSerialPort, out int outBaudRate)
         {
-            outBautRate = 0;
+            outBaudRate = 0;
             var cmdVer = Encoding.Default.GetBytes(SolrerexFormCtrl.FISCAL_CMD_VER);
             foreach (var baud in BAUD_RATES)
             {
@@ -654,7 +654,7 @@ namespace ZendeDor
                     {
                         if (FiscalCommon.IsXmlOK(fiscalAnswer))
                         {
-                            outBautRate = baud;
+                            outBaudRate = baud;
                             break;
                         }
                     }
@@ -665,8 +665,8 @@ namespace ZendeDor
             }
 
             // Success needs both a rate that answered and a second setBaudRate call that succeeds;
-            // if no rate answered, outBautRate stays 0 and the result is false.
-            return 0 < outBautRate && fiscalSerialPort.setBaudRate(outBautRate);
+            // if no rate answered, outBaudRate stays 0 and the result is false.
+            return 0 < outBaudRate && fiscalSerialPort.setBaudRate(outBaudRate);
         }
 
 
@@ -770,7 +770,7 @@ namespace ZendeDor
 
         public bool isEnabledLocalHostLAN()
         {
-            return isEnabledLAN() && FiscalTcpClient.IsLocalHost(solrerexFormData.connectInfo.ficsalIP);
+            return isEnabledLAN() && FiscalTcpClient.IsLocalHost(solrerexFormData.connectInfo.fiscalIP);
         }
 
         public bool isEnabledCOM()
@@ -809,7 +809,7 @@ namespace ZendeDor
             // and callers that use the result will then throw.
             if (connectInfo.isEnabledLAN())
             {
-                return new FiscalTcpClient(connectInfo.ficsalIP, connectInfo.fiscalSocketPort);
+                return new FiscalTcpClient(connectInfo.fiscalIP, connectInfo.fiscalSocketPort);
             } 
             if (connectInfo.isEnabledCOM())
             {
@@ -876,7 +876,7 @@ namespace ZendeDor
 
         public static bool CheckSocketConnect(string host_, int port_)
         {
-            if (string.IsNullOrEmpty(host_) || 1 > port_) return false;
+            if (string.IsNullOrEmpty(host_) || HostPort.MIN_PORT > port_) return false;
             Socket s = null;
             try
             {
@@ -981,7 +981,7 @@ namespace ZendeDor
                 // An empty text returns before any connection is opened.
                 if (string.IsNullOrEmpty(txtLines)) return;
 
-                var txtDocLines = txtLines.Split('\n').ToArray();
+                var txtDocLines = txtLines.Split('\n');
                 if (null == txtDocLines || 0 == txtDocLines.Length) return;
 
                 fiscalConnection = OpenFiscalConnection(solrerexFormData.connectInfo);

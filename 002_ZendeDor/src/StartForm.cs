@@ -13,7 +13,7 @@ using FiscalCommon = ZendeDor.wizard.FiscalCommon;
 
 namespace ZendeDor
 {
-    public partial class StartForm : Form, IFiscalFrom
+    public partial class StartForm : Form, IFiscalForm
     {
         private readonly SolrerexFormCtrl solrerexCtrl;
         private bool connectedSolrerexKKT = false;
@@ -30,13 +30,13 @@ namespace ZendeDor
             FormClosing += solrerexCtrl.formClosingHandler;
 
             Text = FiscalCommon.GetAppTitle();
-            textFedTaxUrl.Text = "www.nalog.gov.ru";
+            textFedTaxUrl.Text = SolrerexRegData.RUS_TAX_SERVICE;
 
-            SolrerexPosCfg pcfg2 = solrerexCtrl.getSolrerexPosCfg();
+            SolrerexPosCfg posCfg = solrerexCtrl.getSolrerexPosCfg();
             {   SocketPort2Fiscal sf;
-                if (pcfg2 != null && !(null == (sf = pcfg2.getFirstFiscal()) || sf.isEmpty()))
+                if (posCfg != null && !(null == (sf = posCfg.getFirstFiscal()) || sf.isEmpty()))
                 {
-                    textIP.Text = "127.0.0.1";
+                    textIP.Text = SolrerexPosCfg.LOCALHOST_IP;
                     textPort.Text = sf.SocketPort.ToString();
                     radioLAN.Checked = true;
                 }
@@ -201,7 +201,7 @@ namespace ZendeDor
                 catch { }
             };
             // вспомогательная функций, диалог информации
-            Func<string, Control, DialogResult> dialodInfo = (string txtMsg_, Control guiCtrl_) =>
+            Func<string, Control, DialogResult> askYesNo = (string txtMsg_, Control guiCtrl_) =>
             {
                 DialogResult dlgRes = MessageBox.Show(txtMsg_
                     , msgCaption, MessageBoxButtons.YesNo
@@ -247,17 +247,17 @@ namespace ZendeDor
                         {
                             string msg = "Нет соединения с ОФД\n" + ofdAddress.ToString()
                                 + ".\nВсё равно продолжить регистрацию.";
-                            if (DialogResult.Yes != dialodInfo(msg, textUrlOFD))
+                            if (DialogResult.Yes != askYesNo(msg, textUrlOFD))
                                 return; // остаёмся
                         }
                     }
                     {
-                        var osimAddress = fiscalRegData.hostPortOISM;
-                        if (null != osimAddress && !osimAddress.isEmpty() && !SolrerexFormCtrl.CheckSocketConnect(osimAddress))
+                        var oismAddress = fiscalRegData.hostPortOISM;
+                        if (null != oismAddress && !oismAddress.isEmpty() && !SolrerexFormCtrl.CheckSocketConnect(oismAddress))
                         {
-                            string msg = "Нет соединения с ОИСМ\n" + osimAddress.ToString()
+                            string msg = "Нет соединения с ОИСМ\n" + oismAddress.ToString()
                                 + ".\nВсё равно продолжить регистрацию.";
-                            if (DialogResult.Yes != dialodInfo(msg, textUrlOISM))
+                            if (DialogResult.Yes != askYesNo(msg, textUrlOISM))
                                 return; // остаёмся
                         }
                     }
@@ -545,7 +545,7 @@ namespace ZendeDor
                 string emailTxt = textBoxUserEmail.Text.Trim();
                 // Bit value 0x02 of mask A (item number 1) disables the email requirement and
                 // stores an empty email.
-                if (0x02 == (usageMaskA & 0x02)) // При автономном режиме email не нужен
+                if (SolrerexRegData.KEY_MODE_A_AUTONOM_BIT == (usageMaskA & SolrerexRegData.KEY_MODE_A_AUTONOM_BIT)) // При автономном режиме email не нужен
                 {
                     emailTxt = "";
                 }
@@ -628,7 +628,7 @@ namespace ZendeDor
             }
             // At most 16 digits always fit Int64, so the conversion cannot overflow once the
             // length check passed; all-zero input is rejected here.
-            if (1 > (Int64)(Convert.ToInt64(regNumber)))
+            if (1 > Convert.ToInt64(regNumber))
             {
                 throw new TabFormException(
                     findTabWithCtrl(textRegNumber), textRegNumber
@@ -686,7 +686,7 @@ namespace ZendeDor
             }
             // Tax number 3 is unchecked in the list and still raises an error, so the user must
             // review the remaining selection before going on.
-            int taxInx_ENVD = Array.IndexOf(checkedTaxs, 3);
+            int taxInx_ENVD = Array.IndexOf(checkedTaxs, SolrerexRegData.TAX_NAT_ENVD);
             if (-1 != taxInx_ENVD)
             { // проверим, запрещёная налоговая НВД
                 checkedTaxs[taxInx_ENVD] = -1; //  отменим
@@ -698,13 +698,13 @@ namespace ZendeDor
                         , "Отменён \"Единый налог на вмененный доход\".\nПерепроверьте вашу систему налогообложения.");
             }
             fiscalRegData.setTaxesT1062(checkedTaxs);
-            int noTaxBase = -1;
+            int taxBase = ComboBoxTaxBase.VALUE_NONE;
 
             // With no default tax base chosen the stored value is reset rather than left from the
             // device.
-            if (comboBox_TaxBase.getTaxBase(out noTaxBase))
+            if (comboBox_TaxBase.getTaxBase(out taxBase))
             {
-                fiscalRegData.setTaxBaseT1062(noTaxBase);
+                fiscalRegData.setTaxBaseT1062(taxBase);
             }
             else
             {
@@ -1020,7 +1020,7 @@ namespace ZendeDor
                 int port = 0;
                 // ConvertPort rejects text outside the range named in the message before any
                 // connection attempt.
-                if (!HostPort.ConvertPort(textPort.Text.ToString(), out port))
+                if (!HostPort.ConvertPort(textPort.Text, out port))
                 {
                     textPort.Focus(); textPort.SelectAll();
                     MessageBox.Show("Введите порт между 1 и 65000."
@@ -1028,11 +1028,11 @@ namespace ZendeDor
                                      MessageBoxButtons.OK,
                                      MessageBoxIcon.Information);
                     return false;
-                } // if (!HostPort.ConvertPort(textPort.Text.ToString(), out port))
+                } // if (!HostPort.ConvertPort(textPort.Text, out port))
 
                 setWaitCursor(true);
                 try {
-                    _ = connectedSolrerexKKT = solrerexCtrl.loadFiscalInfoFromLAN(
+                    connectedSolrerexKKT = solrerexCtrl.loadFiscalInfoFromLAN(
                             textIP.Text, port, out solrerexFormData);
 
                     setWaitCursor(false);    
@@ -1065,7 +1065,7 @@ namespace ZendeDor
                     string selectCom = (string)listComPorts.SelectedItem;
                     // On COM the baud rate is searched on the selected port; exceptions are
                     // swallowed and count as not connected.
-                    _ = connectedSolrerexKKT = solrerexCtrl.findFiscalBaudrate(selectCom, out solrerexFormData);
+                    connectedSolrerexKKT = solrerexCtrl.findFiscalBaudrate(selectCom, out solrerexFormData);
                     
                     if (!connectedSolrerexKKT)
                     {
@@ -1147,10 +1147,10 @@ namespace ZendeDor
 
                 textUrlOISM.Text = null;
                 textPortOISM.Text = null;
-                if (null != ofdInfo.hostPortOSIM)
+                if (null != ofdInfo.hostPortOISM)
                 {
-                    textUrlOISM.Text = ofdInfo.hostPortOSIM.host;
-                    textPortOISM.Text = ofdInfo.hostPortOSIM.port.ToString();
+                    textUrlOISM.Text = ofdInfo.hostPortOISM.host;
+                    textPortOISM.Text = ofdInfo.hostPortOISM.port.ToString();
                 }
 
                 updateOfdInfo(ofdInfo);
@@ -1176,33 +1176,29 @@ namespace ZendeDor
                 richTextInfoOFD.Text = "";
                 string txt;
                 {
-                    string t = (null != ofdInfo.hostPortOFD
+                    txt = (null != ofdInfo.hostPortOFD
                         ? ofdInfo.hostPortOFD.ToString() : "");
-                    txt = t;
                     if (null != txt && 0 < txt.Length)
                     {
                         richTextInfoOFD.Text += "Cервер ОФД: " + txt + "\n";
                     }
                     //
-                    t = (null != ofdInfo.hostPortOSIM
-                        ? ofdInfo.hostPortOSIM.ToString() : "");
-                    txt = t;
+                    txt = (null != ofdInfo.hostPortOISM
+                        ? ofdInfo.hostPortOISM.ToString() : "");
                     if (null != txt && 0 < txt.Length)
                     {
                         richTextInfoOFD.Text += "Cервер ОИСМ: " + txt + "\n";
                     }
                     //
-                    t = (null != ofdInfo.testHostPortOFD
+                    txt = (null != ofdInfo.testHostPortOFD
                         ? ofdInfo.testHostPortOFD.ToString() : "");
-                    txt = t;
                     if (null != txt && 0 < txt.Length)
                     {
                         richTextInfoOFD.Text += "Тестовый сервер ОФД: " + txt + "\n";
                     }
                     //
-                    t = (null != ofdInfo.testHostPortOSIM
-                        ? ofdInfo.testHostPortOSIM.ToString() : "");
-                    txt = t;
+                    txt = (null != ofdInfo.testHostPortOISM
+                        ? ofdInfo.testHostPortOISM.ToString() : "");
                     if (null != txt && 0 < txt.Length)
                     {
                         richTextInfoOFD.Text += "Тестовый сервер ОИСМ: " + txt + "\n";
@@ -1256,7 +1252,7 @@ namespace ZendeDor
             // The default tax base list follows the highlighted tax item and its check state.
             int taxInx = checkedListBox_Taxes.SelectedIndex;
             bool isChecked = false;
-            TxtInt tax = checkedListBox_Taxes.GetSelectedValue(out isChecked);
+            checkedListBox_Taxes.GetSelectedValue(out isChecked);
             //
             comboBox_TaxBase.onChangedTax(taxInx, isChecked);
         }
@@ -1318,7 +1314,7 @@ namespace ZendeDor
                 {
                     if (solrerexCtrl.isEnabledLAN())
                     {   // Сохранить настройки LAN
-                        Properties.Settings.Default.StartForm_LAN_Host = conInfo.ficsalIP;
+                        Properties.Settings.Default.StartForm_LAN_Host = conInfo.fiscalIP;
                         Properties.Settings.Default.StartForm_LAN_Port = conInfo.fiscalSocketPort.ToString();
                         Properties.Settings.Default.StartForm_COM = "";
                     }

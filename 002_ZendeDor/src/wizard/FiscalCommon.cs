@@ -6,7 +6,7 @@ namespace ZendeDor.wizard
 {
     public class FiscalCommon
     {
-        public static string GetBasDir()
+        public static string GetBaseDir()
         {
             return AppDomain.CurrentDomain.BaseDirectory;
         }
@@ -15,14 +15,12 @@ namespace ZendeDor.wizard
         {
             // Needs the code-page encoding provider registered on .NET 8, or GetEncoding throws
             // instead of returning null.
-            Encoding result = Encoding.GetEncoding("windows-1251");
-            return result ?? Encoding.ASCII;
+            return Encoding.GetEncoding("windows-1251") ?? Encoding.ASCII;
         }
 
         public static Encoding GetDeviceEncoding()
         {
-            Encoding result = Encoding.GetEncoding("cp866");
-            return result ?? Encoding.ASCII;
+            return Encoding.GetEncoding("cp866") ?? Encoding.ASCII;
         }
 
         public static byte[] GetSubArray(byte[] bytes, int startPos, int endPos)
@@ -52,10 +50,10 @@ namespace ZendeDor.wizard
         {
             try
             {
-                var MinVersionNumber = typeof(StartForm).Assembly
+                var version = typeof(StartForm).Assembly
                    .GetName().Version;
 
-                return typeof(StartForm).Assembly.GetName().Name + " " + MinVersionNumber.ToString();
+                return typeof(StartForm).Assembly.GetName().Name + " " + version.ToString();
             }
             catch { }
             return "ZendeDor";
@@ -168,13 +166,13 @@ namespace ZendeDor.wizard
             }
             // Offset 14 is the header size, so the palette starts at 14 + that size, with 4 bytes
             // per entry.
-            var widthB = BitConverter.ToUInt32(bmpFile, 14);
-            var ofsetZPoints = BitConverter.ToUInt32(bmpFile, 10);
-            var noBpp = BitConverter.ToUInt16(bmpFile, 28);
-            int RGB1 = 14 + (int)widthB;
-            int RGB2 = 14 + (int)widthB + 4;
+            var dibHeaderSize = BitConverter.ToUInt32(bmpFile, 14);
+            var pixelDataOffset = BitConverter.ToUInt32(bmpFile, 10);
+            var bitsPerPixel = BitConverter.ToUInt16(bmpFile, 28);
+            int RGB1 = 14 + (int)dibHeaderSize;
+            int RGB2 = 14 + (int)dibHeaderSize + 4;
             // число цветов в палитре
-            var BiplanesData = BitConverter.ToUInt16(bmpFile, 46);
+            var paletteColorCount = BitConverter.ToUInt16(bmpFile, 46);
             // Image width
             var Width = BitConverter.ToUInt16(bmpFile, 18);
             // Image height
@@ -182,7 +180,7 @@ namespace ZendeDor.wizard
             var cl1 = BitConverter.ToUInt32(bmpFile, RGB1) & 0x00ffffff;
             var cl2 = BitConverter.ToUInt32(bmpFile, RGB2) & 0x00ffffff;
             // 0 colours in the header means all 2 of a 1-bit palette (the BMP that Mono's GDI+ writes)
-            if (1 != noBpp || (2 != BiplanesData && 0 != BiplanesData))
+            if (1 != bitsPerPixel || (2 != paletteColorCount && 0 != paletteColorCount))
             {
                 return false;
             }
@@ -192,17 +190,17 @@ namespace ZendeDor.wizard
             }
             // Rows are padded to 4 bytes: a width of 100 gives 13 bytes, padded to 16 per row,
             // times Height.
-            int lenInput = (int)(Width/8)+ Convert.ToInt32(Width%8!=0);
+            int lenInput = Width/8+ Convert.ToInt32(Width%8!=0);
             int lenInBytes = (lenInput / 4 + Convert.ToInt32(lenInput % 4 != 0)) * 4 * Height;
             for (int inv= 0; inv< lenInBytes; inv++)
             {
                 // Stops at the end of the file so a truncated pixel block is inverted only as far
                 // as it goes.
-                if (ofsetZPoints + inv >= bmpFile.Length)
+                if (pixelDataOffset + inv >= bmpFile.Length)
                 {
                     break;
                 }
-                bmpFile[ofsetZPoints + inv] = (byte)(0xff ^ bmpFile[ofsetZPoints + inv]);
+                bmpFile[pixelDataOffset + inv] = (byte)(0xff ^ bmpFile[pixelDataOffset + inv]);
             }
             // Swapping the palette entries after inverting the bits leaves the image looking the
             // same while putting black second.

@@ -53,13 +53,13 @@ namespace ZendeDor.wizard
             return null != systemSerialPort && systemSerialPort.IsOpen;
         }
 
-        public bool setBaudRate(int baudRates)
+        public bool setBaudRate(int baudRate)
         {
             if (null == systemSerialPort)
             {
                 return false;
             }
-            systemSerialPort.BaudRate = baudRates;
+            systemSerialPort.BaudRate = baudRate;
             return true;
         }
 
@@ -72,7 +72,7 @@ namespace ZendeDor.wizard
         {
             // Open throws if the port is busy or absent; the current port is replaced only after a
             // successful open.
-            var newSerialPort = new SerialPort(serialPortName, baudRate) { WriteTimeout = newWriteTimeout, ReadTimeout = (int)CMD_READ_TIMEOUT };
+            var newSerialPort = new SerialPort(serialPortName, baudRate) { WriteTimeout = newWriteTimeout, ReadTimeout = CMD_READ_TIMEOUT };
             newSerialPort.Open();
             systemSerialPort = newSerialPort;
             return true;
@@ -128,7 +128,7 @@ namespace ZendeDor.wizard
             catch (Exception){ }
         }
 
-        public static bool ExeFiscalCmd(byte[] cmdBytes1, int cmdByteLen, out byte[] byteAnswer, int newReadTimeout, SerialPort serialPort)
+        public static bool ExeFiscalCmd(byte[] cmdBytes, int cmdByteLen, out byte[] byteAnswer, int newReadTimeout, SerialPort serialPort)
         {
             byteAnswer = new byte[0];
             if (null == serialPort)
@@ -151,9 +151,9 @@ namespace ZendeDor.wizard
             for (; iCmdUsr < cmdByteLen; iCmdUsr++)
             {
                 // ETB bytes act as chunk separators for LAN and are dropped from the serial frame.
-                if (cmdBytes1[iCmdUsr] != ETB_17)
+                if (cmdBytes[iCmdUsr] != ETB_17)
                 {
-                    request[iRequest] = cmdBytes1[iCmdUsr];
+                    request[iRequest] = cmdBytes[iCmdUsr];
                     lenCmd++;
                     iRequest++;
                 }
@@ -175,8 +175,8 @@ namespace ZendeDor.wizard
                 return false;
             }
 
-            byte[] superBuffer = new byte[1024 * 16];
-            int totFindedAnswerLen = 0, i1_BufferAnswer = 0;
+            byte[] answerBuffer = new byte[1024 * 16];
+            int answerLen = 0, answerStart = 0;
             int timeToOut = newReadTimeout;
             do
             {
@@ -184,25 +184,25 @@ namespace ZendeDor.wizard
                 {
                     // Each Read waits up to CMD_READ_TIMEOUT; every timeout takes 200 ms off the
                     // overall budget.
-                    int writeLen = serialPort.Read(superBuffer, totFindedAnswerLen, superBuffer.Length - totFindedAnswerLen);
-                    if (0 < writeLen)
+                    int readLen = serialPort.Read(answerBuffer, answerLen, answerBuffer.Length - answerLen);
+                    if (0 < readLen)
                     {
-                        totFindedAnswerLen += writeLen;
+                        answerLen += readLen;
                     }
                     // A reply is complete once the byte before the last is ETX, the last being the
                     // checksum.
-                    if (1 >= totFindedAnswerLen || ETX_3 != superBuffer[totFindedAnswerLen - 2])
+                    if (1 >= answerLen || ETX_3 != answerBuffer[answerLen - 2])
                     {
                         // короткий и не с той арты команда
                         continue;
                     }
                     // Leading NAK bytes are skipped so the checksum and the returned answer start
                     // at the real reply.
-                    for (; i1_BufferAnswer < totFindedAnswerLen && NAK_15 == superBuffer[i1_BufferAnswer]; i1_BufferAnswer++) { }
-                    result = superBuffer[totFindedAnswerLen - 1] == Calc_LRC(superBuffer, i1_BufferAnswer, totFindedAnswerLen - 1);
+                    for (; answerStart < answerLen && NAK_15 == answerBuffer[answerStart]; answerStart++) { }
+                    result = answerBuffer[answerLen - 1] == Calc_LRC(answerBuffer, answerStart, answerLen - 1);
                     // Drops ETX and the checksum, so the answer is the bytes from the first
                     // non-NAK byte up to ETX.
-                    totFindedAnswerLen -= 2;
+                    answerLen -= 2;
                     break;
                 }
                 catch (TimeoutException e)
@@ -215,7 +215,7 @@ namespace ZendeDor.wizard
 
             if (result)
             {
-                byteAnswer = FiscalCommon.GetSubArray(superBuffer, i1_BufferAnswer, totFindedAnswerLen);
+                byteAnswer = FiscalCommon.GetSubArray(answerBuffer, answerStart, answerLen);
             }
             return result;
         }

@@ -63,13 +63,13 @@ namespace ZendeDor.wizard
                     txtLen -= MAX_COMMAND_LENGTH;
                 }
                 lanDriver.WriteData(winRu.GetBytes(txtCmd.Substring(inx)));
-                const int SER_TIMEOUT = 10;
+                const int POLL_INTERVAL_MS = 10;
                 long t1 = FiscalCommon.GetTickMillis();
                 // Polls every 10 ms until data arrives or the timeout ends; running out of time is
                 // not an error here.
                 while (!lanDriver.Available && FiscalCommon.GetTickMillis() < t1 + newReadTimeout)
                 {
-                    Thread.Sleep(SER_TIMEOUT);
+                    Thread.Sleep(POLL_INTERVAL_MS);
                 }
                 byte[] buff = new byte[2048];
                 int len = 0;

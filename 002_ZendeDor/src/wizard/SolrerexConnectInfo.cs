@@ -8,7 +8,7 @@ namespace ZendeDor.wizard
     /// </summary>
     public class SolrerexConnectInfo
     {
-        public string ficsalIP = null; //tcp
+        public string fiscalIP = null; //tcp
         public int fiscalSocketPort = 0;
         public string fiscalComPort = null; //com
         public int baudRateComPort = 0;
@@ -22,7 +22,7 @@ namespace ZendeDor.wizard
         {
             // The copy turns null host and port names into empty strings, while resetObj uses
             // null; the is* checks treat both the same.
-            this.ficsalIP = other.ficsalIP ?? "";
+            this.fiscalIP = other.fiscalIP ?? "";
             this.fiscalSocketPort = other.fiscalSocketPort;
             this.fiscalComPort = other.fiscalComPort ?? "";
             this.baudRateComPort = other.baudRateComPort;
@@ -30,7 +30,7 @@ namespace ZendeDor.wizard
 
         public void resetObj()
         {
-            ficsalIP = null;
+            fiscalIP = null;
             fiscalSocketPort = 0;
             fiscalComPort = null;
             baudRateComPort = 0;
@@ -39,14 +39,14 @@ namespace ZendeDor.wizard
 
         public void setComPort(string comName, int baudRate_)
         {
-            this.ficsalIP = null;
+            this.fiscalIP = null;
             this.fiscalSocketPort = 0;
             this.fiscalComPort = comName;
             this.baudRateComPort = baudRate_;
         }
         public void setLAN(string ipAddr, int socketPort)
         {
-            this.ficsalIP = ipAddr;
+            this.fiscalIP = ipAddr;
             this.fiscalSocketPort = socketPort;
             this.fiscalComPort = null;
             this.baudRateComPort = 0;
@@ -55,7 +55,7 @@ namespace ZendeDor.wizard
         public bool isEnabledLAN()
         {
             // Zero is the "not set" value for the port number and the baud rate.
-            return !string.IsNullOrEmpty(ficsalIP) && fiscalSocketPort != 0;
+            return !string.IsNullOrEmpty(fiscalIP) && fiscalSocketPort != 0;
         }
 
         public bool isEnabledCOM()
@@ -66,11 +66,11 @@ namespace ZendeDor.wizard
         public string getTxtLAN()
         {
             // Unlike isEnabledLAN, a negative port also counts as unset here.
-            if (string.IsNullOrEmpty(this.ficsalIP) || 0 >= this.fiscalSocketPort)
+            if (string.IsNullOrEmpty(this.fiscalIP) || 0 >= this.fiscalSocketPort)
             {
                 return null;
             }
-            return $"LAN: {this.ficsalIP}:{this.fiscalSocketPort}";
+            return $"LAN: {this.fiscalIP}:{this.fiscalSocketPort}";
         }
 
         public string getTxtSerialPort()

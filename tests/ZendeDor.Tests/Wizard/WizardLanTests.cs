@@ -96,9 +96,9 @@ namespace ZendeDor.Tests
                 string[] fields = { "textInnOfd", "textUrlOFD", "textPortOFD", "textUrlOISM", "textPortOISM" };
                 combo.SelectedIndex = 1;
                 OfdInfo ofd = SolrerexRegData.OFD_LIST[1];
-                Assert.Equal(new[] { ofd.ofdInn, ofd.hostPortOFD.host, ofd.hostPortOFD.port.ToString(), ofd.hostPortOSIM.host, ofd.hostPortOSIM.port.ToString() }, Texts(form, fields));
+                Assert.Equal(new[] { ofd.ofdInn, ofd.hostPortOFD.host, ofd.hostPortOFD.port.ToString(), ofd.hostPortOISM.host, ofd.hostPortOISM.port.ToString() }, Texts(form, fields));
                 Assert.Equal(ofd.ofdWebSite, Ui.Get<LinkLabel>(form, "linkOFD").Links[0].LinkData);
-                Assert.EndsWith($"Тестовый сервер ОИСМ: {ofd.testHostPortOSIM}\n", Ui.Text(form, "richTextInfoOFD"));
+                Assert.EndsWith($"Тестовый сервер ОИСМ: {ofd.testHostPortOISM}\n", Ui.Text(form, "richTextInfoOFD"));
                 // an OFD without servers leaves the server fields empty
                 combo.SelectedIndex = SolrerexRegData.OFD_LIST.Length - 1;
                 Assert.Equal(new[] { SolrerexRegData.OFD_LIST.Last().ofdInn, "", "", "", "" }, Texts(form, fields));

@@ -3,7 +3,7 @@ namespace ZendeDor.wizard
     /// <summary>
     /// The wizard form as its controller sees it.
     /// </summary>
-    public interface IFiscalFrom
+    public interface IFiscalForm
     {
         void setWaitCursor(bool on);
     }
