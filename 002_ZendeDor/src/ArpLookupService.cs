@@ -11,7 +11,7 @@ namespace ZendeDor
         private const string ARP_TABLE = "/proc/net/arp";
         private const int ATF_PERM = 0x04;
 
-        public IpMac[] GetIPAddress()
+        public IpMac[] GetIpMacTable()
         {
             var list = new List<IpMac>();
             if (!File.Exists(ARP_TABLE))

@@ -31,7 +31,7 @@ namespace ZendeDor
                     // Type 3 is skipped, so setTaxBase(3) finds no item and returns false.
                     continue;
                 }
-                Items.Add(fullName ? tx : tx.clonShort());
+                Items.Add(fullName ? tx : tx.cloneShort());
             }
             // Selects the empty "none" entry, not the first real tax system.
             SelectedIndex = 0; // первый в списке

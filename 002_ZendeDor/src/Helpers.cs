@@ -41,7 +41,7 @@ namespace ZendeDor
         /// The copy keeps txtShort only as txt, falling back to the full text. txtShort itself
         /// stays null in the copy.
         /// </summary>
-        public TxtInt clonShort()
+        public TxtInt cloneShort()
         {
             return new TxtInt(number, string.IsNullOrEmpty(txtShort) ? txt : txtShort, xmlAttr);
         }
@@ -133,9 +133,9 @@ namespace ZendeDor
         {
             // getRegistrationBaseTxt already maps "0" to null, so the "0" test below is a second
             // guard.
-            string registraionBaseTxt = getRegistrationBaseTxt();
+            string registrationBaseTxt = getRegistrationBaseTxt();
             return string.IsNullOrEmpty(getRegNumberDate()) &&
-                    (string.IsNullOrEmpty(registraionBaseTxt) || (string.Compare("0", registraionBaseTxt) == 0));
+                    (string.IsNullOrEmpty(registrationBaseTxt) || (string.Compare("0", registrationBaseTxt) == 0));
         }
 
         /// <summary>
@@ -301,8 +301,8 @@ namespace ZendeDor
         /// </summary>
         public string getRuTaxService()
         {
-            string helpServer = getValTxt(KEY_RUS_TAX_SERVICE);
-            if (!string.IsNullOrEmpty(helpServer)) { return helpServer; }
+            string taxServiceAddress = getValTxt(KEY_RUS_TAX_SERVICE);
+            if (!string.IsNullOrEmpty(taxServiceAddress)) { return taxServiceAddress; }
             return RUS_TAX_SERVICE;
         }
 
@@ -417,12 +417,12 @@ namespace ZendeDor
                 return null;
             }
 
-            string regDocXml = "";
+            string regDocTxt = "";
 
-            regDocXml += "Регистрационный документ №: " + docRegNumber + "\n";
+            regDocTxt += "Регистрационный документ №: " + docRegNumber + "\n";
             if (!string.IsNullOrEmpty(docFp))
             {
-                regDocXml += "Фискальный признак документа (ФПД): " + docFp + "\n";
+                regDocTxt += "Фискальный признак документа (ФПД): " + docFp + "\n";
             }
             string regDate = null;
             // The date is converted from yyyy-MM-dd to dd.MM.yyyy. A date that is null or in
@@ -435,8 +435,8 @@ namespace ZendeDor
             {
                 regDate = docDate;
             }
-            regDocXml += $"Дата регистрации: {docTime} {regDate}\n";
-            return regDocXml;
+            regDocTxt += $"Дата регистрации: {docTime} {regDate}\n";
+            return regDocTxt;
         }
 
         public string getTaxesTxtT1062()
@@ -786,7 +786,7 @@ namespace ZendeDor
                                                 new TxtInt(32, "Иные причины") };
 
         /// <summary>
-        /// txtShort is filled in so that clonShort can give the short tax system name.
+        /// txtShort is filled in so that cloneShort can give the short tax system name.
         /// </summary>
         public static readonly TxtInt[] TAXEs = {
                                 new TxtInt (0, "Общая (ОСН)", null, "ОСН"),

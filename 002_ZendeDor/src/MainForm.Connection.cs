@@ -434,7 +434,7 @@ namespace ZendeDor {
 
 		private void Initialize_LAN_button() {
 			// Поиск КТ в локальной сети
-			IpMac[] ipaddrs = arp.GetIPAddress();
+			IpMac[] ipaddrs = arp.GetIpMacTable();
 			bool cmp = false;
 			string ip = MainConnectionLanIP_text.Text;
 			for (int i = 0; i < ipaddrs.Length; i++) {

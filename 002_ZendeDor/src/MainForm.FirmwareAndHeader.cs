@@ -677,7 +677,7 @@ namespace ZendeDor
             if(!Command_OK(Solrerex.CMD.GET_CD, "?", null,null,null,0, trace))
                 return;
             Setup.Key[] d = {
-                Setup.Key.DrwPin, Setup.Key.DrwPulse, Setup.Key.DrwFall                
+                Setup.Key.DrwPin, Setup.Key.DrwRise, Setup.Key.DrwFall                
             };
             Set.XmlToValues(x_answer, d, false);
             try

@@ -100,7 +100,7 @@ namespace ZendeDor
             SetupDev = new SetupDevice();
             // The control is found by its position. If SetupDevice's control order changes, the
             // 'as' cast yields null and the tooltip calls throw.
-            var pin_cash = SetupDev.Controls[18] as NumericTriple;
+            var pin_cash = SetupDev.Controls[(int)Setup.Key.DrwPin] as NumericTriple;
             toolTip1.SetToolTip(pin_cash.Pin,"Номер контакта разъема денежного ящика");
             toolTip1.SetToolTip(pin_cash.Rise, "Длительность фронта импульса денежного ящика (мс)");
             toolTip1.SetToolTip(pin_cash.Fall, "Длительность спада импульса денежного ящика (мс)");

@@ -214,7 +214,7 @@ namespace ZendeDor
                     case Solrerex.ComCodes.RES_NAK:
                         Log_Invoke('!', "NAK");
                         break;
-                    case Solrerex.ComCodes.RES_HZ:
+                    case Solrerex.ComCodes.RES_GARBAGE:
                         Log_Invoke('!', "Получен мусор");
                         break;
                 }

@@ -611,7 +611,7 @@ namespace ZendeDor
 
             // Tags that have a known name are written as "Name (tag): ". All others fall back to
             // the bare tag.
-            if (solrerexDocCtrl.ficalTag2Name.TryGetValue(tag, out tagName) && !String.IsNullOrEmpty(tagName))
+            if (solrerexDocCtrl.fiscalTag2Name.TryGetValue(tag, out tagName) && !String.IsNullOrEmpty(tagName))
             {
                 lnTipTag += $"{eol}{lnIndent}{tagName} ({tag}): ";
             }

@@ -17,7 +17,7 @@ namespace ZendeDor
             {
                 ComBaudrate, PrnBaudrate, PrnModel, OptQRalign, OptLine, OptRound, TimeZone,
                 OptTaxBase, PrnPaper, PrnFont, OptQRtext, OptCut, OptBeeper, OptTest,
-                OptItems, OptHeader, OptDataTop, OptDrawer, DrwPin, DrwPulse, DrwFall,
+                OptItems, OptHeader, OptDataTop, OptDrawer, DrwPin, DrwRise, DrwFall,
                 PrnWidth, PrnLength
             }
             static readonly Key[] opt_keys =
@@ -25,7 +25,7 @@ namespace ZendeDor
                   Key.OptBeeper, Key.OptQRtext, Key.OptItems, Key.OptTaxBase, Key.OptHeader,
                   Key.OptDataTop };
             static readonly Key[] drw_keys =
-                { Key.DrwPin, Key.DrwPulse, Key.DrwFall };
+                { Key.DrwPin, Key.DrwRise, Key.DrwFall };
             static readonly Key[] prn_keys =
                 { Key.PrnBaudrate, Key.PrnPaper, Key.PrnFont };
             /// <summary>
@@ -79,7 +79,7 @@ namespace ZendeDor
             public (string, string) Attributes(Key key)
             {
                 int iv = _values[key];
-                string v1 = (iv < 0) ? (string)null : Convert.ToString(iv);
+                string v1 = (iv < 0) ? null : Convert.ToString(iv);
                 string v2 = null;
                 switch (key) 
                 {
@@ -118,7 +118,7 @@ namespace ZendeDor
                 foreach( Setup.Key key in keys)
                 {
                     var xatt = ans.Root.Attribute(tag[(int)key]);
-                    if( null != xatt && int.TryParse( xatt.Value.ToString() , out int val))
+                    if( null != xatt && int.TryParse( xatt.Value , out int val))
                        _values[key] = val;
                 }
             }

@@ -280,8 +280,8 @@ public sealed class SetupDevice : Setup
 		foreach (var ctrl in _checks) ctrl.Checked = false;
 		// These two labels are restored because ValuesToControls appends the dot width and
 		// character count to them.
-		_checks[8].Text = _check_text[8];	// ширина
-		_checks[9].Text = _check_text[9];	// шрифт
+		_checks[(int)Key.PrnPaper].Text = _check_text[(int)Key.PrnPaper];	// ширина
+		_checks[(int)Key.PrnFont].Text = _check_text[(int)Key.PrnFont];	// шрифт
 		_suppress = false;
 	}
 
@@ -296,7 +296,7 @@ public sealed class SetupDevice : Setup
 
 		for (Key key = Key.ComBaudrate; key <= Key.DrwPin; key++)
 		{
-			int index = (int)key + 0;
+			int index = (int)key;
 			int val = this[key];
 			var ctrl = _controls[index];
 
@@ -304,7 +304,7 @@ public sealed class SetupDevice : Setup
 			{
 				// The first two keys, COM speed and printer speed, store the rate itself, such as
 				// 57600, rather than a list index. All other combo keys store the index.
-				if (key <= Key.ComBaudrate + 1)           // Set the numeric value of the combo box text directly
+				if (key <= Key.PrnBaudrate)           // Set the numeric value of the combo box text directly
 				{
 					var combo = ctrl as ComboBox;
 					if (val >= 0) combo.Text = val.ToString();
@@ -371,10 +371,10 @@ public sealed class SetupDevice : Setup
 		// These values are only shown in the row labels and have no control of their own.
 		int width = this[Key.PrnWidth];	// print width in dots for information in checkbox width (ширина)
 		if (width > 0)
-			_checks[8].Text = $"{_check_text[8]} ({width} точек)";
+			_checks[(int)Key.PrnPaper].Text = $"{_check_text[(int)Key.PrnPaper]} ({width} точек)";
 		int tape = this[Key.PrnLength];	// line length in chars for information in checkbox font (шрифт)
 		if (tape > 0)
-			_checks[9].Text = $"{_check_text[9]} ({tape} симв.)";
+			_checks[(int)Key.PrnFont].Text = $"{_check_text[(int)Key.PrnFont]} ({tape} симв.)";
 
 		_suppress = false;
 	}
@@ -386,18 +386,18 @@ public sealed class SetupDevice : Setup
 	{
 		// Saving the printer speed, width or font also saves the printer model, so the model row
 		// is ticked whenever row 1, 8 or 9 is ticked.
-		_checks[2].Checked |= _checks[1].Checked | _checks[8].Checked | _checks[9].Checked;
+		_checks[(int)Key.PrnModel].Checked |= _checks[(int)Key.PrnBaudrate].Checked | _checks[(int)Key.PrnPaper].Checked | _checks[(int)Key.PrnFont].Checked;
 
 		// Traverse all keys and copy values of active controls into storage
 		for (Key key = Key.ComBaudrate; (int)key < Count - 1; key++)
 		{
-			int index = (int)key + 0;
+			int index = (int)key;
 			// -1 marks the value as not to be saved. ValuesToControls skips negative values, so
 			// the control stays cleared.
 			if (!_checks[index].Checked) this[key] = -1;			// -1 means unchecked
 			else
 				if (key < Key.OptTaxBase)				// combo box
-					if (key <= Key.ComBaudrate + 1)		// едит полное значение ком-порта
+					if (key <= Key.PrnBaudrate)		// едит полное значение ком-порта
 					{
 						var combo = _controls[index] as ComboBox;
 						// Text that does not parse is stored as -1, the same as an unticked row.
@@ -458,7 +458,7 @@ public class ComButton : RadioButton
 public class NumericTriple
 {
 	public NumericUpDown Pin, Rise, Fall;
-	private static Label pin, rise, fall;
+	private static Label pinLabel, riseLabel, fallLabel;
 	public int Index;
 	public NumericTriple(int index, int height)
 	{
@@ -494,21 +494,21 @@ public class NumericTriple
 			TabIndex = index,
 		};
 
-		pin = new Label
+		pinLabel = new Label
 		{
 			Location = new Point(0, 0),
 			Size = new Size(57, 15),
 			TabIndex = index,
 			Text = "Контакт"
 		};
-		rise = new Label
+		riseLabel = new Label
 		{
 			Location = new Point(57, 0),
 			Size = new Size(57, 15),
 			TabIndex = index,
 			Text = "Фронт"
 		};
-		fall = new Label
+		fallLabel = new Label
 		{
 			Location = new Point(57 + 57, 0),
 			Size = new Size(57, 15),
@@ -518,9 +518,9 @@ public class NumericTriple
 	}
 	public void AddTo(Panel panel)
 	{
-		panel.Controls.Add(pin);
-		panel.Controls.Add(rise);
-		panel.Controls.Add(fall);
+		panel.Controls.Add(pinLabel);
+		panel.Controls.Add(riseLabel);
+		panel.Controls.Add(fallLabel);
 
 		panel.Controls.Add(Pin);
 		panel.Controls.Add(Rise);

@@ -177,7 +177,7 @@ namespace ZendeDor
             public const byte RES_TIMEOUT = 2;
             public const byte RES_READ_ERROR = 3;
             public const byte RES_NAK = 4;
-            public const byte RES_HZ = 5;
+            public const byte RES_GARBAGE = 5;
         }
     }
 }

@@ -13,7 +13,7 @@ namespace ZendeDor
     /// </summary>
     public class SolrerexSnCtrl
     {
-        private const string SN_FILE_NAME = "SolrerexSN.log"; // из базовой директории конфига
+        private const string SN_LOG_FILE_NAME = "SolrerexSN.log"; // из базовой директории конфига
 
         const int SN_LENGTH  = 15;
 
@@ -72,7 +72,7 @@ namespace ZendeDor
                 // openFileWithSN calls until closeFiles.
                 if (writerSN == null)
                 { 
-                    string fpathLog = System.IO.Path.Combine(selteVan.SolrerexPosCfg.GetSolrerexDataDir(), SN_FILE_NAME);
+                    string fpathLog = System.IO.Path.Combine(selteVan.SolrerexPosCfg.GetSolrerexDataDir(), SN_LOG_FILE_NAME);
                     writerSN = new System.IO.StreamWriter(fpathLog, true, CURR_ENCODING);
                 }
 
@@ -85,7 +85,7 @@ namespace ZendeDor
                 // Ownership passes to readerSN, and clearing fileSN stops finally from closing it.
                 readerSN = fileSN; fileSN = null;
 
-                writeLogLineAsync($"# Opened file '{fpath}'");
+                writeLogLine($"# Opened file '{fpath}'");
             }
             finally
             {
@@ -122,7 +122,7 @@ namespace ZendeDor
         /// </summary>
         public bool getNextPostfixSN(out string txtSn)
         {
-            byte[] postfixSn = new byte[] { (byte)'0', (byte)'6', (byte)'5' };
+            byte[] snPrefix = new byte[] { (byte)'0', (byte)'6', (byte)'5' };
             txtSn = null;
 
             int currInxSN = contentLenSN;
@@ -131,7 +131,7 @@ namespace ZendeDor
             {
                 for (; ; )
                 {
-                    currInxSN = FindLastSubSeq(contentSN, currInxSN, postfixSn);
+                    currInxSN = FindLastSubSeq(contentSN, currInxSN, snPrefix);
                     if (-1 == currInxSN) { return false; }
 
                     // В конце файла проверяем хватает ли символов для чтения короткой SN
@@ -140,7 +140,7 @@ namespace ZendeDor
                         // A match closer than 15 bytes to the logical end cannot hold a whole
                         // number, so earlier matches are taken until one fits. If there is none,
                         // the index is -1, GetString throws, and the method returns false.
-                        currInxSN = FindLastSubSeq(contentSN, currInxSN, postfixSn);
+                        currInxSN = FindLastSubSeq(contentSN, currInxSN, snPrefix);
                     }
 
                     txtSn = CURR_ENCODING.GetString(contentSN, currInxSN, SN_LENGTH);
@@ -172,8 +172,8 @@ namespace ZendeDor
             {
                 try
                 {
-                    string getFreeSN = CURR_ENCODING.GetString(contentSN, contentLastInx, SN_LENGTH);
-                    if (0 == string.Compare(getFreeSN, fiscalSN))
+                    string freeSN = CURR_ENCODING.GetString(contentSN, contentLastInx, SN_LENGTH);
+                    if (0 == string.Compare(freeSN, fiscalSN))
                     {
                         contentLenSN = contentLastInx;
                     }
@@ -189,7 +189,7 @@ namespace ZendeDor
                 readerSN.SetLength(contentLenSN);
             }
 
-            writeLogLineAsync($"{fiscalSN};{fiscalMAC}");
+            writeLogLine($"{fiscalSN};{fiscalMAC}");
         }
 
         /// <summary>
@@ -228,7 +228,7 @@ namespace ZendeDor
         /// Appends "text;HH:mm:ss dd.MM.yyyy;" in local time. Nothing is logged before a file is
         /// opened or after closeFiles.
         /// </summary>
-        private void writeLogLineAsync(string ln)
+        private void writeLogLine(string ln)
         {
             if (null == writerSN) { return; }
             try
@@ -249,7 +249,7 @@ namespace ZendeDor
     {
         //========================================= Фискальные тэги для документа =============================================
 
-        public readonly System.Collections.Generic.Dictionary<string, string> ficalTag2Name =
+        public readonly System.Collections.Generic.Dictionary<string, string> fiscalTag2Name =
             new System.Collections.Generic.Dictionary<string, string>()
             {
             // Итоговый чек

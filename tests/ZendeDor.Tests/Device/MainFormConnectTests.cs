@@ -62,7 +62,7 @@ namespace ZendeDor.Tests
                 // the LAN search takes the first ARP entry with the vendor prefix, none leaves the IP
                 var ip = Ui.Get<TextBox>(form, "MainConnectionLanIP_text");
                 ip.Text = "127.0.0.1";
-                IpMac[] vendor = new ArpLookupService().GetIPAddress().Where(a => a.mac.StartsWith("00-22")).ToArray();
+                IpMac[] vendor = new ArpLookupService().GetIpMacTable().Where(a => a.mac.StartsWith("00-22")).ToArray();
                 Ui.Call(form, "Initialize_LAN_button");
                 Assert.Equal(vendor.Length > 0 ? vendor[0].ip.ToString() : "127.0.0.1", ip.Text);
                 Assert.Equal(vendor.Length, Ui.Log(form).Split('\n').Count(l => l.Contains("LAN: Найден IP")));
