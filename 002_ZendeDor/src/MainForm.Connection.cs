@@ -104,13 +104,12 @@ namespace ZendeDor {
 
 		public MainForm() {
 			Init_Solrerex();
-			ContextMenuStrip contextMenuStrip1 = new ContextMenuStrip();
-			MainDateTimeSerial_number.ContextMenuStrip = contextMenuStrip1;
+			MainDateTimeSerial_number.ContextMenuStrip = new ContextMenuStrip();
 			EnableAutoGenReceipt(autoGenReceipt);
 			BottomToWizard_button.Visible = BottomToWizard_button.Enabled = true;
 		}
 
-		private void TabControl1_DrawItem(object sender, DrawItemEventArgs e) {
+		private void TabControl_Main_DrawItem(object sender, DrawItemEventArgs e) {
 			Graphics g = e.Graphics;
 			TabPage t = this.tabControl_Main.TabPages[e.Index];
 			Brush b = ((e.State & DrawItemState.Selected) != 0) ?
@@ -318,14 +317,14 @@ namespace ZendeDor {
 		}
 
 		/// <summary>
-		/// Same CRC starting at offset with; the skipped range start..stop is relative to that
+		/// Same CRC starting at offset; the skipped range start..stop is relative to that
 		/// offset.
 		/// </summary>
-		public static ushort CRC16_CCITT(byte[] Data, int with, int start, int stop) {
+		public static ushort CRC16_CCITT(byte[] Data, int offset, int start, int stop) {
 			ushort Result = 0xFFFF;
 			ushort Polynom = 0x1021;
-			for (int i = with; i < Data.Length; i++) {
-				if (i >= (start + with) && i <= (stop + with)) continue;
+			for (int i = offset; i < Data.Length; i++) {
+				if (i >= (start + offset) && i <= (stop + offset)) continue;
 				Result ^= (ushort)(Data[i] << 8);
 				for (int j = 0; j < 8; j++) {
 					if ((Result & 0x8000) != 0) {
@@ -493,7 +492,7 @@ namespace ZendeDor {
 						// 17280000 / 9600 = 1800 ms.
 						byte ret = COM_CommandExecute(COMMAND.Cmd(Solrerex.CMD.GET_DATE), 17280000 / rate);
 						COM_Disconnect();
-						if (ret != 0) {
+						if (ret != Solrerex.ComCodes.RES_SUCCESS) {
 							continue;
 						}
 						try { x_answer = XDocument.Parse(answer); } catch (System.Xml.XmlException) { continue; }
@@ -546,8 +545,6 @@ namespace ZendeDor {
 			Com = new ComButton[names.Length];
 			int i = 0;
 			foreach (string item in names) {
-				ComButton[] com = Com;
-				int com2 = i;
 				ComButton comButton = new ComButton {
 					Rate = 115200,
 					AutoSize = true,
@@ -555,16 +552,14 @@ namespace ZendeDor {
 					Dock = DockStyle.Left,
 					Enabled = !scanComPorts,
 					Name = item,
-				} as ComButton;
+				};
 				comButton.Text = item.Substring(0, 3).Equals("COM") ? item.Remove(0, 3) : item;
 				comButton.UseVisualStyleBackColor = true;
 				comButton.Visible = true;
-				ComButton comButton2 = comButton;
-				com[com2] = comButton;
-				ComButton comButton3 = comButton2;
-				MainConnectionCom_panel.Controls.Add(comButton3);
-				comButton3.CheckedChanged += new System.EventHandler(MainConnectionCOM_radio_CheckedChanged);
-				comButton3.BringToFront();
+				Com[i] = comButton;
+				MainConnectionCom_panel.Controls.Add(comButton);
+				comButton.CheckedChanged += new System.EventHandler(MainConnectionCOM_radio_CheckedChanged);
+				comButton.BringToFront();
 				i++;
 			}
 		}
@@ -583,8 +578,7 @@ namespace ZendeDor {
 			ComButton item = (ComButton)sender;
 			if (item != null && item.Enabled && item.Checked) {
 				ComSelected = item;
-				int baudrate = item.Rate;
-				MainConnectionComBaudrate_comboBox.SelectedItem = baudrate.ToString();
+				MainConnectionComBaudrate_comboBox.SelectedItem = item.Rate.ToString();
 				MainConnectionLan_radio.Checked =
 				MainConnectionSer_radio.Checked = false;
 			}
@@ -699,10 +693,10 @@ namespace ZendeDor {
 		/// </summary>
 		private byte COM_CommandExecute(string command, long timeout) {
 			if (!ComFiscalReg_IsOpen) {
-				return 1;
+				return Solrerex.ComCodes.RES_WRITE_ERROR;
 			}
 			if (String.IsNullOrEmpty(command)) {
-				return 1;
+				return Solrerex.ComCodes.RES_WRITE_ERROR;
 			}
 			// Вставляем кол-во байт с учетом кириллицы в windows-1251
 			List<byte> list = new List<byte> {
@@ -727,10 +721,10 @@ namespace ZendeDor {
 					ComFiscalReg.Write(list.ToArray(), 0, list.Count);
 				} catch (Exception ex) {
 					ErrorShow("Ошибка передачи команды в порт: " + ComFiscalReg.PortName + "\n", "", ex);
-					return 1;
+					return Solrerex.ComCodes.RES_WRITE_ERROR;
 				}
 				if (COM_timeout(timeout)) {
-					return 2;
+					return Solrerex.ComCodes.RES_TIMEOUT;
 				}
 				try {
 					ComFiscalReg.Read(buffer, 0, 1);
@@ -747,16 +741,16 @@ namespace ZendeDor {
 							// The trailing checksum byte is read only to clear it from the port;
 							// it is not compared.
 							ComFiscalReg.Read(buffer, 1, 1); // считываем контрольную сумму
-							return 0;
+							return Solrerex.ComCodes.RES_SUCCESS;
 						default:
-							return 5;
+							return Solrerex.ComCodes.RES_GARBAGE;
 					}
 				} catch (Exception ex) {
 					ErrorShow("Ошибка чтения из устройства: " + ComFiscalReg.PortName + "\n", "", ex);
-					return 3;
+					return Solrerex.ComCodes.RES_READ_ERROR;
 				}
 			}
-			return 4;
+			return Solrerex.ComCodes.RES_NAK;
 		}
 
 		private bool LAN_CommandExecute(string command) {

@@ -517,7 +517,7 @@ namespace ZendeDor
             this.copyAllToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.clearAllToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.contextMenuStrip_Reg = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.сalculateToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.calculateToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.verifyToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.contextMenuStrip_Theme = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.menuItem_ColorScheme = new System.Windows.Forms.ToolStripMenuItem();
@@ -732,7 +732,7 @@ namespace ZendeDor
             this.tabControl_Main.SelectedIndex = 0;
             this.tabControl_Main.Size = new System.Drawing.Size(1100, 566);
             this.tabControl_Main.TabIndex = 0;
-            this.tabControl_Main.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.TabControl1_DrawItem);
+            this.tabControl_Main.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.TabControl_Main_DrawItem);
             // 
             // Main_Page
             // 
@@ -3206,7 +3206,7 @@ namespace ZendeDor
             this.button_Calculate.TabIndex = 1;
             this.button_Calculate.Text = "Рассчитать РН";
             this.button_Calculate.UseVisualStyleBackColor = true;
-            this.button_Calculate.Click += new System.EventHandler(this.СalculateToolStripMenuItem_Click);
+            this.button_Calculate.Click += new System.EventHandler(this.CalculateToolStripMenuItem_Click);
             // 
             // button_Verify
             // 
@@ -6184,17 +6184,17 @@ namespace ZendeDor
             // contextMenuStrip_Reg
             // 
             this.contextMenuStrip_Reg.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.сalculateToolStripMenuItem,
+            this.calculateToolStripMenuItem,
             this.verifyToolStripMenuItem});
             this.contextMenuStrip_Reg.Name = "contextMenuStrip_Reg";
             this.contextMenuStrip_Reg.Size = new System.Drawing.Size(201, 48);
             // 
-            // сalculateToolStripMenuItem
+            // calculateToolStripMenuItem
             // 
-            this.сalculateToolStripMenuItem.Name = "сalculateToolStripMenuItem";
-            this.сalculateToolStripMenuItem.Size = new System.Drawing.Size(200, 22);
-            this.сalculateToolStripMenuItem.Text = "Рассчитать РН";
-            this.сalculateToolStripMenuItem.Click += new System.EventHandler(this.СalculateToolStripMenuItem_Click);
+            this.calculateToolStripMenuItem.Name = "calculateToolStripMenuItem";
+            this.calculateToolStripMenuItem.Size = new System.Drawing.Size(200, 22);
+            this.calculateToolStripMenuItem.Text = "Рассчитать РН";
+            this.calculateToolStripMenuItem.Click += new System.EventHandler(this.CalculateToolStripMenuItem_Click);
             // 
             // verifyToolStripMenuItem
             // 
@@ -6273,10 +6273,10 @@ namespace ZendeDor
             this.Controls.Add(this.richTextBox_Log);
             this.Controls.Add(this.Bottom_panel);
             this.Name = "MainForm";
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Form1_FormClosed);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.MainForm_FormClosed);
             this.Load += new System.EventHandler(this.MainForm_Load);
-            this.Shown += new System.EventHandler(this.Form1_Shown);
-            this.Resize += new System.EventHandler(this.Form1_Resize);
+            this.Shown += new System.EventHandler(this.MainForm_Shown);
+            this.Resize += new System.EventHandler(this.MainForm_Resize);
             this.contextMenuStrip_Log.ResumeLayout(false);
             this.contextMenuStrip_Reg.ResumeLayout(false);
             this.contextMenuStrip_Theme.ResumeLayout(false);

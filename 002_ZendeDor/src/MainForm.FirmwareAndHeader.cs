@@ -24,7 +24,7 @@ namespace ZendeDor
     {
         private FW_Status Check_FW_Status(bool trace=true)
         {
-            var st = new FW_Status(){Success=false, Status='0', Lengh=0, Mark="", CRC="", rmsg=""};
+            var st = new FW_Status(){Success=false, Status='0', Length=0, Mark="", CRC="", rmsg=""};
             if(Command_Flash(4, 0, 123, null, null, trace))
             {
                 var fla = x_answer.Root.Attribute("FLASH");
@@ -35,9 +35,9 @@ namespace ZendeDor
                 // can only clear it.
                 st.Success = (fla != null & fln != null & fps != null & crc != null);
                 // An answer lacking LENGTH fails the parse and so reports failure.
-                st.Success &= int.TryParse(fln?.Value.ToString(), out st.Lengh);
+                st.Success &= int.TryParse(fln?.Value, out st.Length);
                 // The status digit is the fourth character of the FLASH attribute.
-                if(fla != null) st.Status = fla.Value.ToString()[3];
+                if(fla != null) st.Status = fla.Value[3];
 
                 st.rmsg = $"Статус = {st.Status}: ";
                 switch(st.Status)
@@ -48,13 +48,13 @@ namespace ZendeDor
                     case '7':   st.rmsg += "Прошивка установлена!";      break;
                     default:    st.rmsg += "Некорректный статус!";    st.Success = false;     break;
                 }
-                st.rmsg += $"\nРазмер = {st.Lengh} байт";
-                if(fps != null) st.Mark = fps.Value.ToString();
+                st.rmsg += $"\nРазмер = {st.Length} байт";
+                if(fps != null) st.Mark = fps.Value;
                 // The file counts as written correctly only when MARK equals "DEADBEEF" exactly.
                 var b = st.Mark.Equals("DEADBEEF");
                 st.rmsg += "\nПризнак = " + st.Mark + ": " + (b ? "Файл записан корректно!" : "Файл пустой или некорректный!");
                 st.Success &= b;
-                if(crc != null) st.CRC = crc.Value.ToString();
+                if(crc != null) st.CRC = crc.Value;
                 // The device CRC is compared as text with the CRC field, so both must use the same
                 // hex case and width ("X8" is what the download sets).
                 b = st.CRC.Equals(TestFirmwareCRC_text.Text);
@@ -179,10 +179,10 @@ namespace ZendeDor
             // would report for this image.
             if(ser == '2') d[fln-8] = d[fln-2] = 0x32;
 
-            var herCRC = CRC32.GetCRC32(d, fln);
+            var imageCrc = CRC32.GetCRC32(d, fln);
             // If the device already reports the same CRC as the prepared built-in image, nothing
             // is written and "Готово!" is not logged.
-            if(crc == herCRC) return;
+            if(crc == imageCrc) return;
 
             Log_Invoke(' ', "Проверка FLASH памяти...");
             richTextBox_Log.Refresh();
@@ -232,7 +232,7 @@ namespace ZendeDor
                 // Only after an install is the device asked for its CRC again; it must now equal
                 // the CRC of the image written above.
                 get_version_data(false, out ser, out crc);
-                if(crc != herCRC)
+                if(crc != imageCrc)
                     throw new Exception("Сбой при проверке FLASH памяти: ошибка CRC");
             }
             Log_Invoke('.', "Готово!");

@@ -219,7 +219,7 @@ namespace ZendeDor
 			{
 				// Undoes XML escaping so that the tag values are shown as they are stored; "&amp;"
 				// goes last so that text is decoded once. "&equ;" is not a standard XML entity.
-				Response_Form.AddLine(s.Replace("&quot;", "\"").Replace("&apos;", "'").Replace("&equ;", "=").Replace("&amp;", "" + '&'),0);
+				Response_Form.AddLine(s.Replace("&quot;", "\"").Replace("&apos;", "'").Replace("&equ;", "=").Replace("&amp;", "&"),0);
 			}
 			Response_Form.ShowDialog();
 			return true;

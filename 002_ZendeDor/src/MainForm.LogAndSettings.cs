@@ -54,8 +54,7 @@ namespace ZendeDor
             bool res = true;
             try
             {
-                byte[] CMD = DeviceEncoding.GetBytes(command);
-                ServiceFiscalReg.WriteData(CMD);
+                ServiceFiscalReg.WriteData(DeviceEncoding.GetBytes(command));
                 ReadFromService();
                 TestErrorFromService(answer, false);
             }
@@ -126,7 +125,7 @@ namespace ZendeDor
                     {
                         if (dir == b.mark)
                         {
-                            l.color = b.brush;
+                            l.color = b.color;
                             break;
                         }
                     }
@@ -182,14 +181,13 @@ namespace ZendeDor
         /// </summary>
         public bool Command_OK(Solrerex.CMD cmd, string a1 = "", string a2 = null, string a3 = null, string data = null, long delay = 0, bool logger = true)
         {
-            string val = data; long t = delay; bool log = logger;
-            string CMD = cmd == Solrerex.CMD.FREE ? a1 : COMMAND.Cmd(cmd, a1, a2, a3, val);
+            string CMD = cmd == Solrerex.CMD.FREE ? a1 : COMMAND.Cmd(cmd, a1, a2, a3, data);
 
-            if (t == 0)
+            if (delay == 0)
             {
-                t = COMMAND.Timeout(cmd);
+                delay = COMMAND.Timeout(cmd);
             }
-            if (log)
+            if (logger)
                 Log_Invoke('<', CMD, 0);
             long start_time = DateTime.Now.Ticks;
             bool ret_val = false;
@@ -203,7 +201,7 @@ namespace ZendeDor
                     COM_Connect(ComSelected);
 
                 // Codes not listed here leave ret_val false without logging anything.
-                switch (COM_CommandExecute(CMD, t))
+                switch (COM_CommandExecute(CMD, delay))
                 {
                     case Solrerex.ComCodes.RES_SUCCESS:
                         ret_val = true;
@@ -244,7 +242,7 @@ namespace ZendeDor
                 // Log_Parse decides success from the parsed reply. The reply is logged in red
                 // ('!') when it reports failure.
                 ret_val = Log_Parse();
-                if (log)
+                if (logger)
                     Log_Invoke(ret_val ? '>' : '!', answer, start_time);
                 return ret_val;
             }
@@ -405,7 +403,7 @@ namespace ZendeDor
                 XElement km = init_program.Root.Element("KM") ?? DefaultKMData();
                 foreach (var col in km.Elements())
                 {
-                    comboBox_Mark.Items.Add(col.Value.ToString());
+                    comboBox_Mark.Items.Add(col.Value);
                 }
 
                 return;
@@ -417,7 +415,7 @@ namespace ZendeDor
             }
         }
 
-        private void Form1_FormClosed(object sender, FormClosedEventArgs e)
+        private void MainForm_FormClosed(object sender, FormClosedEventArgs e)
         {
             SaveWindowPosition();
             snCtrl.closeFiles();
@@ -490,14 +488,14 @@ namespace ZendeDor
             SparkSerialFile.Close();
         }
 
-        private void Form1_Resize(object sender, EventArgs e)
+        private void MainForm_Resize(object sender, EventArgs e)
         {
             Progress?.Resize(ClientSize.Width);
         }
 
-        private void Form1_Shown(object sender, EventArgs e)
+        private void MainForm_Shown(object sender, EventArgs e)
         {
-            Form1_Resize(sender, e);
+            MainForm_Resize(sender, e);
             TestAutoReceiptItems_numeric_ValueChanged(null, e);
             Initialize_COM_buttons(false);
         }
@@ -823,7 +821,7 @@ namespace ZendeDor
 
             try
             {
-                XDocument xdoc = XDocument.Parse(TestCommand_comboBox.Text);
+                XDocument.Parse(TestCommand_comboBox.Text);
             }
             catch (Exception ex)
             {

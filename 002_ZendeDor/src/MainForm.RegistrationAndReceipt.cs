@@ -128,7 +128,7 @@ namespace ZendeDor
             ser = ser_num.ToString().Trim();
             return true;
         }
-        private void СalculateToolStripMenuItem_Click(object sender, EventArgs e)
+        private void CalculateToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (!GetToolStripMenuItems(out string reg, out string inn, out string ser))
             {

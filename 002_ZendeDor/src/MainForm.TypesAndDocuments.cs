@@ -43,7 +43,7 @@ namespace ZendeDor
         private struct LogColors
         {
             public char mark;
-            public Color brush;
+            public Color color;
         }
 
         public struct LogMessage
@@ -54,13 +54,13 @@ namespace ZendeDor
 
         static readonly LogColors[] MarkColors = new LogColors[]
         {
-          new LogColors  { mark = '<', brush = Color.Black },
-          new LogColors  { mark = '>', brush = Color.Blue },
-          new LogColors  { mark = '!', brush = Color.Red },
-          new LogColors  { mark = '+', brush = Color.Brown },
-          new LogColors { mark = '-', brush = Color.DarkViolet },
-          new LogColors { mark = '.', brush = Color.Green},
-          new LogColors { mark = ' ', brush = Color.Brown },
+          new LogColors  { mark = '<', color = Color.Black },
+          new LogColors  { mark = '>', color = Color.Blue },
+          new LogColors  { mark = '!', color = Color.Red },
+          new LogColors  { mark = '+', color = Color.Brown },
+          new LogColors { mark = '-', color = Color.DarkViolet },
+          new LogColors { mark = '.', color = Color.Green},
+          new LogColors { mark = ' ', color = Color.Brown },
         };
         
         private struct Key
@@ -165,7 +165,7 @@ namespace ZendeDor
         {
             public bool Success;
             public char Status;
-            public int Lengh;
+            public int Length;
             public string Mark;
             public string CRC;
             public string rmsg;

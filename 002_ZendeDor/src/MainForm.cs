@@ -186,12 +186,7 @@ namespace ZendeDor
         private Button TestDrawerOpen_button;
         private Button TestDrawerGet_button;
         private ContextMenuStrip contextMenuStrip_Reg;
-        /// <summary>
-        /// The first letter of this name is not the Latin "c" but a look-alike character from
-        /// another alphabet. A search for "calculateToolStripMenuItem" typed in Latin letters will
-        /// not find it, so copy the name exactly when referring to it.
-        /// </summary>
-        private ToolStripMenuItem сalculateToolStripMenuItem;
+        private ToolStripMenuItem calculateToolStripMenuItem;
         private ToolStripMenuItem verifyToolStripMenuItem;
         private Panel RegData_panel4;
         private CheckedListBox RegDataReason_checkedList;

@@ -28,7 +28,7 @@ namespace ZendeDor.Tests
                 grid.Rows[1].Cells[0].Value = "7701234567";
                 grid.Rows[2].Cells[0].Value = "ООО Ромашка";
                 grid.Rows[12].Cells[0].Value = serial;
-                Ui.Click(form, "СalculateToolStripMenuItem_Click");
+                Ui.Click(form, "CalculateToolStripMenuItem_Click");
                 string rn = (string)grid.Rows[0].Cells[0].Value;
                 Assert.Equal(MainForm.GenerateRegNumber("25", "7701234567", serial), rn);
                 Ui.Click(form, "VerifyToolStripMenuItem_Click");
