@@ -4305,7 +4305,7 @@ namespace ZendeDor
             this.textBox_Ticket_FoivID.Size = new System.Drawing.Size(40, 23);
             this.textBox_Ticket_FoivID.TabIndex = 2;
             this.textBox_Ticket_FoivID.Text = "030";
-            this.textBox_Ticket_FoivID.TextChanged += new System.EventHandler(this.TextBox_TextChanged);
+            this.textBox_Ticket_FoivID.TextChanged += new System.EventHandler(this.TextBox_Foiv_TextChanged);
             // 
             // label_FoivDate
             // 
@@ -4344,7 +4344,7 @@ namespace ZendeDor
             this.textBox_Ticket_FoivNo.Size = new System.Drawing.Size(70, 23);
             this.textBox_Ticket_FoivNo.TabIndex = 6;
             this.textBox_Ticket_FoivNo.Text = "номер";
-            this.textBox_Ticket_FoivNo.TextChanged += new System.EventHandler(this.TextBox_TextChanged);
+            this.textBox_Ticket_FoivNo.TextChanged += new System.EventHandler(this.TextBox_Foiv_TextChanged);
             // 
             // label_Ticket_Foiv
             // 
@@ -4363,7 +4363,7 @@ namespace ZendeDor
             this.textBox_Ticket_Foiv.Size = new System.Drawing.Size(100, 23);
             this.textBox_Ticket_Foiv.TabIndex = 8;
             this.textBox_Ticket_Foiv.Text = "значение";
-            this.textBox_Ticket_Foiv.TextChanged += new System.EventHandler(this.TextBox_TextChanged);
+            this.textBox_Ticket_Foiv.TextChanged += new System.EventHandler(this.TextBox_Foiv_TextChanged);
             // 
             // panel_ItemMark
             // 

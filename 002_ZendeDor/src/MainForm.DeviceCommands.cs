@@ -22,7 +22,7 @@ namespace ZendeDor {
             // checks.
             string sSERIAL = GetValue("SERIAL").TrimStart().Trim();
             if (string.IsNullOrEmpty(sSERIAL)) Log_Invoke('!', $"СЕРИЙНЫЙ НОМЕР ПУСТОЙ !!!");
-            else if (sSERIAL.Length < 9 || !ulong.TryParse(sSERIAL, out ulong num)) Log_Invoke('!', $"СЕРИЙНЫЙ НОМЕР НЕКОРРЕКТНЫЙ: {sSERIAL}");
+            else if (sSERIAL.Length < 9 || !ulong.TryParse(sSERIAL, out _)) Log_Invoke('!', $"СЕРИЙНЫЙ НОМЕР НЕКОРРЕКТНЫЙ: {sSERIAL}");
             else Log_Invoke('!', $"УСТАНОВЛЕН СЕРИЙНЫЙ НОМЕР ККТ: {sSERIAL}");
             sSERIAL = GetValue("CRC32");
             // The CRC is compared as exact text, so a difference in case or leading zeros reports
@@ -175,8 +175,8 @@ namespace ZendeDor {
             Progress.Start(Progress_Bar.MODE.CMD, 30000, 500);
             Command_OK(Solrerex.CMD.MAKE_FISCAL, "RESET", delay: 30000, logger: true);
             Progress.Stop();
-            // Power_Reset runs even when the RESET command fails.
-            Power_Reset(60, 0);
+            // WaitForRestart runs even when the RESET command fails.
+            WaitForRestart(60, 0);
         }
         private void FW_Upload() {
             if (!Command_OK(Solrerex.CMD.GET_VER, "?")) return;
@@ -250,7 +250,7 @@ namespace ZendeDor {
         private bool Command_Get_OISM(bool trace = true) { return Command_OK(Solrerex.CMD.GET_OISM, "?", logger: trace); }
         private bool Command_Get_OKP(bool trace = true) { return Command_OK(Solrerex.CMD.GET_OKP, "?", logger: trace); }
 
-        private bool SetCheckedListBoxTopItem(DataGridView data, CheckedListBox bx, bool trace = true) {
+        private bool Command_Set_CheckedRows(DataGridView data, CheckedListBox bx, bool trace = true) {
             // The top item is always forced on, whatever the user chose. Its row is sent if it has
             // a value.
             bx.SetItemChecked(0, true);
@@ -271,24 +271,24 @@ namespace ZendeDor {
         private bool Command_Set_LAN(bool trace = true) {
             // With nothing checked there is nothing to send, and the caller sees success.
             if (SetupLAN_checkedList.CheckedItems.Count == 0) return true;
-            if (!SetCheckedListBoxTopItem(SetupLAN_data, SetupLAN_checkedList, trace)) return false;
+            if (!Command_Set_CheckedRows(SetupLAN_data, SetupLAN_checkedList, trace)) return false;
             // Changing LAN settings is followed by a power reset. The second argument is the
             // number of serial ports present at that moment.
-            Power_Reset(10, SerialPort.GetPortNames().Length);
+            WaitForRestart(10, SerialPort.GetPortNames().Length);
             return true;
         }
         private bool Command_Set_OFD(bool trace = true) {
             // OFD settings are also sent when only the client checkbox is ticked.
             if (SetupOFD_checkedList.CheckedItems.Count == 0 && !SetupOFDClient_check.Checked) return true;
-            return SetCheckedListBoxTopItem(SetupOFD_data, SetupOFD_checkedList, trace);
+            return Command_Set_CheckedRows(SetupOFD_data, SetupOFD_checkedList, trace);
         }
         private bool Command_Set_OISM(bool trace = true) {
             if (SetupOISMcheckedList.CheckedItems.Count == 0) return true;
-            return SetCheckedListBoxTopItem(SetupOISMdata, SetupOISMcheckedList, trace);
+            return Command_Set_CheckedRows(SetupOISMdata, SetupOISMcheckedList, trace);
         }
         private bool Command_Set_OKP(bool trace = true) {
             if (SetupOKP_checkedList.CheckedItems.Count == 0) return true;
-            return SetCheckedListBoxTopItem(SetupOKP_data, SetupOKP_checkedList, trace);
+            return Command_Set_CheckedRows(SetupOKP_data, SetupOKP_checkedList, trace);
         }
 
         private void HeaderDel() {
@@ -324,9 +324,9 @@ namespace ZendeDor {
             XAttribute attr = x_answer.Root.Attribute("REG");
             // decimal.Parse throws on a non-numeric REG. A missing REG shows 0.
             RegData_numeric.Value = attr != null ? decimal.Parse(attr.Value) : 0m;
-            RegData_text.Text = (attr = x_answer.Root.Attribute("FD")) != null ? attr.Value.ToString() + ": " : "";
-            RegData_text.Text += (attr = x_answer.Root.Attribute("DATE")) != null ? attr.Value.ToString() + " " : "";
-            RegData_text.Text += (attr = x_answer.Root.Attribute("TIME")) != null ? attr.Value.ToString() : "";
+            RegData_text.Text = (attr = x_answer.Root.Attribute("FD")) != null ? attr.Value + ": " : "";
+            RegData_text.Text += (attr = x_answer.Root.Attribute("DATE")) != null ? attr.Value + " " : "";
+            RegData_text.Text += (attr = x_answer.Root.Attribute("TIME")) != null ? attr.Value : "";
             // The FFD 1.2 box is ticked only when T1190 is exactly "4".
             checkBox_Reg_FFD12.Checked = (attr = x_answer.Root.Attribute("T1190")) != null && attr.Value == "4";
             attr = x_answer.Root.Attribute("BASE");
@@ -342,7 +342,7 @@ namespace ZendeDor {
                 RegDataModeA_checkList.GetItemCheckState(1) == CheckState.Checked;
         }
         private void SetRegData() {
-            string attr, att;
+            string data, att;
             if (RegData_check.Checked) {
                 att = Att("BASE", CreateBitSequence(RegDataReason_checkedList), false);
                 // An empty reason set stops the send with an error. Plain registration always
@@ -353,9 +353,9 @@ namespace ZendeDor {
             att += Att("T1062", CreateBitSequence(RegDataTax_checkedList), false);
             att += RegDataModeA_checkList.GetAttr();
             att += RegDataModeB_checkList.GetAttr();
-            attr = DataGrid_RegData_cell(RegData_check.Checked, RegDataNumber_check.Checked);
+            data = RegDataTags(RegData_check.Checked, RegDataNumber_check.Checked);
             // The print runs only after a successful registration.
-            if (Command_OK(Solrerex.CMD.REG, "", att, data: attr, logger: true)) Command_Print();
+            if (Command_OK(Solrerex.CMD.REG, "", att, data: data, logger: true)) Command_Print();
         }
         private void PrintRegData(int num) {
             if (Command_OK(Solrerex.CMD.GET_REG, num.ToString(), logger: true)) Command_Print();

@@ -77,11 +77,11 @@ namespace ZendeDor
             {
                 Log_Invoke(' ', "Обновление устанавливается. Устройство будет перезагружено...");
                 richTextBox_Log.Refresh();
-                // The port count is taken before the reset command so Power_Reset can wait for the
+                // The port count is taken before the reset command so WaitForRestart can wait for the
                 // device's port to come back after the reboot.
                 int ports = SerialPort.GetPortNames().Length;
                 if(Command_OK(Solrerex.CMD.DEVICE_JOB, "6", null,null,null,0, true))
-                    Power_Reset(30, ports);
+                    WaitForRestart(30, ports);
                 load_legal_FW(true);
                 if(TestFirmwareCRC_check.Checked)
                 {
@@ -188,7 +188,7 @@ namespace ZendeDor
             richTextBox_Log.Refresh();
             if(!Command_Flash(1, fln, 124, null, null, true))
             {
-                Log_Parse();
+                Answer_Parse();
                 throw new Exception("Не удалось проверить FLASH память: " + answer);
             }
             Progress.Start(Progress_Bar.MODE.OPE, fln, 1);
@@ -223,7 +223,7 @@ namespace ZendeDor
             }
             if(!Command_Flash(3, 0,0,null,null, true))
             {
-                Log_Parse();
+                Answer_Parse();
                 throw new Exception("Не удалось проверить FLASH память: " + answer);
             }
             Progress.Stop();
@@ -321,7 +321,7 @@ namespace ZendeDor
                 }
                 if(!Command_Flash(3, 0,0,null,null, !update_mode))
                 {
-                    Log_Parse();
+                    Answer_Parse();
                     throw new Exception("Сбой при загрузке файла: " + answer);
                 }
                 Log_Invoke(' ', $"Загрузка файла завершена, всего байт: {fw.Length}");
@@ -352,7 +352,7 @@ namespace ZendeDor
                 Progress.Start(Progress_Bar.MODE.CMD, 5000, 500);
                 if(!Command_Flash(1, fw.Length, 123, crc, null, !update_mode))
                 {
-                    Log_Parse();
+                    Answer_Parse();
                     throw new Exception("Не удалось очистить SPI память: " + answer);
                 }
                 Progress.Stop();

@@ -23,11 +23,9 @@ namespace ZendeDor
             // sharing let other programs read, edit or remove the file while it is held here.
             // KKTSerialSet writes into this stream.
             SparkSerialFile = new FileStream(Path.GetDirectoryName(SolrerexPosCfg.GetSolrerexDataDir()+ "\\") + "\\Solrerex Serial.txt", FileMode.Append, FileAccess.Write, FileShare.ReadWrite | FileShare.Delete );
-            string beta = null;
             string fullVersion = typeof(MainForm).Assembly.GetName().Version.ToString();
             string version = fullVersion.Remove(fullVersion.LastIndexOf('.'));
-            // beta is null, and concatenating null adds nothing to the title.
-            Text = "Утилита ZendeDor v" + version + beta;
+            Text = "Утилита ZendeDor v" + version;
             // The theme is loaded before any control is created. ApplyTheme runs last, so it also
             // reaches the grids and lists that the InitializeComponent* calls add at runtime.
             ColorTheme.LoadTheme();
@@ -293,7 +291,7 @@ namespace ZendeDor
             
         }
 
-        private bool Log_Parse()
+        private bool Answer_Parse()
         {
             // A root named "OK" means success. Otherwise, a first attribute "No" with a nonzero
             // code adds the storage-module error text to answer. int.Parse throws if that code is
@@ -563,7 +561,7 @@ namespace ZendeDor
                     !Command_OK(CMD.SET_SERIAL, sn))
                     throw new Exception("Ошибка записи или запрет установки серийного номера: " + sn);
                 // The port count is taken before the reset and passed in with it.
-                Power_Reset(10, portlen);
+                WaitForRestart(10, portlen);
                 if(!Command_OK(CMD.GET_VER,"X", null, null, null, 0, false))
                     throw new Exception($"Ошибка чтения серийного номера");
                 string info = x_answer.Root.Attribute("VER").Value;

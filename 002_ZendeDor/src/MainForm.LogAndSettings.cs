@@ -239,9 +239,9 @@ namespace ZendeDor
                     Log_Invoke('!', "Пустой ответ от ККТ!");
                     return false;
                 }
-                // Log_Parse decides success from the parsed reply. The reply is logged in red
+                // Answer_Parse decides success from the parsed reply. The reply is logged in red
                 // ('!') when it reports failure.
-                ret_val = Log_Parse();
+                ret_val = Answer_Parse();
                 if (logger)
                     Log_Invoke(ret_val ? '>' : '!', answer, start_time);
                 return ret_val;

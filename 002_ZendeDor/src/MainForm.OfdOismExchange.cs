@@ -96,11 +96,11 @@ namespace ZendeDor
 			}
 			try
 			{
-				Fdo ddd = new Fdo();
+				Fdo fdo = new Fdo();
 				Log_Invoke('.', "Передача документа в ОФД...");
 				// The raw message goes to the operator address and port from the form. The reply
 				// is handed back to the device unchanged.
-				byte[] dat = ddd.SendPacket(ofd_bytes, textBox_IP_OFD.Text.Trim(), (int)numericUpDown_Port_OFD.Value, Fdo.OPERATOR.OFD);
+				byte[] dat = fdo.SendPacket(ofd_bytes, textBox_IP_OFD.Text.Trim(), (int)numericUpDown_Port_OFD.Value, Fdo.OPERATOR.OFD);
 				if (dat==null)
 				{
 					throw new Exception("В ответ на сообщение от ОФД получен пустой пакет !");
@@ -122,11 +122,11 @@ namespace ZendeDor
 			bool sOk = false;
 			// The pending counter is taken from the text box, not from the device, so a counter
 			// the user has edited drives this check.
-			if (!int.TryParse(textBox_PendingMSG.Text, out int on) )
+			if (!int.TryParse(textBox_PendingMSG.Text, out int pending) )
 			{
 				ErrorShow("Некорректное значение счетчика непереданных документов");
 			}
-			else if (on <= 0)
+			else if (pending <= 0)
 			{
 				ErrorShow("Непереданных документов нет");
 			}
@@ -142,7 +142,7 @@ namespace ZendeDor
 					Command_OK(CMD.DO_OFD, "CANCEL");
 				}
 				else
-					textBox_PendingMSG.Text = (--on).ToString();
+					textBox_PendingMSG.Text = (--pending).ToString();
 				Cursor.Current = Cursors.Default;
 			}
 			return sOk;
@@ -376,8 +376,8 @@ namespace ZendeDor
 				Log_Invoke('.', "Передача уведомления в ОИСМ...");
 				// The network call sends raw bytes, so the joined hex text is converted here.
 				byte[] inp = Hex2byte(buff);
-				Fdo oo = new Fdo();
-				oism = oo.SendPacket(inp, textBox_AddressOISM.Text, (int)numericUpDown_PortOISM.Value, Fdo.OPERATOR.OISM);
+				Fdo fdo = new Fdo();
+				oism = fdo.SendPacket(inp, textBox_AddressOISM.Text, (int)numericUpDown_PortOISM.Value, Fdo.OPERATOR.OISM);
 				if (oism == null)
 				{
 					throw new Exception("В ответ на уведомление от ОИСМ получен пустой пакет!");
@@ -447,7 +447,7 @@ namespace ZendeDor
 				A_GetNotice(false);
 				// The notice text is read but not stored. Only CONF with the number and CRC16 from
 				// the device marks it as unloaded.
-				string buff = ReadNotice();
+				ReadNotice();
 				if (!Command_OK(CMD.DO_OISM, "CONF", Att("No", notice.first), Att("CRC", notice.crc)))
 				{
 					throw new Exception("Сбой выполнения команды \"Подтверждение выгрузки уведомления\"");
@@ -547,7 +547,6 @@ namespace ZendeDor
 						throw new Exception("Сбой выполнения команды \"Подтверждение выгрузки уведомления\"");
 					}
 					notice.count = get_attribute("COUNT");
-					int nxt = get_attribute("NEXT");
 					textBox_PendingNotice.Text = notice.count.ToString();
 				}
 				InfoShow("Уведомления сохранены в файл и подтверждены");
@@ -696,35 +695,35 @@ namespace ZendeDor
 			}
 			// The CRC16 covers the record written from index+4 onward. This value, not the
 			// device's CRC16, is the one sent with CONF.
-			notices[notice.first] = (int)CRC16_CCITT(buffer, index + 4, 2, 3);
+			notices[notice.first] = CRC16_CCITT(buffer, index + 4, 2, 3);
 		}
 		/// <summary>
 		/// Вставить в массив байт часть другого массива
 		/// </summary>
-		/// <param name="ToStr"> куда вставить </param>
-		/// <param name="InStr"> что вставить </param>
-		/// <param name="from"> с какого символа массива ToStr </param>
-		/// <param name="count"> количество символов массива ToStr, 0 - размер массива InStr, если больше , то остальное заполняется пробелами</param>
-		private static void PutBytesInArray(byte[] ToStr, byte[] InStr, uint from = 0, uint count = 0)
+		/// <param name="target"> куда вставить </param>
+		/// <param name="source"> что вставить </param>
+		/// <param name="from"> с какого символа массива target </param>
+		/// <param name="count"> количество символов массива target, 0 - размер массива source, если больше , то остальное заполняется пробелами</param>
+		private static void PutBytesInArray(byte[] target, byte[] source, uint from = 0, uint count = 0)
 		{
-			// If from+count goes past the end of ToStr, writing starts at 0 and covers the whole
-			// of ToStr instead.
-			uint s1 = (uint)((from + count) <= ToStr.Length ? from : 0);
-			uint s2 = (uint)(count == 0 || (from + count) > ToStr.Length ? (uint)ToStr.Length : count);
+			// If from+count goes past the end of target, writing starts at 0 and covers the whole
+			// of target instead.
+			uint s1 = (from + count) <= target.Length ? from : 0;
+			uint s2 = count == 0 || (from + count) > target.Length ? (uint)target.Length : count;
 			uint s3 = 0;
-			// If InStr is shorter than the field, the rest of the field is padded with spaces.
-			if (s2 > InStr.Length)
+			// If source is shorter than the field, the rest of the field is padded with spaces.
+			if (s2 > source.Length)
 			{
-				s3 = s2 - (uint)InStr.Length;
-				s2 = (uint)InStr.Length;
+				s3 = s2 - (uint)source.Length;
+				s2 = (uint)source.Length;
 			}
 			for (uint j = s1; j < s1 + s2; ++j)
 			{
-				ToStr[j] = InStr[j - s1];
+				target[j] = source[j - s1];
 			}
 			for (uint i = s1 + s2; i < s1 + s2 + s3; ++i)
 			{
-				ToStr[i] = 32;
+				target[i] = 32;
 			}
 		}
 
@@ -797,11 +796,11 @@ namespace ZendeDor
 			byte[] inp = Hex2byte(x_answer.Root.Value);
 			Thread.Sleep(10);
 			byte[] dat;
-			Fdo d = new Fdo();
+			Fdo fdo = new Fdo();
 			try
 			{
 				Log_Invoke('.', "Передача запроса на обновление ключей серверу ОКП");
-				dat = d.SendPacket(inp, key.url, key.port, Fdo.OPERATOR.OKP);
+				dat = fdo.SendPacket(inp, key.url, key.port, Fdo.OPERATOR.OKP);
 				if (dat == null)
 				{
 					ErrorShow("Получен пустой пакет !");

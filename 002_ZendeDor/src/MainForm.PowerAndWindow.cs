@@ -33,7 +33,7 @@ namespace ZendeDor
         /// choice. seconds sets the bar length at five steps per second, e.g. 10 seconds gives 50
         /// steps. numports 0 means only wait, with no port rescan.
         /// </summary>
-        void Power_Reset(int seconds, int numports)
+        void WaitForRestart(int seconds, int numports)
         {
             // Taken before the rescan, because the rescan can rebuild the port list and reset the
             // radio buttons.
@@ -98,7 +98,7 @@ namespace ZendeDor
         /// Any edit greys nothing out: it restores normal text colour and switches the option on,
         /// which also reaches CheckBox_Foiv_CheckedChanged.
         /// </summary>
-        private void TextBox_TextChanged(object sender, EventArgs e)
+        private void TextBox_Foiv_TextChanged(object sender, EventArgs e)
         {
             ((TextBox)sender).ForeColor = SystemColors.ControlText;
             checkBox_Foiv.Checked = true;

@@ -45,12 +45,11 @@ namespace ZendeDor
             SetupDev.ControlsToValues();
             Setup_Set(SetupDev, true);
         }
-        private static void SetCheckedListBoxItems(object e, bool set)
+        private static void SetCheckedListBoxItems(CheckedListBox list, bool set)
         {
-            CheckedListBox c = (CheckedListBox)e;
-            for (int i = 0; i < c.Items.Count; i++)
+            for (int i = 0; i < list.Items.Count; i++)
             {
-                c.SetItemChecked(i, set);
+                list.SetItemChecked(i, set);
             }
         }
         private void SetupLANGet_button_Click(object sender, EventArgs e)
@@ -100,7 +99,7 @@ namespace ZendeDor
             // same value again raises no new event, so this does not recurse.
             SetupOFDClient_check.Checked = true;
         }
-        private bool GetToolStripMenuItems(out string reg, out string inn, out string ser)
+        private bool GetRegNumberInputs(out string reg, out string inn, out string ser)
         {
             string[] msg = new string[]
             {
@@ -130,7 +129,7 @@ namespace ZendeDor
         }
         private void CalculateToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (!GetToolStripMenuItems(out string reg, out string inn, out string ser))
+            if (!GetRegNumberInputs(out string reg, out string inn, out string ser))
             {
                 return;
             }
@@ -164,7 +163,7 @@ namespace ZendeDor
         }
         private void VerifyToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (!GetToolStripMenuItems(out string reg, out string inn, out string ser))
+            if (!GetRegNumberInputs(out string reg, out string inn, out string ser))
             {
                 return;
             }
@@ -202,7 +201,7 @@ namespace ZendeDor
             RegDataNumber_check.Checked = !show;
             RegDataSet_button.Text = show ? "Пере-\nрегистрация" : "Регистрация";
         }
-        private string DataGrid_RegData_cell(bool rereg, bool regno)
+        private string RegDataTags(bool rereg, bool regno)
         {
             string data = "";
             foreach (DataGridViewRow r in Reg_data.Rows)
@@ -527,13 +526,13 @@ namespace ZendeDor
                 ErrorShow("Ошибка преобразования запроса на проверку кода маркировки в массив байт", "");
                 return false;
             }
-            Fdo fd = new();
+            Fdo fdo = new();
             try
             {
                 Log_Invoke('.', "Передача кода маркировки на проверку в ОИСМ...");
                 // The host is taken from row 0 and the port from row 1 of the service grid; a port
                 // that is not a number throws and is handled as a send failure.
-                byte[] ofd_buf = fd.SendPacket(req, SetupOISMdata.Rows[0].Cells[0].Value.ToString(),
+                byte[] ofd_buf = fdo.SendPacket(req, SetupOISMdata.Rows[0].Cells[0].Value.ToString(),
                                                int.Parse(SetupOISMdata.Rows[1].Cells[0].Value.ToString()),
                                                Fdo.OPERATOR.OISM);
                 if (ofd_buf == null)
@@ -651,8 +650,8 @@ namespace ZendeDor
             {
                 // The code type follows the combo index from 1300 upward, and indexes past 1309
                 // skip ten numbers. For example, index 10 gives 1320.
-                int type = 1300 + comboBox_TypeOfCode.SelectedIndex;
-                if (type > 1309)
+                int type = ItemCode.KT_UNKNOWN + comboBox_TypeOfCode.SelectedIndex;
+                if (type > ItemCode.KT_EGAIS3)
                 {
                     type += 10;
                 }
@@ -807,7 +806,7 @@ namespace ZendeDor
             int type = ItemCode.GetTypeOfKM(km);
             // The type comes back as a tag number from 1300 up and is turned into a combo index. A
             // value outside the list's range throws.
-            comboBox_TypeOfCode.SelectedIndex = type - 1300;
+            comboBox_TypeOfCode.SelectedIndex = type - ItemCode.KT_UNKNOWN;
             textBox_ItemCode.Text = ItemCode.GetKMID(km);
             textBox_ItemID.Text = ItemCode.GetKMID(km);
         }

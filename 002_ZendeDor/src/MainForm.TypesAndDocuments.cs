@@ -304,14 +304,14 @@ namespace ZendeDor
                 start = 0;
             else
                 start += 3;
-            string port = ans.Value.Substring(start);
-            string[] url = port.Split(':');
+            string hostPort = ans.Value.Substring(start);
+            string[] parts = hostPort.Split(':');
             // A URL with no port, or a port that is not a number, returns the key with need set
             // but url empty and port 0.
-            if (url.Length < 2 || !int.TryParse(url[1], out int p))
+            if (parts.Length < 2 || !int.TryParse(parts[1], out int p))
                 return key;
             key.port = p;
-            key.url = url[0];
+            key.url = parts[0];
             return key;
         }
 
@@ -321,8 +321,7 @@ namespace ZendeDor
         {
             // Without "X:" the document is printed, not returned as XML. "A:" selects the archive
             // form.
-            var result = Command_OK(CMD.GET_DOC, (arc ? "A:" : "") + num.ToString());
-            if (result)
+            if (Command_OK(CMD.GET_DOC, (arc ? "A:" : "") + num.ToString()))
             {
                 Command_Print();
             }
@@ -387,11 +386,11 @@ namespace ZendeDor
         
         private void PowerReset()
         {
-            // The number of ports is taken before the reset. Power_Reset gets it, presumably to
+            // The number of ports is taken before the reset. WaitForRestart gets it, presumably to
             // wait for the device to show up again.
             var count = SerialPort.GetPortNames().Length;
             if (Command_OK(CMD.DEVICE_JOB, "0"))
-                Power_Reset(10, count);
+                WaitForRestart(10, count);
         }
 
         private void PowerSet()
@@ -402,7 +401,7 @@ namespace ZendeDor
         private void PowerGet()
         {
             if (Command_OK(CMD.GET_POWER, "?"))
-                BottomPowerFlag_check.Checked = x_answer.Root.Attribute("POWER").Value.ToString() != "0";
+                BottomPowerFlag_check.Checked = x_answer.Root.Attribute("POWER").Value != "0";
         }
 
         private void StatePrinter()
@@ -552,7 +551,7 @@ namespace ZendeDor
                 // same minute overwrite each other.
                 string fileName = $"Solrerex_Close_FN_{now:yyyyMMdd_HHmm}_SN{sn}.txt";
                 string fullpath = System.IO.Path.Combine(solrerexDataCustom, fileName);
-                fpath = fullpath.ToString();
+                fpath = fullpath;
 
                 using (StreamWriter outputFile = new StreamWriter(fullpath))
                 {
