@@ -370,7 +370,7 @@ namespace ZendeDor
             if (MainDateTime_dateTimePicker.Checked)
                 MainDateTime_dateTimePicker.Value = DateTime.Now;
             var start = MainDateTime_dateTimePicker.Value;
-            if (Command_OK(CMD.SET_DATE, start.Date.ToString("yyyy-MM-dd"), Att("Time", start.ToString("HH:mm:ss"), false), null, null, 0, log)) {
+            if (Command_OK(CMD.SET_DATE, start.Date.ToString(SolrerexRegData.SOLREREX_DATE_FORMAT), Att("Time", start.ToString("HH:mm:ss"), false), null, null, 0, log)) {
                 return GetDateTime(false);
             }
             return DateTime.MinValue;
