@@ -107,7 +107,7 @@ namespace ZendeDor
             this.checkedListBox_ModeB = new System.Windows.Forms.CheckedListBox();
             this.checkedListBox_ModeA = new System.Windows.Forms.CheckedListBox();
             this.label7 = new System.Windows.Forms.Label();
-            this.tab8_ReRegstration = new System.Windows.Forms.TabPage();
+            this.tab8_ReRegistration = new System.Windows.Forms.TabPage();
             this.checkBoxStartSolrerexPos = new System.Windows.Forms.CheckBox();
             this.checkBoxSolrerexPosCfg = new System.Windows.Forms.CheckBox();
             this.radioReRegistration = new System.Windows.Forms.RadioButton();
@@ -130,7 +130,7 @@ namespace ZendeDor
             this.tab5_ExtInfo.SuspendLayout();
             this.tab6_Tax.SuspendLayout();
             this.tab7_KktUsage.SuspendLayout();
-            this.tab8_ReRegstration.SuspendLayout();
+            this.tab8_ReRegistration.SuspendLayout();
             this.tab9_Preview.SuspendLayout();
             this.tab10_Summary.SuspendLayout();
             this.SuspendLayout();
@@ -147,7 +147,7 @@ namespace ZendeDor
             this.tabWizard.Controls.Add(this.tab5_ExtInfo);
             this.tabWizard.Controls.Add(this.tab6_Tax);
             this.tabWizard.Controls.Add(this.tab7_KktUsage);
-            this.tabWizard.Controls.Add(this.tab8_ReRegstration);
+            this.tabWizard.Controls.Add(this.tab8_ReRegistration);
             this.tabWizard.Controls.Add(this.tab9_Preview);
             this.tabWizard.Controls.Add(this.tab10_Summary);
             this.tabWizard.Location = new System.Drawing.Point(2, 1);
@@ -1054,21 +1054,21 @@ namespace ZendeDor
             this.label7.TabIndex = 7;
             this.label7.Text = "Применение ККТ:";
             // 
-            // tab8_ReRegstration
+            // tab8_ReRegistration
             // 
-            this.tab8_ReRegstration.Controls.Add(this.checkBoxStartSolrerexPos);
-            this.tab8_ReRegstration.Controls.Add(this.checkBoxSolrerexPosCfg);
-            this.tab8_ReRegstration.Controls.Add(this.radioReRegistration);
-            this.tab8_ReRegstration.Controls.Add(this.radioRegistration);
-            this.tab8_ReRegstration.Controls.Add(this.checkedListBox_RegBase);
-            this.tab8_ReRegstration.Location = new System.Drawing.Point(4, 24);
-            this.tab8_ReRegstration.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
-            this.tab8_ReRegstration.Name = "tab8_ReRegstration";
-            this.tab8_ReRegstration.Padding = new System.Windows.Forms.Padding(4, 3, 4, 3);
-            this.tab8_ReRegstration.Size = new System.Drawing.Size(772, 414);
-            this.tab8_ReRegstration.TabIndex = 8;
-            this.tab8_ReRegstration.Text = "Регистрация";
-            this.tab8_ReRegstration.UseVisualStyleBackColor = true;
+            this.tab8_ReRegistration.Controls.Add(this.checkBoxStartSolrerexPos);
+            this.tab8_ReRegistration.Controls.Add(this.checkBoxSolrerexPosCfg);
+            this.tab8_ReRegistration.Controls.Add(this.radioReRegistration);
+            this.tab8_ReRegistration.Controls.Add(this.radioRegistration);
+            this.tab8_ReRegistration.Controls.Add(this.checkedListBox_RegBase);
+            this.tab8_ReRegistration.Location = new System.Drawing.Point(4, 24);
+            this.tab8_ReRegistration.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
+            this.tab8_ReRegistration.Name = "tab8_ReRegistration";
+            this.tab8_ReRegistration.Padding = new System.Windows.Forms.Padding(4, 3, 4, 3);
+            this.tab8_ReRegistration.Size = new System.Drawing.Size(772, 414);
+            this.tab8_ReRegistration.TabIndex = 8;
+            this.tab8_ReRegistration.Text = "Регистрация";
+            this.tab8_ReRegistration.UseVisualStyleBackColor = true;
             // 
             // checkBoxStartSolrerexPos
             // 
@@ -1322,8 +1322,8 @@ namespace ZendeDor
             this.tab6_Tax.PerformLayout();
             this.tab7_KktUsage.ResumeLayout(false);
             this.tab7_KktUsage.PerformLayout();
-            this.tab8_ReRegstration.ResumeLayout(false);
-            this.tab8_ReRegstration.PerformLayout();
+            this.tab8_ReRegistration.ResumeLayout(false);
+            this.tab8_ReRegistration.PerformLayout();
             this.tab9_Preview.ResumeLayout(false);
             this.tab10_Summary.ResumeLayout(false);
             this.ResumeLayout(false);
@@ -1385,7 +1385,7 @@ namespace ZendeDor
         private System.Windows.Forms.CheckedListBox checkedListBox_ModeA;
         private System.Windows.Forms.CheckedListBox checkedListBox_ModeB;
         private System.Windows.Forms.RichTextBox richTextBoxRegInfo;
-        private System.Windows.Forms.TabPage tab8_ReRegstration;
+        private System.Windows.Forms.TabPage tab8_ReRegistration;
         private System.Windows.Forms.CheckedListBox checkedListBox_RegBase;
         private System.Windows.Forms.RadioButton radioReRegistration;
         private System.Windows.Forms.RadioButton radioRegistration;
